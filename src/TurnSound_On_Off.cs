@@ -1,0 +1,21 @@
+using UnityEngine;
+using UnityEngine.Serialization;
+using UnityEngine.UI;
+using TMPro;
+
+/// <summary>
+/// Empty component with no behaviour.
+/// </summary>
+public class TurnSound_On_Off : MonoBehaviour
+{
+    void Start() 
+    {
+     
+    }
+
+    // Update is called once per frame
+    void Update() 
+    {
+        
+    }
+}
