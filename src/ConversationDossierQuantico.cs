@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Net.Sockets;
-using Steamworks;
 
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using UnityEngine.Networking;
 
 /// <summary>
 /// Handler for the "MenacesImminentesTurnbull" call; each call to AiguillageConversation renders

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using UnityEngine.Networking;
 
 /// <summary>
 /// Handler for the "RafflesPCUSpost56" call; it updates the shared dialogue UI and adjusts trust

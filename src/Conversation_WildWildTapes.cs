@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Net.Sockets;
-using Steamworks;
 using UnityEngine.UI;
 using TMPro;
 

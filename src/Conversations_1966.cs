@@ -1,6 +1,5 @@
 using UnityEngine;
 using TMPro;
-using NaughtyAttributes;
 using UnityEngine.UI;
 
 public class Conversations_1966 : MonoBehaviour {

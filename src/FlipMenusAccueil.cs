@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
-using Steamworks;
 using UnityEngine.UI;
 
 /// <summary>

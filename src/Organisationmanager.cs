@@ -1,7 +1,5 @@
 using UnityEngine.SceneManagement;
 using UnityEngine;
-using UnityEngine.Rendering;
-using Steamworks;
 
 public class Organisationmanager : MonoBehaviour
 {

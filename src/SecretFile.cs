@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using I18Ner;
 
 
 /// <summary>
