@@ -29,6 +29,9 @@ namespace UnityEngine
         public static readonly List<string> SoundsPlayed = new List<string>();
         public static string ActiveScene { get; private set; } = "";
 
+        /// <summary>The objects active in the scene, in the order they were made.</summary>
+        public static IEnumerable<GameObject> ActiveObjects => Objects.Where(o => o.activeInHierarchy).ToList();
+
         internal static void Register(GameObject go) => Objects.Add(go);
         internal static void Unregister(GameObject go) { Objects.Remove(go); hovered.Remove(go); }
 
@@ -122,26 +125,51 @@ namespace UnityEngine
         /// </summary>
         public static void Fill(GameObject root)
         {
-            foreach (var c in root.GetComponentsInChildren<MonoBehaviour>(true))
-                foreach (var f in Fields(c.GetType()))
+            var filled = new HashSet<MonoBehaviour>();
+            for (var pending = root.GetComponentsInChildren<MonoBehaviour>(true); pending.Length > 0;
+                 pending = root.GetComponentsInChildren<MonoBehaviour>(true).Where(b => !filled.Contains(b)).ToArray())
+                foreach (var c in pending)
                 {
-                    if (f.GetValue(c) is object v && !(v is Object o && o == null)) continue;
-                    Type t = f.FieldType;
-                    if (t.IsArray && typeof(Object).IsAssignableFrom(t.GetElementType())) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
-                    else if (typeof(MonoBehaviour).IsAssignableFrom(t) && t.Assembly != typeof(Engine).Assembly)
+                    filled.Add(c);
+                    foreach (var f in Fields(c.GetType()))
                     {
-                        var inst = Objects.SelectMany(g => g.components).FirstOrDefault(t.IsInstanceOfType);
-                        if (inst != null) f.SetValue(c, inst);
+                        object v = f.GetValue(c);
+                        if (v != null && !(v is Object o && o == null)) continue;
+                        Type t = f.FieldType;
+                        if (t == typeof(string)) f.SetValue(c, "");
+                        else if (t.IsArray) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
+                        else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(t));
+                        else if (typeof(MonoBehaviour).IsAssignableFrom(t) && t.Assembly != typeof(Engine).Assembly)
+                        {
+                            var inst = Named(f.Name, t) ?? Objects.SelectMany(g => g.components).FirstOrDefault(t.IsInstanceOfType);
+                            if (inst == null)
+                            {
+                                // The scene's object holding it, made under the scene's root.
+                                var go = new GameObject(f.Name);
+                                go.transform.SetParent(root.transform);
+                                inst = go.AddComponent(t);
+                            }
+                            f.SetValue(c, inst);
+                        }
+                        else if (typeof(Object).IsAssignableFrom(t)) f.SetValue(c, Blank(f.Name, t));
                     }
-                    else if (typeof(Object).IsAssignableFrom(t)) f.SetValue(c, Blank(f.Name, t));
                 }
         }
 
-        /// <summary>The scene's blank object for a field of this name and type.</summary>
+        /// <summary>Loads a built scene: fills its objects' fields, then wakes it.</summary>
+        public static void Load(GameObject root)
+        {
+            root.SetActive(false);
+            Fill(root);
+            root.SetActive(true);
+        }
+
+        /// <summary>The scene's object of this name for a field of this type: one the scene made, or a blank one.</summary>
         public static Object Blank(string name, Type t)
         {
             if (sceneBlanks.TryGetValue((name, t), out var existing) && existing != null) return existing;
-            Object made;
+            Object made = Named(name, t);
+            if (made != null) return sceneBlanks[(name, t)] = made;
             if (t == typeof(GameObject)) made = new GameObject(name);
             else if (typeof(Component).IsAssignableFrom(t))
             {
@@ -151,6 +179,22 @@ namespace UnityEngine
             else made = (Object)Activator.CreateInstance(t);
             made.name = name;
             return sceneBlanks[(name, t)] = made;
+        }
+
+        /// <summary>Gives a scene object a further name under which fields find it.</summary>
+        public static void Alias(string name, Object target) => sceneBlanks[(name, target.GetType())] = target;
+
+        static Object Named(string name, Type t)
+        {
+            if (sceneBlanks.TryGetValue((name, typeof(GameObject)), out var aliased) && aliased is GameObject ag)
+                return t == typeof(GameObject) ? ag : ag.GetComponent(t);
+            foreach (var go in Objects)
+                if (go.name == name && !go.isPrefab)
+                {
+                    if (t == typeof(GameObject)) return go;
+                    if (go.GetComponent(t) is Component c) return c;
+                }
+            return null;
         }
 
         internal static IEnumerable<FieldInfo> Fields(Type t)

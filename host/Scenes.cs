@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Builds the game's two scenes as the editor holds them: the objects, the values set in the
+/// inspector and the listeners wired there. Every other field is filled by the stand-in's scene
+/// loading (Engine.Load).
+/// </summary>
+public static class Scenes
+{
+    public static readonly (int debut, int fin)[] ScenariosConnus = { (1957, 1961), (1960, 1963), (1963, 1968), (1964, 1968), (1967, 1972), (1960, 1972) };
+
+    public static void Build(string scene)
+    {
+        GameObject racine = new GameObject(scene);
+        racine.SetActive(false);
+        Objet("Main Camera", racine).tag = "MainCamera";
+        Objet("Main Camera", racine).AddComponent<Camera>();
+        if (scene == "Accueil") Accueil(racine);
+        else if (scene == "Game") Game(racine);
+        Engine.Load(racine);
+    }
+
+    static void Accueil(GameObject racine)
+    {
+        Ajouter<MenuManager>(racine);
+        Ajouter<DifficultyManager>(racine);
+        Ajouter<LanguageManager>(racine);
+        Ajouter<FadingIcon>(racine);
+
+        BoutonMenuManager jouer = Bouton<BoutonMenuManager>("Jouer", racine);
+        Bouton<BoutonMenuManager>("Tutoriel", racine);
+        GameObject scenarios = Objet("Scenarios", racine);
+        foreach (var (debut, fin) in ScenariosConnus)
+        {
+            MenuScenario choix = Bouton<MenuScenario>("Scenario" + debut + "_" + fin, scenarios);
+            choix.scenarioyearStart = debut;
+            choix.scenarioyearEnd = fin;
+            choix.stringBtn = "Scenario" + debut + "_" + fin;
+            choix.stringScenario = "txtScenario" + debut + "_" + fin;
+            choix.launchManager = jouer;
+            choix.MenuScenarios = scenarios;
+            Propres(choix, "texteBouton", "ImageBtn");
+        }
+
+        LoadAutoSave continuer = Bouton<LoadAutoSave>("Continuer", racine);
+        continuer.NumberGame = 1;
+        continuer.Filename = "/Data.dat";
+        Propres(continuer, "texte_pourcentage");
+        Ajouter<AcceuilSetUp>(racine).LoadButton = continuer.gameObject;
+        EtapAutoSave etapes = Bouton<EtapAutoSave>("AutoSaves", racine);
+        foreach (int annee in new[] { 58, 61, 64, 67, 71 })
+        {
+            LoadAutoSave sauvegarde = Bouton<LoadAutoSave>("Save" + annee, racine);
+            sauvegarde.NumberGame = annee;
+            sauvegarde.Filename = "/Data" + annee + ".dat";
+            Propres(sauvegarde, "texte_pourcentage");
+            sauvegarde.gameObject.SetActive(false);
+        }
+        Bouton<DisplayCredits>("BoutonCredits", racine).verticalMovement = 1f;
+        Bouton<DiscordLink>("Lien", racine);
+        Bouton<ShowScenarioList>("BoutonScenarios", racine);
+        Bouton<FlipMenusAccueil>("Retour", racine);
+    }
+
+    static void Game(GameObject racine)
+    {
+        // Les bureaux et leurs organisations
+        GameObject bureaux = Objet("Offices", racine);
+        GameObject carte = Objet("mapwindow", racine);
+        foreach (string nom in Bureaux)
+        {
+            OfficeStats office = Ajouter<OfficeStats>(Objet(nom, bureaux));
+            office.officename = nom;
+            office.officehistory = nom;
+            office.nbre_total_agents = 20;
+            office.agents_disponibles = 20;
+            Propres(office, "zonemenace", "opacitemenace", "attentionRapport", "infoMenottes", "infoNewOrga", "infoMenaceImminente", "infoPinned");
+
+            OfficeManager surLaCarte = Ajouter<OfficeManager>(Objet("Carte" + nom, carte));
+            surLaCarte.Office = office.gameObject;
+            Propres(surLaCarte, "numberOfAgents", "iconeBadge");
+        }
+        foreach (string ligne in Organisations)
+        {
+            string[] parts = ligne.Split(':');
+            foreach (string nom in parts[2].Split(','))
+            {
+                GameObject bureau = bureaux.transform.Cast<Transform>().Select(t => t.gameObject)
+                    .FirstOrDefault(b => nom.Contains(b.name) || Villes.Any(v => v.Item2 == b.name && nom.EndsWith(v.Item1))) ?? Objet("Washington", bureaux);
+                GameObject go = Objet(nom, bureau);
+                go.tag = parts[0];
+                Organisationmanager org = go.AddComponent<Organisationmanager>();
+                org.nom = nom;
+                org.bureau = bureau.name;
+                org.typeOrganisation = parts[1];
+                org.taille = Recentes.Any(nom.StartsWith) ? 0 : 10;
+                org.activite = 10;
+                org.violence = 10;
+                org.menace = 10 + nom.Length;
+            }
+        }
+
+        // Les organisations que les scripts désignent par un champ
+        foreach (var (classe, prefixe, tag, type, champs) in Branches)
+        {
+            Component c = classe == typeof(NextTurn) || classe.Name.StartsWith("Conv") ? null : Ajouter(classe, racine);
+            foreach (string champ in champs.Split(' '))
+            {
+                string nom = prefixe + champ;
+                GameObject org = Descendant(bureaux, nom);
+                if (org == null)
+                {
+                    GameObject bureau = Objet(Bureaux.FirstOrDefault(b => champ.StartsWith(b)) ?? "Washington", bureaux);
+                    org = Objet(nom, bureau);
+                    org.tag = tag;
+                    Organisationmanager nouvelle = org.AddComponent<Organisationmanager>();
+                    nouvelle.nom = nom;
+                    nouvelle.bureau = bureau.name;
+                    nouvelle.typeOrganisation = type;
+                }
+                champsOrganisations.Add((classe, champ, org));
+            }
+        }
+
+        // Les dossiers confidentiels
+        GameObject dossiers = Objet("PersonalFilesList", racine);
+        foreach (string ligne in DossiersConfidentiels)
+        {
+            string[] noms = ligne.Split(',');
+            SecretFile dossier = Ajouter<SecretFile>(Objet(noms[0], dossiers));
+            dossier.nomcas = noms[0];
+            dossier.description = noms[0];
+            dossier.descriptionEnjeux = noms[0];
+            foreach (string alias in noms.Skip(1)) Engine.Alias(alias, dossier.gameObject);
+        }
+        Engine.Alias("ListeDossiersSecrets", dossiers);
+        Engine.Alias("ListOfPersonalFiles", dossiers);
+        Engine.Alias("SecretFiles", dossiers);
+
+        Engine.Alias("JohnBirch", Descendant(bureaux, "JohnBirchSociety"));
+        Engine.Alias("FreeSpeechMovement", Descendant(bureaux, "FSM_SanFrancisco"));
+        Engine.Alias("CubainsMiami", Descendant(bureaux, "ExilesCubains"));
+        Engine.Alias("CubainsTampa", Descendant(bureaux, "ExilesCubainsTampa"));
+
+        // Les gestionnaires
+        GameObject univers = Objet("VariablesUnivers", racine);
+        Ajouter<VariablesUnivers>(univers);
+        foreach (Type t in new[] { typeof(Scenario_1957_1961), typeof(Scenario_1960_1963), typeof(Scenario_1963_1968), typeof(Scenario_1964_1968), typeof(Scenario_1967_1972), typeof(SaveSystem) })
+            univers.AddComponent(t);
+        Ajouter<MenuManager>(racine);
+        Ajouter<NextTurn>(racine);
+        // La boîte de dialogue et ses réponses
+        ConversationManager dialogue = Ajouter<ConversationManager>(racine);
+        GameObject discussion = Objet("discussion", racine);
+        foreach (string champ in new[] { "ImageInterlocuteur", "NomInterlocuteur", "TextePrincipal" })
+            Propres(dialogue, discussion, champ);
+        foreach (string choix in new[] { "A", "B", "C" })
+        {
+            Propres(dialogue, discussion, "ObjetChoix" + choix).AddComponent<Button>();
+            Propres(dialogue, Objet("ObjetChoix" + choix, discussion), "TexteChoix" + choix);
+        }
+        GameObject conversations = Objet("conversation type", racine);
+        foreach (Type t in typeof(ConversationManager).Assembly.GetTypes().Where(t => t.Name.StartsWith("Conv") && t != typeof(ConversationManager) && typeof(MonoBehaviour).IsAssignableFrom(t)))
+            conversations.AddComponent(t);
+        foreach (Type t in typeof(IaOrgas).Assembly.GetTypes().Where(t => t.Name.StartsWith("Ia", StringComparison.OrdinalIgnoreCase) && typeof(MonoBehaviour).IsAssignableFrom(t)))
+            Ajouter(t, racine);
+
+        Ajouter<PhoneManager>(Objet("Telephone", racine));
+        Ajouter<MapManager>(Objet("Map", racine));
+        Engine.Alias("mapclicable", Objet("Map", racine));
+        Engine.Alias("mapnonClicable", Objet("MapNonClicable", racine));
+        Ajouter<HooversFileManager>(Objet("dossier_01", racine));
+        Ajouter<NewspaperManager>(Objet("Journal", racine));
+        Ajouter<TolsonManager>(Objet("Tolson", racine));
+        Ajouter<ChesireConversationmanager>(Objet("Chesire", racine));
+        Ajouter<StorksFriendManager>(Objet("StorksFriend", racine));
+        Ajouter<VisitorManager>(Objet("Visiteur", racine));
+        foreach (Type t in new[] { typeof(cancelwindows), typeof(CancelOfficeWindow), typeof(closenewspaper), typeof(CloseSecretFiles), typeof(CloseSecretFilesDeux),
+            typeof(OfficeWindowManager), typeof(FileManager), typeof(PersonalSecretFilesManager), typeof(FadeOff), typeof(NavigationManager), typeof(CheatCodeManager),
+            typeof(TutoManager), typeof(SacMacroManagement), typeof(BackToOffice), typeof(ReturnToAgency), typeof(SteamSuccessManager), typeof(RapportManager), typeof(LastTurnReport) })
+            Ajouter(t, racine);
+        foreach (var (classe, champ, org) in champsOrganisations)
+            classe.GetField(champ).SetValue(racine.GetComponentsInChildren<Component>(true).First(c => c.GetType() == classe), org);
+        Engine.Alias("Panel_Agence", Objet("OfficeWindowManager", racine));
+        Engine.Alias("Carte_Agence", carte);
+        Engine.Alias("InterfaceRapportsSecretsBureaux", Objet("LastTurnReport", racine));
+
+        // Les boutons du dossier d'une organisation
+        foreach (var (champ, action) in Actions)
+        {
+            GameObject bouton = Objet(action.Name, Objet("FileManager", racine));
+            bouton.AddComponent(action);
+            Engine.Alias(champ, bouton);
+        }
+        Engine.Alias("Dissentions", Objet("Dissenssions", Objet("FileManager", racine)));
+
+        // Les modèles des dossiers listés
+        GameObject modele = Engine.Prefab("PrefabDossier");
+        modele.tag = "FileToClean";
+        Propres(modele.AddComponent<FileHandler>(), "FileSpriteRenderer", "nomOrga", "nombreAgentsImpliques", "MenaceRenderer", "TypeDossierRenderer", "iconeInfo", "iconeArrestations",
+            "iconeMenaceImminente", "iconeNouveauDossier", "iconePinned", "renderermenaceelevee", "rendereractiviteelevee", "renderertailleelevee", "rendererviolenceelevee");
+        modele.AddComponent<ScrollFilesList>();
+        GameObject modeleSecret = Engine.Prefab("PrefabDossierSecret");
+        modeleSecret.tag = "FileToClean";
+        Propres(modeleSecret.AddComponent<SecretFilesHandler>(), "texte_titre_files", "FileRenderer", "Warning");
+        GameObject modeleRapports = Engine.Prefab("PrefabRapportsBureaux");
+        modeleRapports.tag = "FileToClean";
+        Propres(modeleRapports.AddComponent<OpenSecretRapportsBureaux>(), "texte_titre_files", "FileRenderer");
+        Objet("OfficeWindowManager", racine).GetComponent<OfficeWindowManager>().PrefabDossier = modele;
+        Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>().PrefabDossier = modeleSecret;
+        Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>().PrefabRapportsBureaux = modeleRapports;
+        OfficeWindowManager fenetre = Objet("OfficeWindowManager", racine).GetComponent<OfficeWindowManager>();
+        fenetre.titre_files = "titre_files";
+        fenetre.titre_apropos = "titre_apropos";
+        fenetre.titre_agents_non_affectes = "titre_agents_non_affectes";
+        fenetre.titre_agents_non_utilises = "titre_agents_non_utilises";
+
+        // Les objets que les scripts cherchent par leur nom
+        foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
+            Objet(son, racine).AddComponent<AudioSource>();
+        Objet("SAC", racine);
+
+        // Un même bouton sous plusieurs noms de champ
+        foreach (var (bouton, alias) in new[] { ("nextturn", "btnNextTurn Btnnextturn nextTurn"), ("closeMap", "cancelmap"), ("ButtonExitJournal", "canceljournal") })
+        {
+            Button b = Objet(bouton, racine).AddComponent<Button>();
+            foreach (string nom in alias.Split(' ')) Engine.Alias(nom, b);
+        }
+
+        // Les fenêtres fermées au lancement
+        foreach (string ferme in new[] { "mapwindow", "OfficeWindowManager", "FileManager", "discussion" })
+            Objet(ferme, racine).SetActive(false);
+    }
+
+    /// <summary>Listeners that the scene wired in the editor and no script registers.</summary>
+    public static void Ecouteurs()
+    {
+        if (SaveSystem.saveSystem != null)
+            ((Button)Engine.Blank("saveButton", typeof(Button))).onClick.AddListener(() => SaveSystem.saveSystem.SaveData());
+    }
+
+    static readonly string[] Bureaux = { "Washington", "NewYork", "Chicago", "Albany", "Portland", "Anchorage", "Detroit", "Cleveland", "Houston", "Jackson", "Mobile",
+        "Philadelphia", "SanFrancisco", "LosAngeles", "Birmingham", "NewOrleans", "Memphis", "Miami", "Minneapolis", "Charlotte", "Atlanta", "Louisville" };
+    static readonly (string, string)[] Villes = { ("_SF", "SanFrancisco"), ("_LA", "LosAngeles"), ("Philadelphie", "Philadelphia"), ("Washingthon", "Washington"), ("_charlotte", "Charlotte"), ("_birmingham", "Birmingham"), ("_atlanta", "Atlanta"), ("NewOrlean", "NewOrleans"), ("Tampa", "Miami") };
+    static readonly string[] Recentes = { "SDS", "Weatherman", "RYM", "BPP", "BLA", "Yippies", "YoungLords", "USO", "RNA", "AIM", "Brownberets", "GayLiberation", "HogFarm", "TheDiggers",
+        "Brotherhood", "FSM", "FugitiveAngelaDavis", "Minutemen", "PLP", "RAM", "United Farm", "Deacons", "BlackStoneRangers" };
+
+    // tag:typeOrganisation:noms
+    static readonly string[] Organisations =
+    {
+        "mafia::FamilledeChicago,FamilledeNewOrlean,FamilleTrafficante,FamilleOmaha,FamilleGambino,FamilleGenovese,FamilleLucchese,FamilleProfaci,famillebonanno,Familledecavalcante",
+        "klan::Klavern_de_charlotte,Original_Klan_of_Confederacy,Klavern_de_Springfield,Klavern_de_Memphis,Klavern_de_StLouis,Klavern_de_NewOrleans,Klavern_de_birmingham,Klavern_de_Montgomery,Klavern_de_Louisville,Klavern_de_Huntsville,Klavern_de_Houston,Klavern_de_lauderdal,Klavern_SilverDollar,KlanBureauOfInvestigation,United_Klans_America_Alabama,United_Klans_America_Charlotte,NationalKnights_de_atlanta,WhiteKnights_de_NewOrleans,WhiteKnights_de_Jackson",
+        "supremaciste::PartiNaziUSA_Washingthon,Minutemen_Seattle,Minutemen_SF,Minutemen_NHaven",
+        "communiste::SWP_Minneapolis,SWP_Detroit,PLP_SF,PLP_NewYork,PLP_Detroit,PCUSA_LosAngeles",
+        "communiste:ambassade:Ambassade_URSS",
+        "communiste:newleft:SDS_NewYork,SDS_Washingthon,SDS_SF,SDS_Philadelphie,SDS_Detroit,SDS_Dallas,SDS_Cleveland,Weatherman_Washingthon,Weatherman_SF,Weatherman_Philadelphie,Weatherman_NewYork,Weatherman_Detroit,Weatherman_Cleveland,Weatherman_Chicago,RYM_Washingthon,RYM_SF,RYM_Philadelphie,RYM_Detroit,RYM_Cleveland,RYM_Chicago,FSM_SanFrancisco",
+        "droitsciviques::SCLC_Richmond,SCLC_Louisville,SCLC_LittleRock,SCLC_Memphis,SCLC_Knoxville,NAACP_Baltimore,Deacons_Defence_NewOrleans",
+        "blackNationalist:BPP:BPP_SF,BPP_LA",
+        "blackNationalist::BLA_SF,BLA_LA,BLA_Sacramento,RAM_Philadelphie,RAM_Cleveland,RNA_NewOrleans,RNA_Miami,RNA_Jackson,RNA_Columbia,RNA_Birmingham,USO_SF,USO_LA,BlackStoneRangers",
+        "McClellan::Comite_McClellan",
+        "johnbirch::JohnBirchSociety",
+        "ExilesCubains::ExilesCubains,ExilesCubainsTampa",
+        "Yippies::Yippies_SF,Yippies_NewYork,Yippies_Chicago",
+        "hippies::HogFarm_LosAngeles,TheDiggers_SF,BrotherhoodofEternalLove_LosAngeles",
+        "LatinNationalists::YoungLords_NewYork,YoungLords_Chicago,Brownberets_LosAngeles,AIM_Minneapolis,GayLiberationFront",
+        "FarmerUnion::United Farm Workers_LosAngeles",
+        "Fugitives::FugitiveAngelaDavis,EvadesAlcatraz",
+        "Administration::USDA,ComEnqFBI,Hollywood",
+    };
+
+    // nom de l'objet, puis les champs qui le désignent
+    static readonly string[] DossiersConfidentiels =
+    {
+        "FurryFury,SF_FurryFury,DossierFurryVillain", "Quantico,SF_Quantico,DossierQuantico", "Tophoodlumprogram,SF_TopHoodlum,DossierTopHoodlum,TopHoodlum",
+        "McCellan,SF_McClellan,DossierMcClellan", "MastersOfDeceit,SF_MasterOfDeceit,DossierMoD", "WeightSurveyor,SF_WeightSurveyor,DossierFitness",
+        "RobertKennedy,SF_RobertKennedy,DossierRk,DossierRFK,Rkennedy,DossierRobertKennedy", "JohnKennedy,SF_JohnKennedy,DossierFFK,JFKFiles",
+        "CaraibRotten,SF_RottenCaraibean,DossierRottenCaribean", "Marilyn,SF_Marilyn,DossierMarilyn,DossierMarylin", "MaxJacobson,SF_MaxJacobson,DossierDoc",
+        "HomeSweetBunker,SF_HomeSweetBunker,DossierBunker", "AssassinatJFK,SF_AssassinatJFK,DossierAssassinatJFK,AssassinatJFkennedy", "Miburn,SF_Miburn,DossierMiburn",
+        "GaryRowe,SF_GaryRowe,DossierGaryRowe", "WildWildWiretapes,SF_WildWildWiretapes,DossierWWT,DossierWWWiretapes", "BlackHate,SF_BlackHate,DossierBlackHate,DossierCointelproBlackHate",
+        "AssassinatMLK,SF_AssassinatMLK,DossierAssassinatMLK", "OpeMorpion,SF_OpeMorpion,DossierOperationMorpion", "BlackMessiah,SF_BlackMessiah,DossierBlackMessiah",
+        "MLK,SF_MLK,DossierMLK", "FBIstory,SF_FBIstory,DossierFBIstory",
+    };
+
+    static readonly List<(Type, string, GameObject)> champsOrganisations = new List<(Type, string, GameObject)>();
+
+    // classe, préfixe du nom de l'organisation, tag, typeOrganisation, champs
+    static readonly (Type, string, string, string, string)[] Branches =
+    {
+        (typeof(IaDroitsCiviques), "SCLC_", "droitsciviques", "", "Charlotte Jacksonville Knoxville LittleRock Louisville Memphis Miami Mobile NewOrlean Richmond Tampa"),
+        (typeof(IaKlan), "Klavern_de_", "klan", "", "Dallas Houston KansasCity Louisville Memphis NewOrleans Oklahoma Springfield StLouis Tampa"),
+        (typeof(Ia_ACLU), "ACLU_", "droitsciviques", "aclu", "Birmingham Boston Charlotte Chicago Columbia Jacksonville Knoxville Louisville Memphis Miami Mobile NewOrlean Tampa Washington"),
+        (typeof(Ia_Black_Nationalists), "NOI_", "blackNationalist", "", "Chicago Cleveland ClevelandBLA Detroit DetroitBLA LosAngeles LosAngelesBLA NewHaven NewYork NewYorkBLA Philadelphie PhiladelphieBLA SacramentoBLA Seatle"),
+        (typeof(Ia_FarmWorkers), "UFW_", "FarmerUnion", "", "ElPaso Portland Sacramento SanAntonio SanDiego Seattle"),
+        (typeof(Ia_LatinoNationalists), "LatinNationalists_", "LatinNationalists", "", "Albuquerque Denver ElPaso LosAngeles Milwaukee MilwaukeeBB Philadelphie Phoenix Portland Sacramento SanAntonio SanDiego"),
+        (typeof(Ia_NewLeft), "SDS_", "communiste", "newleft", "Albanie Albuquerque Baltimore Boston Bufalo Cincinatti Columbia Dallas Denver Houston KansasCity LittleRock Milwaukee Mobile NewHaven Norfolk OklahomaCity Omaha Phoenix Portland"),
+        (typeof(Ia_Sectes_Islam), "MoorishTemple_", "MoorishTemple", "", "Atlanta Baltimore Boston Indianapolis LosAngeles Minneapolis Mobile NewYork SanFrancisco"),
+        (typeof(Conversation_1961), "Klan_", "klan", "", "klan1 klan2 klan3 klan4 klan5"),
+        (typeof(Conversations1958), "", "Administration", "", "Animals Baldies Honolulu1 Honolulu2 Honolulu3"),
+        (typeof(Conversation_Rotten_Caribean), "", "communiste", "ambassade", "AmbassadeRD"),
+    };
+
+    static readonly (string, Type)[] Actions =
+    {
+        ("btn_ecoutes_legales", typeof(Ecoutes_legales)), ("btn_ecoutes_illegales", typeof(Ecouttes_illegales)), ("btn_infiltration", typeof(Infiltrer)),
+        ("btn_radicaliser", typeof(Radicaliser)), ("btn_dissentions", typeof(Dissenssions)), ("btn_filature", typeof(Filature)), ("btn_arrestation", typeof(Arreter)),
+        ("btn_indicateurs", typeof(Indics)), ("btn_recompenses", typeof(Recompense)), ("btn_raffler", typeof(Rafler)), ("btn_traquer", typeof(Traquer)),
+        ("btn_ennemipublique", typeof(EnnemiPublic)), ("btn_ficher", typeof(Ficher)), ("btn_aider", typeof(Aider)), ("btn_labo", typeof(LaboFBI)),
+        ("btn_blackbagjob", typeof(BlackBagJobs)), ("btn_arrestation_police", typeof(ArreterPolice)),
+    };
+
+    /// <summary>The child of this name, made when missing.</summary>
+    static GameObject Objet(string nom, GameObject parent)
+    {
+        foreach (Transform t in parent.transform)
+            if (t.name == nom) return t.gameObject;
+        var go = new GameObject(nom);
+        go.transform.SetParent(parent.transform);
+        return go;
+    }
+
+    static GameObject Descendant(GameObject parent, string nom) =>
+        parent.GetComponentsInChildren<Transform>(true).Select(t => t.gameObject).FirstOrDefault(o => o.name == nom);
+
+    static T Ajouter<T>(GameObject parent) where T : Component => (T)Ajouter(typeof(T), parent);
+
+    /// <summary>The behaviour on the given object, or on its own object named after its class under the scene's root.</summary>
+    static Component Ajouter(Type t, GameObject go)
+    {
+        if (go.transform.parent == null) go = Objet(t.Name, go);
+        return go.GetComponent(t) ?? go.AddComponent(t);
+    }
+
+    /// <summary>A button of the menu: its behaviour and the Button it listens to, on one object.</summary>
+    static T Bouton<T>(string nom, GameObject parent) where T : MonoBehaviour
+    {
+        GameObject go = Objet(nom, parent);
+        Button bouton = go.AddComponent<Button>();
+        T comportement = go.AddComponent<T>();
+        typeof(T).GetField("CeBouton")?.SetValue(comportement, bouton);
+        return comportement;
+    }
+
+    /// <summary>Fields that each object of its kind holds for itself: a child object of that name each.</summary>
+    static void Propres(Component c, params string[] champs)
+    {
+        foreach (string champ in champs) Propres(c, c.gameObject, champ);
+    }
+
+    /// <summary>The field's object, made as a child of the given parent.</summary>
+    static GameObject Propres(Component c, GameObject parent, string champ)
+    {
+        FieldInfo f = c.GetType().GetField(champ);
+        GameObject enfant = Objet(champ, parent);
+        f.SetValue(c, f.FieldType == typeof(GameObject) ? enfant : f.FieldType == typeof(Transform) ? enfant.transform : (object)(enfant.GetComponent(f.FieldType) ?? enfant.AddComponent(f.FieldType)));
+        return enfant;
+    }
+}
