@@ -32,6 +32,9 @@ namespace UnityEngine
         /// <summary>The objects active in the scene, in the order they were made.</summary>
         public static IEnumerable<GameObject> ActiveObjects => Objects.Where(o => o.activeInHierarchy).ToList();
 
+        /// <summary>Every object of the scene, active or not.</summary>
+        public static IEnumerable<GameObject> AllObjects => Objects.Where(o => !o.isPrefab).ToList();
+
         internal static void Register(GameObject go) => Objects.Add(go);
         internal static void Unregister(GameObject go) { Objects.Remove(go); hovered.Remove(go); }
 
