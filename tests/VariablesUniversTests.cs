@@ -6,9 +6,8 @@ public class VariablesUniversTests : SceneTest
     [Fact]
     public void ChangeConfianceEtSelfControlRestentEntre0Et100()
     {
-        var go = new GameObject("VariablesUnivers");
-        var univers = go.AddComponent<VariablesUnivers>();
-        Assert.Same(univers, VariablesUnivers.univers);
+        Jeu(1957, 1961);
+        var univers = VariablesUnivers.univers;
         univers.confiance = 95;
         univers.ChangeConfiance(10);
         Assert.Equal(100, univers.confiance);
