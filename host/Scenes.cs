@@ -208,7 +208,7 @@ public static class Scenes
         modele.AddComponent<ScrollFilesList>();
         GameObject modeleSecret = Engine.Prefab("PrefabDossierSecret");
         modeleSecret.tag = "FileToClean";
-        Propres(modeleSecret.AddComponent<SecretFilesHandler>(), "texte_titre_files", "FileRenderer", "Warning");
+        Propres(modeleSecret.AddComponent<SecretFilesHandler>(), "texte_titre_files", "FileRenderer", "Warning", "Infobulle", "texte_infobulle");
         GameObject modeleRapports = Engine.Prefab("PrefabRapportsBureaux");
         modeleRapports.tag = "FileToClean";
         Propres(modeleRapports.AddComponent<OpenSecretRapportsBureaux>(), "texte_titre_files", "FileRenderer");
@@ -220,6 +220,17 @@ public static class Scenes
         fenetre.titre_apropos = "titre_apropos";
         fenetre.titre_agents_non_affectes = "titre_agents_non_affectes";
         fenetre.titre_agents_non_utilises = "titre_agents_non_utilises";
+
+        // Les dossiers confidentiels, le journal et les rapports des bureaux
+        Ajouter<NewspaperPageManager>(Objet("journal", racine));
+        Objet("dossier_01", racine).AddComponent<SpriteRenderer>();
+        Engine.Alias("dossierDuBureau", Objet("dossier_01", racine));
+        Engine.Alias("PersonalFiles", Objet("PersonalSecretFilesManager", racine));
+        Engine.Alias("secretFiles", Objet("PersonalSecretFilesManager", racine));
+        Engine.Alias("openedFiles", Objet("OpenedFiles", racine));
+        Engine.Alias("openedFilesRapportsBureaux", Objet("LastTurnReport", racine));
+        Engine.Alias("ScenePrincipale", Objet("sceneOffice", racine));
+        Engine.Alias("BtnQuit", Objet("Quit", racine));
 
         // Les objets que les scripts cherchent par leur nom
         foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
@@ -234,15 +245,25 @@ public static class Scenes
         }
 
         // Les fenêtres fermées au lancement
-        foreach (string ferme in new[] { "mapwindow", "OfficeWindowManager", "FileManager", "discussion" })
+        foreach (string ferme in new[] { "mapwindow", "OfficeWindowManager", "FileManager", "discussion", "journal", "PersonalSecretFilesManager", "OpenedFiles", "LastTurnReport" })
             Objet(ferme, racine).SetActive(false);
     }
 
     /// <summary>Listeners that the scene wired in the editor and no script registers.</summary>
     public static void Ecouteurs()
     {
-        if (SaveSystem.saveSystem != null)
-            ((Button)Engine.Blank("saveButton", typeof(Button))).onClick.AddListener(() => SaveSystem.saveSystem.SaveData());
+        SaveSystem sauvegarde = Engine.AllObjects.Select(o => o.GetComponent<SaveSystem>()).FirstOrDefault(c => c != null);
+        if (sauvegarde == null) return;
+        ((Button)Engine.Blank("saveButton", typeof(Button))).onClick.AddListener(() => sauvegarde.SaveData());
+        // Les onglets des rapports secrets des bureaux
+        LastTurnReport rapports = Engine.AllObjects.Select(o => o.GetComponent<LastTurnReport>()).First(r => r != null);
+        foreach (var (onglet, rapport) in new (string, UnityEngine.Events.UnityAction)[] { ("OngletBureaux", rapports.RapportBureaux),
+            ("OngletOrganisations", rapports.RapportOrganisations), ("OngletInfiltration", rapports.RapportInfiltration), ("OngletNouvellesOrganisations", rapports.RapportSpawned) })
+        {
+            GameObject bouton = new GameObject(onglet);
+            bouton.transform.SetParent(rapports.transform);
+            bouton.AddComponent<Button>().onClick.AddListener(rapport);
+        }
     }
 
     static readonly string[] Bureaux = { "Washington", "NewYork", "Chicago", "Albany", "Portland", "Anchorage", "Detroit", "Cleveland", "Houston", "Jackson", "Mobile",
