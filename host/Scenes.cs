@@ -227,6 +227,8 @@ public static class Scenes
         Engine.Alias("dossierDuBureau", Objet("dossier_01", racine));
         Engine.Alias("PersonalFiles", Objet("PersonalSecretFilesManager", racine));
         Engine.Alias("secretFiles", Objet("PersonalSecretFilesManager", racine));
+        Engine.Alias("panelDossierSpeciaux", Objet("PersonalSecretFilesManager", racine));
+        Engine.Alias("SecretFilesPanel", Objet("PersonalSecretFilesManager", racine));
         Engine.Alias("openedFiles", Objet("OpenedFiles", racine));
         Engine.Alias("openedFilesRapportsBureaux", Objet("LastTurnReport", racine));
         Engine.Alias("ScenePrincipale", Objet("sceneOffice", racine));
