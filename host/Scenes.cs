@@ -66,6 +66,9 @@ public static class Scenes
         Bouton<DiscordLink>("Lien", racine);
         Bouton<ShowScenarioList>("BoutonScenarios", racine);
         Bouton<FlipMenusAccueil>("Retour", racine);
+        // Les réglages, repliés au lancement : "Menu" montre Difficulty et Language, qui montrent leurs choix
+        foreach (string reglage in new[] { "Difficulty", "Normal", "Hard", "Hardcore", "Language", "Default", "French", "English" })
+            Objet(reglage, racine).AddComponent<Button>().transform.localScale = new Vector3(0, 0, 1);
     }
 
     static void Game(GameObject racine)
@@ -155,6 +158,7 @@ public static class Scenes
             univers.AddComponent(t);
         Ajouter<MenuManager>(racine);
         Ajouter<NextTurn>(racine);
+        Objet("NextTurn", racine).AddComponent<AudioSource>();
         // La boîte de dialogue et ses réponses
         ConversationManager dialogue = Ajouter<ConversationManager>(racine);
         GameObject discussion = Objet("discussion", racine);
@@ -190,6 +194,7 @@ public static class Scenes
         Engine.Alias("Panel_Agence", Objet("OfficeWindowManager", racine));
         Engine.Alias("Carte_Agence", carte);
         Engine.Alias("InterfaceRapportsSecretsBureaux", Objet("LastTurnReport", racine));
+        Engine.Alias("SecretFilesPanel", Objet("PersonalSecretFilesManager", racine));
 
         // Les boutons du dossier d'une organisation
         foreach (var (champ, action) in Actions)
@@ -225,6 +230,7 @@ public static class Scenes
         foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
             Objet(son, racine).AddComponent<AudioSource>();
         Objet("SAC", racine);
+        Objet("InfoJournal", racine).AddComponent<RingingAnimation>();
 
         // Un même bouton sous plusieurs noms de champ
         foreach (var (bouton, alias) in new[] { ("nextturn", "btnNextTurn Btnnextturn nextTurn"), ("closeMap", "cancelmap"), ("ButtonExitJournal", "canceljournal") })
@@ -241,7 +247,7 @@ public static class Scenes
     /// <summary>Listeners that the scene wired in the editor and no script registers.</summary>
     public static void Ecouteurs()
     {
-        if (SaveSystem.saveSystem != null)
+        if (Engine.ActiveScene == "Game")
             ((Button)Engine.Blank("saveButton", typeof(Button))).onClick.AddListener(() => SaveSystem.saveSystem.SaveData());
     }
 
@@ -254,13 +260,13 @@ public static class Scenes
     // tag:typeOrganisation:noms
     static readonly string[] Organisations =
     {
-        "mafia::FamilledeChicago,FamilledeNewOrlean,FamilleTrafficante,FamilleOmaha,FamilleGambino,FamilleGenovese,FamilleLucchese,FamilleProfaci,famillebonanno,Familledecavalcante",
-        "klan::Klavern_de_charlotte,Original_Klan_of_Confederacy,Klavern_de_Springfield,Klavern_de_Memphis,Klavern_de_StLouis,Klavern_de_NewOrleans,Klavern_de_birmingham,Klavern_de_Montgomery,Klavern_de_Louisville,Klavern_de_Huntsville,Klavern_de_Houston,Klavern_de_lauderdal,Klavern_SilverDollar,KlanBureauOfInvestigation,United_Klans_America_Alabama,United_Klans_America_Charlotte,NationalKnights_de_atlanta,WhiteKnights_de_NewOrleans,WhiteKnights_de_Jackson",
+        "mafia:mafia:FamilledeChicago,FamilledeNewOrlean,FamilleTrafficante,FamilleOmaha,FamilleGambino,FamilleGenovese,FamilleLucchese,FamilleProfaci,famillebonanno,Familledecavalcante",
+        "klan:klan:Klavern_de_charlotte,Original_Klan_of_Confederacy,Klavern_de_Springfield,Klavern_de_Memphis,Klavern_de_StLouis,Klavern_de_NewOrleans,Klavern_de_birmingham,Klavern_de_Montgomery,Klavern_de_Louisville,Klavern_de_Huntsville,Klavern_de_Houston,Klavern_de_lauderdal,Klavern_SilverDollar,KlanBureauOfInvestigation,United_Klans_America_Alabama,United_Klans_America_Charlotte,NationalKnights_de_atlanta,WhiteKnights_de_NewOrleans,WhiteKnights_de_Jackson",
         "supremaciste::PartiNaziUSA_Washingthon,Minutemen_Seattle,Minutemen_SF,Minutemen_NHaven",
         "communiste::SWP_Minneapolis,SWP_Detroit,PLP_SF,PLP_NewYork,PLP_Detroit,PCUSA_LosAngeles",
         "communiste:ambassade:Ambassade_URSS",
         "communiste:newleft:SDS_NewYork,SDS_Washingthon,SDS_SF,SDS_Philadelphie,SDS_Detroit,SDS_Dallas,SDS_Cleveland,Weatherman_Washingthon,Weatherman_SF,Weatherman_Philadelphie,Weatherman_NewYork,Weatherman_Detroit,Weatherman_Cleveland,Weatherman_Chicago,RYM_Washingthon,RYM_SF,RYM_Philadelphie,RYM_Detroit,RYM_Cleveland,RYM_Chicago,FSM_SanFrancisco",
-        "droitsciviques::SCLC_Richmond,SCLC_Louisville,SCLC_LittleRock,SCLC_Memphis,SCLC_Knoxville,NAACP_Baltimore,Deacons_Defence_NewOrleans",
+        "droitsciviques:droitsciviques:SCLC_Richmond,SCLC_Louisville,SCLC_LittleRock,SCLC_Memphis,SCLC_Knoxville,NAACP_Baltimore,Deacons_Defence_NewOrleans",
         "blackNationalist:BPP:BPP_SF,BPP_LA",
         "blackNationalist::BLA_SF,BLA_LA,BLA_Sacramento,RAM_Philadelphie,RAM_Cleveland,RNA_NewOrleans,RNA_Miami,RNA_Jackson,RNA_Columbia,RNA_Birmingham,USO_SF,USO_LA,BlackStoneRangers",
         "McClellan::Comite_McClellan",
