@@ -97,6 +97,7 @@ public static class Scenes
                 go.tag = parts[0];
                 Organisationmanager org = go.AddComponent<Organisationmanager>();
                 org.nom = nom;
+                org.Biographie = nom;
                 org.bureau = bureau.name;
                 org.typeOrganisation = parts[1];
                 org.taille = Recentes.Any(nom.StartsWith) ? 0 : 10;
@@ -155,6 +156,7 @@ public static class Scenes
             univers.AddComponent(t);
         Ajouter<MenuManager>(racine);
         Ajouter<NextTurn>(racine);
+        Objet("NextTurn", racine).AddComponent<AudioSource>();
         // La boîte de dialogue et ses réponses
         ConversationManager dialogue = Ajouter<ConversationManager>(racine);
         GameObject discussion = Objet("discussion", racine);
@@ -179,6 +181,7 @@ public static class Scenes
         Ajouter<NewspaperManager>(Objet("Journal", racine));
         Ajouter<TolsonManager>(Objet("Tolson", racine));
         Ajouter<ChesireConversationmanager>(Objet("Chesire", racine));
+        Ajouter<AnimChesire>(Objet("Chesire", racine));
         Ajouter<StorksFriendManager>(Objet("StorksFriend", racine));
         Ajouter<VisitorManager>(Objet("Visiteur", racine));
         foreach (Type t in new[] { typeof(cancelwindows), typeof(CancelOfficeWindow), typeof(closenewspaper), typeof(CloseSecretFiles), typeof(CloseSecretFilesDeux),
@@ -188,8 +191,11 @@ public static class Scenes
         foreach (var (classe, champ, org) in champsOrganisations)
             classe.GetField(champ).SetValue(racine.GetComponentsInChildren<Component>(true).First(c => c.GetType() == classe), org);
         Engine.Alias("Panel_Agence", Objet("OfficeWindowManager", racine));
+        Engine.Alias("Panel_Orga", Objet("FileManager", racine));
         Engine.Alias("Carte_Agence", carte);
         Engine.Alias("InterfaceRapportsSecretsBureaux", Objet("LastTurnReport", racine));
+        foreach (string panneau in new[] { "PersonalFiles", "SecretFilesPanel", "panelDossierSpeciaux" })
+            Engine.Alias(panneau, Objet("PersonalSecretFilesManager", racine));
 
         // Les boutons du dossier d'une organisation
         foreach (var (champ, action) in Actions)
@@ -199,12 +205,19 @@ public static class Scenes
             Engine.Alias(champ, bouton);
         }
         Engine.Alias("Dissentions", Objet("Dissenssions", Objet("FileManager", racine)));
+        foreach (string action in new[] { "ecouteslegales", "ecoutesillegales", "fichage", "filature", "infiltration", "informateurs", "recompense", "ennemipublic", "traque", "labo" })
+        {
+            DesaffecterAgents annuler = Ajouter<DesaffecterAgents>(Objet("Desaffecter_" + action, Objet("FileManager", racine)));
+            annuler.action = action;
+            Propres(annuler, "icone");
+        }
 
         // Les modèles des dossiers listés
         GameObject modele = Engine.Prefab("PrefabDossier");
         modele.tag = "FileToClean";
         Propres(modele.AddComponent<FileHandler>(), "FileSpriteRenderer", "nomOrga", "nombreAgentsImpliques", "MenaceRenderer", "TypeDossierRenderer", "iconeInfo", "iconeArrestations",
             "iconeMenaceImminente", "iconeNouveauDossier", "iconePinned", "renderermenaceelevee", "rendereractiviteelevee", "renderertailleelevee", "rendererviolenceelevee");
+        Propres(modele.GetComponent<FileHandler>(), "Infobulle", "violenceElevee", "menaceElevee", "tailleElevee", "activiteElevee", "infoClicIci", "infoEffectifs");
         modele.AddComponent<ScrollFilesList>();
         GameObject modeleSecret = Engine.Prefab("PrefabDossierSecret");
         modeleSecret.tag = "FileToClean";
@@ -220,6 +233,7 @@ public static class Scenes
         fenetre.titre_apropos = "titre_apropos";
         fenetre.titre_agents_non_affectes = "titre_agents_non_affectes";
         fenetre.titre_agents_non_utilises = "titre_agents_non_utilises";
+        fenetre.ActiveOffice = Objet("Washington", bureaux);
 
         // Les objets que les scripts cherchent par leur nom
         foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })

@@ -20,7 +20,7 @@ public class AnimChesire : MonoBehaviour
 
     /// <summary>
     /// Color takes 0-1 floats, so the 255 channels are far above the range; only the alpha changes
-    /// between calls. The closed-eyes renderer is not faded here.
+    /// between calls.
     /// </summary>
     public void changeCatOpacity(float newValue)
     {
@@ -33,6 +33,7 @@ public class AnimChesire : MonoBehaviour
         sourcils.color = new Color(255f, 255f, 255f, newValue);
         yeux.color = new Color(255f, 255f, 255f, newValue);
         sourirs.color = new Color(255f, 255f, 255f, newValue);
+        yeuxfermes.color = new Color(255f, 255f, 255f, newValue);
     }
 
 

@@ -60,10 +60,8 @@ public class DesaffecterAgents : MonoBehaviour
             FileManager.file.cible.GetComponent<Organisationmanager>().couverture_menacee = false;
             FileManager.file.cible.GetComponent<Organisationmanager>().infiltrateur_borderline = false;
             FileManager.file.cible.GetComponent<Organisationmanager>().rank_informant = 0;
-            // GameObject.Find only finds active objects, so a second click here after they are
-            // hidden gets null and throws.
-            GameObject.Find("Radicaliser").SetActive(false);
-            GameObject.Find("Dissentions").SetActive(false);
+            FileManager.file.btn_radicaliser.SetActive(false);
+            FileManager.file.btn_dissentions.SetActive(false);
         }
         else if (action == "informateurs")
         {

@@ -46,14 +46,14 @@ public class LoadAutoSave : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
 
     #endregion Interface Implementation
     /// <summary>
-    /// Only the existence of Data.dat is checked; the index of the game to load is handed to the
-    /// game scene through PlayerPrefs.
+    /// Only the existence of this button's Filename is checked; the index of the game to load is
+    /// handed to the game scene through PlayerPrefs.
     /// </summary>
     public void LoadAutoSaves()
     {
         //Charge la Map
 
-        if (File.Exists(Application.persistentDataPath + "/Data.dat"))
+        if (File.Exists(Application.persistentDataPath + Filename))
         {
             PlayerPrefs.SetInt("GameToLoad", NumberGame);
             StartCoroutine(LoadAsync());

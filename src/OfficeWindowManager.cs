@@ -120,21 +120,20 @@ public class OfficeWindowManager : MonoBehaviour
 
             IconeRapportBureau.SetActive(true);
 
-            // The report shows nbChar characters starting at premierChar. Below 1000 characters
-            // nbChar becomes the full length; at 1000 or more it keeps its previous value, 500 by
+            // The report shows nbChar characters starting at premierChar. Below 500 characters
+            // nbChar becomes the full length; at 500 or more it keeps its previous value, 500 by
             // default.
             premierChar = 0;
             // Example: a report of 300 characters shows all 300 with no scroll arrows; one of 1200
             // shows the first nbChar characters with arrows.
-            if(ActiveOffice.GetComponent<OfficeStats>().officerapport.Length < 1000)
+            if(ActiveOffice.GetComponent<OfficeStats>().officerapport.Length < 500)
                 nbChar = ActiveOffice.GetComponent<OfficeStats>().officerapport.Length;
 
             // Je decoupe mon texte dans une nouvelle variable
             string handlito = ActiveOffice.GetComponent<OfficeStats>().officerapport.Substring(premierChar, nbChar);
             texte_rapport.text = handlito;
 
-            // The arrows appear above 500 characters even when the cut-off text is shorter than
-            // the report.
+            // The arrows appear above 500 characters, when the report is cut.
             if (ActiveOffice.GetComponent<OfficeStats>().officerapport.Length > 500)
             {
                 DefileRapportUp.SetActive(true);

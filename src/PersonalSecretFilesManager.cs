@@ -314,10 +314,8 @@ public class PersonalSecretFilesManager : MonoBehaviour
 
         MainPanel.SetActive(false);
         texte_rapportAgents.text = I18n.Fields["rapportDesAgents"];
-        texte_rapportNewOrga.text = I18n.Fields["rapportActiviteOrgas"];
-        // The activity and new-organisation keys are assigned to the opposite fields; changing
-        // either key moves the other text.
-        texte_rapportActionsOrgas.text = I18n.Fields["rapportnewOrgas"];
+        texte_rapportNewOrga.text = I18n.Fields["rapportnewOrgas"];
+        texte_rapportActionsOrgas.text = I18n.Fields["rapportActiviteOrgas"];
         texte_rapportInfiltres.text = I18n.Fields["rapportsurInfiltres"];
     }
         void Update()

@@ -1133,7 +1133,7 @@ public class SaveSystem : MonoBehaviour
         {
             sprite = LouisX;
         }
-        else if (nom == "Spellman")
+        else if (nom == "FrancisSpellman")
         {
             sprite = Spellman;
         }

@@ -77,11 +77,11 @@ public class TutoManager : MonoBehaviour
             EtapTuto = 25;
         }
 
-        // Without etaporga the step stays at 31; this clamp is checked after the carte gate, so
-        // both gates apply in order.
-        if (!etaporga && EtapTuto >= 31)
+        // Without etaporga the step is held at 29, before the steps that use TutoOrga; this clamp
+        // is checked after the carte gate, so both gates apply in order.
+        if (!etaporga && EtapTuto >= 30)
         {
-            EtapTuto = 31;
+            EtapTuto = 29;
         }
 
         // Past the last step the dialogue is hidden and the step is pinned at 54, so later presses

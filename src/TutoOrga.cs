@@ -35,7 +35,7 @@ public class TutoOrga : MonoBehaviour
         tuto = this;
 
         Author.transform.localScale = new Vector3(0.5f, 0.5f, 1f);
-        // Opens the gate that lets TutoManager go past step 31; needs TutoManager.tuto to be
+        // Opens the gate that lets TutoManager go past step 29; needs TutoManager.tuto to be
         // already set.
         TutoManager.tuto.etaporga = true;
     }
