@@ -141,7 +141,7 @@ public class IaKlan : MonoBehaviour
         }
         else if (actionEnCours == "BomberEglise")
         {
-            VariablesUnivers.univers.ChangeConfiance(organisation.GetComponent<Organisationmanager>().menace);
+            VariablesUnivers.univers.ChangeConfiance(-organisation.GetComponent<Organisationmanager>().menace);
             // Only the object named Klavern_de_birmingham, between 1963 and 1965. Its menace rises
             // by a flat 6 here instead of through ModifMenaceCap.
             if(organisation.name == "Klavern_de_birmingham" && VariablesUnivers.univers.annee >=1963 && VariablesUnivers.univers.annee <= 1965)

@@ -409,15 +409,12 @@ public class IaMafia : MonoBehaviour
                 {
                     organisation.GetComponent<Organisationmanager>().taille = 0;
                 }
-                // At size 0 the family is eradicated; the report and achievement checks read
-                // FileManager.file.cible, not this organisation, so the two must be the same
-                // object for the right family to be credited.
                 if (organisation.GetComponent<Organisationmanager>().taille == 0)
                 {
-                    report = report + I18n.Fields["organisationerradiquee"] + FileManager.file.cible.GetComponent<Organisationmanager>().menace;
+                    report = report + I18n.Fields["organisationerradiquee"] + organisation.GetComponent<Organisationmanager>().menace;
                     // Eradication gives a second trust gain on top of the one above.
                     VariablesUnivers.univers.ChangeConfiance(organisation.GetComponent<Organisationmanager>().menace);
-                    string nomFamille = FileManager.file.cible.GetComponent<Organisationmanager>().nom;
+                    string nomFamille = organisation.GetComponent<Organisationmanager>().nom;
                     if (nomFamille == "FamilledeChicago")
                     {
                         SteamSuccessManager.success.Unlock("NEW_ACHIEVEMENT_1_4");

@@ -180,10 +180,9 @@ public class IaOrgas : MonoBehaviour
         }
         else if (organisation.typeOrganisation == "BPP" && organisation.EradicatedOnce == true && VariablesUnivers.univers.annee >= 1968 && VariablesUnivers.univers.annee <= 1970)
         {
-            // Values are set before Respawn is called; if Respawn resets them, they would be
-            // overwritten.
+            // Set before Respawn, which applies the Respawn values.
             organisation.RespawnActivity = 20;
-            organisation.menace = 5;
+            organisation.RespawnMenace = 5;
             organisation.Respawn();
             // Appended, so any existing report text is kept.
             organisation.rapport = organisation.rapport + I18n.Fields["respawnBPP"];

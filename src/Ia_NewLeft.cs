@@ -287,7 +287,7 @@ public class Ia_NewLeft : MonoBehaviour
             case "Survivre":
                 //score information plus important, activité en baisse
                 rapport += I18n.Fields["effetsSurvivre"];
-                organisation.GetComponent<Organisationmanager>().infiltration += 20;
+                organisation.GetComponent<Organisationmanager>().score_information += 20;
                 organisation.GetComponent<Organisationmanager>().score_dossier_juridique += 20;
                 // Activity is floored at 0. A group at 0 no longer progresses its action.
                 organisation.GetComponent<Organisationmanager>().activite -= 2;

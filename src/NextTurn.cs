@@ -879,12 +879,11 @@ public class NextTurn : MonoBehaviour
 				SteamSuccessManager.success.Unlock("NEW_ACHIEVEMENT_1_15");
 			}
 		}
-		// Random.Range(1, 19) gives 1..18 and filature is subtracted, so num never reaches 20 and
-		// the discovery branch cannot be taken. The nuisance branch needs num of 16 or more, which
-		// is possible only with a filature value of 1 or 2.
+		// Random.Range(1, 19) gives 1..18 and the tailing effort is added, so more agents make
+		// discovery (20) and nuisance (16) likelier.
 		if (org.filature > 0)
 		{
-			num = Random.Range(1, 19) - org.filature;
+			num = Random.Range(1, 19) + org.filature;
 			if (num >= 20 && !org.mefiance)
 			{
 				org.mefiance = true;
@@ -1101,8 +1100,8 @@ public class NextTurn : MonoBehaviour
 			}
 			if (num6 > 0)
 			{
-				// Random.Range(0, 5) gives 0..4, so the num >= 5 branch cannot be reached.
-				num = Random.Range(0, 5);
+				// Random.Range(0, 6) gives 0..5, so the reward pays one time in six.
+				num = Random.Range(0, 6);
 				if (num >= 5)
 				{
 					org.score_dossier_juridique += 25;
@@ -1255,8 +1254,8 @@ public class NextTurn : MonoBehaviour
 			Alaska.isOfficerapport = true;
 			Alaska.nouveauRapport = true;
 			string text = "";
-			// num is 0..9 and 0 and 1 both pick kenny1, so kenny10 is never chosen.
-			int num = Random.Range(0, 10);
+			// num is 1..10, one text each.
+			int num = Random.Range(1, 11);
 			if (num <= 1)
 			{
 				text = I18n.Fields["kenny1"];
