@@ -158,6 +158,7 @@ public static class Scenes
         // La boîte de dialogue et ses réponses
         ConversationManager dialogue = Ajouter<ConversationManager>(racine);
         GameObject discussion = Objet("discussion", racine);
+        Engine.Alias("DialogueBox", discussion);
         foreach (string champ in new[] { "ImageInterlocuteur", "NomInterlocuteur", "TextePrincipal" })
             Propres(dialogue, discussion, champ);
         foreach (string choix in new[] { "A", "B", "C" })
@@ -220,11 +221,14 @@ public static class Scenes
         fenetre.titre_apropos = "titre_apropos";
         fenetre.titre_agents_non_affectes = "titre_agents_non_affectes";
         fenetre.titre_agents_non_utilises = "titre_agents_non_utilises";
+        fenetre.ActiveOffice = Objet("Washington", bureaux);
 
         // Les objets que les scripts cherchent par leur nom
         foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
             Objet(son, racine).AddComponent<AudioSource>();
         Objet("SAC", racine);
+        foreach (string appel in new[] { "Call_One", "Call_Two", "Call_Three" })
+            Ajouter<CallIconManager>(Objet(appel, racine));
 
         // Un même bouton sous plusieurs noms de champ
         foreach (var (bouton, alias) in new[] { ("nextturn", "btnNextTurn Btnnextturn nextTurn"), ("closeMap", "cancelmap"), ("ButtonExitJournal", "canceljournal") })

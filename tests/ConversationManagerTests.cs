@@ -1,0 +1,64 @@
+using UnityEngine;
+using Xunit;
+
+public class ConversationManagerTests : SceneTest
+{
+    static ConversationManager Conv => ConversationManager.conv;
+    static bool DiscussionOuverte => Objet<Transform>("discussion").gameObject.activeSelf;
+
+    [Fact]
+    public void UnAppelEnAttenteSeDecrocheSeRepondEtSeRaccrocheEnAvancantUneFois()
+    {
+        Jeu(1957, 1961);
+        Clic("Telephone");
+        Assert.Equal("AppalachinJournaliste", Conv.TextePrincipal.text);
+        Clic("ObjetChoixA");
+        Assert.Equal("AppalachinJournalisteA", Conv.TextePrincipal.text);
+        while (DiscussionOuverte) Clic("ObjetChoixA");
+        Assert.Equal(1, VariablesUnivers.univers.numeroCall);
+        Engine.Wait(2.5f);
+        Assert.Equal("RogersNov57", Conv.nomConversationEnCours);
+    }
+
+    [Fact]
+    public void UnAppelDeDossierEtUneDiscussionAvecTolsonVontChacunASaClasse()
+    {
+        Jeu(1957, 1961);
+        // Le dossier Quantico tel que NextTurn.PromoQuantico le prépare en septembre
+        SecretFile quantico = Objet<SecretFile>("Quantico");
+        quantico.conversation_1 = "KenHobie01";
+        quantico.interlocuteur1 = "KenHobby";
+        PersonalSecretFilesManager.Manager.EtablirDossier("Quantico");
+        Clic("Call_One");
+        Assert.StartsWith("KenHobie01 ", Conv.TextePrincipal.text);
+        Clic("ObjetChoixA");
+        Assert.Equal("KenHobie01D", Conv.TextePrincipal.text);
+        while (DiscussionOuverte) Clic("ObjetChoixA");
+        Assert.Equal(0, VariablesUnivers.univers.numeroCall);
+
+        Conv.nomConversationTolsonEnCours = "ClydeDecembre1957";
+        Clic("Tolson");
+        Assert.Equal("ClydeDecembre1957", Conv.TextePrincipal.text);
+        Clic("ObjetChoixA");
+        Assert.Equal("ClydeDecembre1957BBA", Conv.TextePrincipal.text);
+    }
+
+    [Fact]
+    public void SansNomNiNoeudLAppelPrendLaFileEtLeNomVideVaALOperatrice()
+    {
+        Jeu(1957, 1961);
+        // Le dernier appel de la file : PhoneManager efface le nom, le répartiteur le reprend
+        VariablesUnivers.univers.numeroCall = 2;
+        Clic("Telephone");
+        Assert.Equal("Maraudnov1957", Conv.TextePrincipal.text);
+
+        // Plus rien en attente : l'opératrice, puis raccrocher
+        while (DiscussionOuverte) Clic("ObjetChoixA");
+        Assert.Equal(3, VariablesUnivers.univers.numeroCall);
+        Clic("Telephone");
+        Assert.Equal("CorrespondantNonTrouve", Conv.TextePrincipal.text);
+        Clic("ObjetChoixA");
+        Assert.False(DiscussionOuverte);
+        Assert.Equal(4, VariablesUnivers.univers.numeroCall);
+    }
+}
