@@ -163,6 +163,7 @@ public static class Scenes
         // La boîte de dialogue et ses réponses
         ConversationManager dialogue = Ajouter<ConversationManager>(racine);
         GameObject discussion = Objet("discussion", racine);
+        Engine.Alias("DialogueBox", discussion);
         foreach (string champ in new[] { "ImageInterlocuteur", "NomInterlocuteur", "TextePrincipal" })
             Propres(dialogue, discussion, champ);
         foreach (string choix in new[] { "A", "B", "C" })
@@ -254,6 +255,8 @@ public static class Scenes
             Objet(son, racine).AddComponent<AudioSource>();
         Objet("SAC", racine);
         Objet("InfoJournal", racine).AddComponent<RingingAnimation>();
+        foreach (string appel in new[] { "Call_One", "Call_Two", "Call_Three" })
+            Ajouter<CallIconManager>(Objet(appel, racine));
 
         // Un même bouton sous plusieurs noms de champ
         foreach (var (bouton, alias) in new[] { ("nextturn", "btnNextTurn Btnnextturn nextTurn"), ("closeMap", "cancelmap"), ("ButtonExitJournal", "canceljournal") })
