@@ -575,7 +575,7 @@ public class ConversationMacroManagement : MonoBehaviour
                     // At K1, choice A hangs up and choice B continues to L1.
                     ConversationManager.conv.codeNoeudConversationA = "racrocher";
                     ConversationManager.conv.codeNoeudConversationB = "micromanagementExplicCarteL1";
-                    ConversationManager.conv.codeNoeudConversationC = "micromanagementExplicCarte";
+                    ConversationManager.conv.codeNoeudConversationC = "micromanagementExplicCarteA1";
                 }
                 else if (ConversationManager.conv.codeNoeudConversation == "micromanagementExplicCarteL1")
                 {
@@ -1136,6 +1136,10 @@ public class ConversationMacroManagement : MonoBehaviour
 
     private void MakeSound(AudioClip originalClip)
     {
+        if (MenuManager.menu.soundOn)
+        {
+            AudioSource.PlayClipAtPoint(originalClip, transform.position);
+        }
     }
 
     void Update()

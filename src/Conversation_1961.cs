@@ -222,7 +222,7 @@ public class Conversation_1961 : MonoBehaviour
 				ConversationManager.conv.codeNoeudConversationB = "bobKennedyMars1961H*";
 				ConversationManager.conv.codeNoeudConversationC = "bobKennedyMars1961H**";
 			}
-			else if (ConversationManager.conv.codeNoeudConversation == "bobKennedyMars1961H" || ConversationManager.conv.codeNoeudConversation == "bobKennedyMars1961H*" || ConversationManager.conv.codeNoeudConversationC == "bobKennedyMars1961H**")
+			else if (ConversationManager.conv.codeNoeudConversation == "bobKennedyMars1961H" || ConversationManager.conv.codeNoeudConversation == "bobKennedyMars1961H*" || ConversationManager.conv.codeNoeudConversation == "bobKennedyMars1961H**")
 			{
 				OfficeStats[] componentsInChildren3 = Offices.GetComponentsInChildren<OfficeStats>();
 				foreach (OfficeStats office2 in componentsInChildren3)

@@ -266,9 +266,9 @@ public class Conversation_1967 : MonoBehaviour
                      if (ConversationManager.conv.codeNoeudConversation == "ReaganJanvier1967I")
             {
                 VariablesUnivers.univers.ChangeSelfControl(-5);
-                ConversationManager.conv.TextePrincipal.text = I18n.Fields["ReaganJanvier1967H"];
+                ConversationManager.conv.TextePrincipal.text = I18n.Fields["ReaganJanvier1967I"];
 
-                ConversationManager.conv.TexteChoixA.text = I18n.Fields["ReaganJanvier1967H_0A"];
+                ConversationManager.conv.TexteChoixA.text = I18n.Fields["ReaganJanvier1967I_0A"];
                 ConversationManager.conv.codeNoeudConversation = "";
                 ConversationManager.conv.codeNoeudConversationA = "racrocher";
 

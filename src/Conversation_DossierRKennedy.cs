@@ -1056,6 +1056,9 @@ public class Conversation_DossierRKennedy : MonoBehaviour
 			}
 			else if (ConversationManager.conv.codeNoeudConversation == "RkennedyAdonisLunarcC10")
 			{
+				ObjetChoixA.SetActive(true);
+				ObjetChoixB.SetActive(false);
+				ObjetChoixC.SetActive(false);
 				ConversationManager.conv.TextePrincipal.text = I18n.Fields["RkennedyAdonisLunarcC10"];
 				ConversationManager.conv.TexteChoixA.text = I18n.Fields["RkennedyAdonisLunarcC10_0A"];
 				ConversationManager.conv.codeNoeudConversation = "";

@@ -419,8 +419,7 @@ public class Conversation_Weight_Surveyor : MonoBehaviour
                 ObjetChoixA.SetActive(true);
                 ObjetChoixB.SetActive(true);
                 ObjetChoixC.SetActive(false);
-                // This node shows the main text from node B4, with choices from B5.
-                ConversationManager.conv.TextePrincipal.text = I18n.Fields["WeightSurveyorLarsLarsonB4"];
+                ConversationManager.conv.TextePrincipal.text = I18n.Fields["WeightSurveyorLarsLarsonB5"];
                 ConversationManager.conv.TexteChoixA.text = I18n.Fields["WeightSurveyorLarsLarsonB5_01"];
                 ConversationManager.conv.TexteChoixB.text = I18n.Fields["WeightSurveyorLarsLarsonB5_02"];
                 ConversationManager.conv.codeNoeudConversation = "";

@@ -660,8 +660,7 @@ public class Conversations_1962 : MonoBehaviour
                 if(ConversationManager.conv.codeNoeudConversation == "MarilynDeathB3")
                 {
                     // Large swing, -10 self-control and +50 confidence, and it unlocks
-                    // MarilynDeathC; it runs every time B3 is reached by its plain code, including
-                    // from B5.
+                    // MarilynDeathC; it runs every time B3 is reached by its plain code.
                     VariablesUnivers.univers.ChangeSelfControl(-10);
                     VariablesUnivers.univers.ChangeConfiance(50);
                     VariablesUnivers.univers.coupsDeFils.Add("MarilynDeathC");
@@ -694,9 +693,9 @@ public class Conversations_1962 : MonoBehaviour
             }
             if (ConversationManager.conv.codeNoeudConversation == "MarilynDeathB5" )
             {
-                // A further +10 self-control and -10 confidence. Answer B then still routes to B3,
-                // so the B3 effects stack on top of these. Example: B4, B5 and B3 in turn net +10
-                // self-control and -10 confidence, that is +10+10-10 and -50-10+50.
+                // A further +10 self-control and -10 confidence. Answer B then returns to B3's
+                // text through the starred code, so B4 and B5 in turn net +20 self-control and
+                // -60 confidence.
                 VariablesUnivers.univers.ChangeSelfControl(10);
                 VariablesUnivers.univers.ChangeConfiance(-10);
                 ObjetChoixA.SetActive(true);
@@ -707,9 +706,8 @@ public class Conversations_1962 : MonoBehaviour
                 ConversationManager.conv.TexteChoixB.text = I18n.Fields["MarilynDeathB5_0B"];
                 ConversationManager.conv.codeNoeudConversation = "";
                 ConversationManager.conv.codeNoeudConversationA = "racrocher";
-                // Uses the plain B3 code, so the B3 rewards and the MarilynDeathC unlock do apply
-                // on this path.
-                ConversationManager.conv.codeNoeudConversationB = "MarilynDeathB3"; //revient a la suite de B3 tout de meme
+                // Uses the starred B3 code: B3's text without its rewards or the MarilynDeathC unlock.
+                ConversationManager.conv.codeNoeudConversationB = "MarilynDeathB3*"; //revient a la suite de B3 tout de meme
                 goto conversationEnCours;
             }
         }

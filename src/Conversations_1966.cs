@@ -242,12 +242,9 @@ public class Conversations_1966 : MonoBehaviour {
             //L5
             if (ConversationManager.conv.codeNoeudConversation == "HumphreyJuin1966D" || ConversationManager.conv.codeNoeudConversation == "HumphreyJuin1966D*" || ConversationManager.conv.codeNoeudConversation == "HumphreyJuin1966D**") {
                 if (ConversationManager.conv.codeNoeudConversation == "HumphreyJuin1966D") {
-                    // The trust loss and the organisation changes sit inside the loop over
-                    // offices, so with three OfficeStats children trust drops by 30 and each
-                    // matching organisation gets +6, not -10 and +2 once.
+                    // Trust drops by 10 once; each matching organisation gets +2.
+                    VariablesUnivers.univers.ChangeConfiance(-10);
                     foreach (OfficeStats o in stats) {
-                        VariablesUnivers.univers.ChangeConfiance(-10);
-
                         Organisationmanager[] orgmanageract = o.GetComponentsInChildren<Organisationmanager>();
                         foreach (Organisationmanager orgmanager in orgmanageract) {
                             if (orgmanager.nom == "aclu") {
