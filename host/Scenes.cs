@@ -89,6 +89,8 @@ public static class Scenes
             surLaCarte.Office = office.gameObject;
             Propres(surLaCarte, "numberOfAgents", "iconeBadge");
         }
+        Ajouter<ZoomNewYork>(Objet("ZoomNewYork", carte)).ZoomLevel = 3;
+        Engine.Alias("NYork", Objet("CarteNewYork", carte));
         foreach (string ligne in Organisations)
         {
             string[] parts = ligne.Split(':');

@@ -21,10 +21,19 @@ public class CarteTests : SceneTest
         Clic("closeOfficePanel");
         Assert.Equal("Carte", Scene);
         Assert.True(CarteOuverte);
+        Clic("ZoomNewYork");
+        Assert.Equal(3, Camera.main.orthographicSize);
+        Clic("ZoomNewYork");
+        Assert.Equal(8, Camera.main.orthographicSize);
         Clic("closeMap");
         Assert.Equal("OfficeHoover", Scene);
         Assert.False(CarteOuverte);
         Assert.True(Objet<Transform>("sceneOffice").gameObject.activeSelf);
+        // La touche retour referme aussi la carte
+        Clic("Map");
+        Engine.PressKey(KeyCode.Backspace);
+        Assert.Equal("OfficeHoover", Scene);
+        Assert.False(CarteOuverte);
     }
 
     [Fact]
