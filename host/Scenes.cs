@@ -103,6 +103,7 @@ public static class Scenes
                 org.activite = 10;
                 org.violence = 10;
                 org.menace = 10 + nom.Length;
+                org.Biographie = nom;
             }
         }
 
@@ -123,6 +124,7 @@ public static class Scenes
                     nouvelle.nom = nom;
                     nouvelle.bureau = bureau.name;
                     nouvelle.typeOrganisation = type;
+                    nouvelle.Biographie = nom;
                 }
                 champsOrganisations.Add((classe, champ, org));
             }
@@ -205,7 +207,9 @@ public static class Scenes
         modele.tag = "FileToClean";
         Propres(modele.AddComponent<FileHandler>(), "FileSpriteRenderer", "nomOrga", "nombreAgentsImpliques", "MenaceRenderer", "TypeDossierRenderer", "iconeInfo", "iconeArrestations",
             "iconeMenaceImminente", "iconeNouveauDossier", "iconePinned", "renderermenaceelevee", "rendereractiviteelevee", "renderertailleelevee", "rendererviolenceelevee");
+        Propres(modele.GetComponent<FileHandler>(), "Infobulle", "violenceElevee", "menaceElevee", "tailleElevee", "activiteElevee", "infoClicIci", "infoEffectifs");
         modele.AddComponent<ScrollFilesList>();
+        modele.GetComponent<ScrollFilesList>().TextTodefile = modele;
         GameObject modeleSecret = Engine.Prefab("PrefabDossierSecret");
         modeleSecret.tag = "FileToClean";
         Propres(modeleSecret.AddComponent<SecretFilesHandler>(), "texte_titre_files", "FileRenderer", "Warning");
@@ -220,6 +224,10 @@ public static class Scenes
         fenetre.titre_apropos = "titre_apropos";
         fenetre.titre_agents_non_affectes = "titre_agents_non_affectes";
         fenetre.titre_agents_non_utilises = "titre_agents_non_utilises";
+        fenetre.ActiveOffice = Objet("Washington", bureaux);
+        Propres(fenetre, "texte_titre_files");
+        foreach (string nom in new[] { "Albany", "Portland", "Chicago" })
+            Objet(nom, bureaux).GetComponent<OfficeStats>().isOfficerapport = Objet(nom, bureaux).GetComponent<OfficeStats>().nouveauRapport = true;
 
         // Les objets que les scripts cherchent par leur nom
         foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
@@ -232,6 +240,73 @@ public static class Scenes
             Button b = Objet(bouton, racine).AddComponent<Button>();
             foreach (string nom in alias.Split(' ')) Engine.Alias(nom, b);
         }
+
+        // Le bureau ouvert : son rapport, ses SAC, Quantico
+        GameObject panneauBureau = Objet("OfficeWindowManager", racine);
+        GameObject rapportBureau = Objet("RapportManager", racine);
+        GameObject iconeRapport = Ajouter<Oppenrapport>(Objet("IconeRapportBureau", racine)).gameObject;
+        foreach (var (nom, go) in new[] { ("officewindow", panneauBureau), ("Sac", Objet("SAC", racine)), ("RapportBureau", rapportBureau), ("rapport", rapportBureau), ("rapportReduit", iconeRapport), ("bouton", iconeRapport) })
+            Engine.Alias(nom, go);
+        foreach (var (fleche, pas) in new[] { ("DefileRapportUp", -100), ("DefileRapportDown", 100) })
+        {
+            ScrollText defile = Ajouter<ScrollText>(Objet(fleche, rapportBureau));
+            defile.NbCharToMove = pas;
+            defile.Rapport = rapportBureau;
+        }
+        foreach (var (icone, sac, portrait, texte) in new[] { ("Turnbull", "turnbull", "Trunbull", "edTurnbull"), ("Barney", "barney", "Barney", "barneydumbster"), ("Maraud", "maraud", "Maraud", "MaraudElf"), ("Mickey", "mickey", "Mickey", "mickeyWhite") })
+        {
+            ChangeSAC choix = Ajouter<ChangeSAC>(Objet(icone, panneauBureau));
+            choix.nomSAC = sac;
+            choix.TexteSac = texte;
+            choix.SAC = (Sprite)Engine.Blank(portrait, typeof(Sprite));
+            choix.SACAffecte = (SpriteRenderer)Engine.Blank("SACrenderer", typeof(SpriteRenderer));
+        }
+        panneauBureau.GetComponent<OfficeWindowManager>().ParentPrefab = Objet("ListeDossiers", panneauBureau).transform;
+        Ajouter<SendAgentToQuantico>(Objet("SendAgentToQuantico", panneauBureau));
+        Ajouter<SendAgentsFromQuantico>(Objet("SendAgentsFromQuantico", panneauBureau));
+        Ajouter<QuanticoSendBackButton>(racine);
+        Ajouter<BoutonQuantico>(racine);
+
+        // Le dossier ouvert : ses annulations, l'épingle, l'aide et le wiki
+        GameObject fiche = Objet("FileManager", racine);
+        foreach (string nom in new[] { "Panel_Orga", "Dossiers", "DossierPanel", "PanelDossier" })
+            Engine.Alias(nom, fiche);
+        foreach (var (bouton, action, classe) in new[] { ("btn_Annule_ecoutes_legales", "ecouteslegales", typeof(Ecoutes_legales)), ("btn_Annule_ecoutes_illegales", "ecoutesillegales", typeof(Ecouttes_illegales)),
+            ("btn_Annule_infiltration", "infiltration", typeof(Infiltrer)), ("btn_Annule_filature", "filature", typeof(Filature)), ("btn_Annule_indicateurs", "informateurs", typeof(Indics)),
+            ("btn_Annule_recompenses", "recompense", typeof(Recompense)), ("btn_Annule_traquer", "traque", typeof(Traquer)), ("btn_Annule_ennemipublique", "ennemipublic", typeof(EnnemiPublic)),
+            ("btn_Annule_ficher", "fichage", typeof(Ficher)), ("btn_Annule_labo", "labo", typeof(LaboFBI)) })
+        {
+            DesaffecterAgents annuler = Objet(bouton, fiche).AddComponent<DesaffecterAgents>();
+            annuler.action = action;
+            annuler.icone = annuler.gameObject;
+            classe.GetField("icone").SetValue(Objet(classe.Name, fiche).GetComponent(classe), annuler.gameObject);
+        }
+        UnpinThatFile desepingler = Objet("btn_Annule_pin", fiche).AddComponent<UnpinThatFile>();
+        desepingler.icone = desepingler.gameObject;
+        Objet("PinThatFile", fiche).AddComponent<PinThatFile>().iconeUnpin = desepingler.gameObject;
+        GameObject infobulle = Objet("infobulle", racine);
+        infobulle.AddComponent<PositionInfobulle>();
+        infobulle.SetActive(false);
+        GameObject feuille = Objet("Feuille", fiche);
+        Objet("MachineAEcrire", feuille).SetActive(false);
+        GameObject menace = Objet("texte_menace", feuille);
+        menace.AddComponent<TextMeshPro>();
+        HelpOnClickDossier aide = menace.AddComponent<HelpOnClickDossier>();
+        aide.texteAide = "aideMenace";
+        aide.texteInfobulle = "infobulleMenace";
+        InfobullePourUI bulle = Objet("nextturn", racine).AddComponent<InfobullePourUI>();
+        bulle.texteInfobulle = "infobulleNextTurn";
+        bulle.texteInfobulleNotActivable = "infobulleNextTurnBloque";
+        bulle.isActionable = true;
+        bulle.boutonUi = Objet("nextturn", racine).GetComponent<Button>();
+        Objet("wiki", fiche).AddComponent<Wiki_Open>();
+        GameObject wiki = Objet("WikiPanel", racine);
+        Engine.Alias("PanelWiki", wiki);
+        wiki.AddComponent<ReturnToDossier>();
+        wikiActions entree = Objet("wikiFilature", wiki).AddComponent<wikiActions>();
+        entree.TitreAction = "WikiTitreFilature";
+        entree.TexteAction = "WikiTexteFilature";
+        wiki.SetActive(false);
 
         // Les fenêtres fermées au lancement
         foreach (string ferme in new[] { "mapwindow", "OfficeWindowManager", "FileManager", "discussion" })

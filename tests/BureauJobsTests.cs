@@ -1,0 +1,242 @@
+using System;
+using System.Linq;
+using TMPro;
+using UnityEngine;
+using Xunit;
+
+public class BureauJobsTests : SceneTest
+{
+    static OfficeStats Chicago => Objet<OfficeStats>("Chicago");
+    static Organisationmanager Famille => Objet<Organisationmanager>("FamilledeChicago");
+    static string Texte(string nom) => Objet<TMP_Text>(nom).text;
+    static bool Actif(string nom) => Objet<Transform>(nom).gameObject.activeInHierarchy;
+    static FileHandler[] Liste => Engine.ActiveObjects.Select(o => o.GetComponent<FileHandler>()).Where(f => f != null).ToArray();
+
+    /// <summary>Novembre 1957, le bureau de Chicago ouvert depuis la carte.</summary>
+    internal static void OuvrirChicago()
+    {
+        Jeu(1957, 1961);
+        Clic("Map");
+        Clic("CarteChicago");
+    }
+
+    /// <summary>Le dossier de la famille de Chicago, ouvert depuis la liste du bureau après la préparation donnée.</summary>
+    internal static Organisationmanager OuvrirDossier(Action<Organisationmanager> preparer = null)
+    {
+        OuvrirChicago();
+        preparer?.Invoke(Famille);
+        Clic("PrefabDossier");
+        return Famille;
+    }
+
+    [Fact]
+    public void UnBureauOuvertDepuisLaCarteMontreSonRapportEtSesDossiersPuisSeReferme()
+    {
+        OuvrirChicago();
+        Assert.Equal("FBIOffice", VariablesUnivers.univers.SceneActive);
+        Assert.Equal("CHICAGO", Texte("texte_nom_agence"));
+        Assert.Equal("20", Texte("chiffre_agents_non_affectes"));
+        Assert.Equal("ChicagoTeamsters", Texte("texte_rapport"));
+        Assert.Contains("texte_titre_files: titre_files", Commandes("show"));
+        Assert.Equal(new[] { "FamilledeChicago" }, Liste.Select(f => f.nomOrga.text));
+
+        Clic("RapportManager");
+        Assert.False(Actif("RapportManager"));
+        Assert.True(Chicago.RapportAgenceLu);
+        Clic("IconeRapportBureau");
+        Assert.True(Actif("RapportManager"));
+        Assert.False(Chicago.RapportAgenceLu);
+
+        Clic("closeOfficePanel");
+        Assert.Equal("Carte", VariablesUnivers.univers.SceneActive);
+        Assert.False(Actif("OfficeWindowManager"));
+        Assert.True(Actif("SAC"));
+        Assert.Empty(Liste);
+        Clic("CarteAlbany");
+        Assert.Equal("ALBANY", Texte("texte_nom_agence"));
+        Assert.Equal("excuseAlbany", Texte("texte_rapport"));
+        Assert.Empty(Liste);
+    }
+
+    [Fact]
+    public void UnLongRapportDefileParSesFlechesEtLaListeDesDossiersParLesTouches()
+    {
+        Jeu(1957, 1961);
+        string rapport = string.Concat(Enumerable.Range(0, 1200).Select(i => (char)('a' + i % 26)));
+        Chicago.officerapport = rapport;
+        Clic("Map");
+        Clic("CarteChicago");
+        Assert.Equal(rapport.Substring(0, 500), Texte("texte_rapport"));
+        Assert.True(Actif("DefileRapportDown"));
+
+        Clic("DefileRapportDown");
+        Assert.Equal(rapport.Substring(100, 500), Texte("texte_rapport"));
+        Clic("DefileRapportUp");
+        Clic("DefileRapportUp");
+        Assert.Equal(rapport.Substring(0, 500), Texte("texte_rapport"));
+
+        Clic("RapportManager");
+        float y = Liste.Single().transform.position.y;
+        Engine.PressKey(KeyCode.DownArrow);
+        Assert.Equal(y - 0.05f, Liste.Single().transform.position.y, 3);
+    }
+
+    [Fact]
+    public void UnSacAffecteAUnBureauQuitteLeBureauQuiLAvait()
+    {
+        OuvrirChicago();
+        Clic("AffecterSac");
+        Commandes("hover Barney");
+        Assert.Equal("barneydumbster", Texte("Rapport"));
+        Clic("Barney");
+        Assert.Equal("barney", Chicago.SAC);
+        Assert.False(VariablesUnivers.univers.BarneyDispo);
+        Assert.False(Actif("Barney"));
+        Assert.True(Actif("Enroute"));
+        Assert.Same(Objet<ChangeSAC>("Barney").SAC, Objet<SpriteRenderer>("SACrenderer").sprite);
+
+        Clic("closeOfficePanel");
+        Clic("CarteAlbany");
+        Clic("AffecterSac");
+        Clic("Barney");
+        Assert.Equal("barney", Objet<OfficeStats>("Albany").SAC);
+        Assert.Equal("", Chicago.SAC);
+    }
+
+    [Fact]
+    public void DesAgentsPartentAQuanticoEtEnReviennent()
+    {
+        OuvrirChicago();
+        int pool = VariablesUnivers.univers.agentsAQuantico;
+        Clic("SendAgentToQuantico");
+        Clic("SendAgentToQuantico");
+        Clic("SendAgentsFromQuantico");
+        Assert.Equal(19, Chicago.agents_disponibles);
+        Assert.Equal((pool + 1).ToString(), Texte("nombreAgentsQuantico"));
+
+        Clic("QuanticoSendBack");
+        Assert.Equal(0, Chicago.agents_disponibles);
+        Assert.Equal(0, Objet<OfficeStats>("Albany").agents_disponibles);
+        Assert.Equal("0", Objet<OfficeManager>("CarteChicago").numberOfAgents.text);
+        int tous = VariablesUnivers.univers.agentsAQuantico;
+        Clic("SendAgentToQuantico");
+        Assert.Equal(tous, VariablesUnivers.univers.agentsAQuantico);
+        Assert.Equal(0, Chicago.agents_disponibles);
+    }
+
+    [Fact]
+    public void UnDossierOuvertMontreSesStatsEtSesTraitsPuisRameneAuBureau()
+    {
+        OuvrirDossier(o => { o.score_information = 8; o.mefiance = true; });
+        Assert.Equal("Dossier", VariablesUnivers.univers.SceneActive);
+        Assert.Empty(Liste);
+        Assert.Equal("FamilledeChicago", Texte("texte_nom"));
+        Assert.Equal("violence10", Texte("texte_violence"));
+        Assert.Equal("taille ?", Texte("texte_taille"));
+        Assert.True(Actif("mefiance"));
+        Assert.False(Actif("paranoia"));
+
+        Clic("ButtonExitDossier");
+        Assert.Equal("FBIOffice", VariablesUnivers.univers.SceneActive);
+        Assert.False(Actif("FileManager"));
+        Assert.Equal("CHICAGO", Texte("texte_nom_agence"));
+        Assert.Single(Liste);
+    }
+
+    [Fact]
+    public void UneFilatureAnnuleeRendSesAgentsEtLeDossierSEpingleEtSeDesepingle()
+    {
+        Organisationmanager orga = OuvrirDossier(o => { o.filatures_possibles = true; Chicago.agents_disponibles = 100; });
+        Clic("Filature");
+        Assert.True(Actif("btn_Annule_filature"));
+        int occupes = Chicago.agents_utilises, engages = orga.filature;
+        Clic("btn_Annule_filature");
+        Assert.Equal(0, orga.filature);
+        Assert.Equal(occupes + engages, Chicago.agents_utilises);
+        Assert.False(Actif("btn_Annule_filature"));
+
+        Clic("PinThatFile");
+        Assert.True(orga.isPinned);
+        Assert.Equal("resultatFilePinned", Texte("TxtResultatAction"));
+        Clic("btn_Annule_pin");
+        Assert.False(orga.isPinned);
+        Assert.Equal("effetsUnpinned", Texte("TxtResultatAction"));
+        Assert.False(Actif("btn_Annule_pin"));
+    }
+
+    [Fact]
+    public void LAideDuDossierEtLeWikiSOuvrentEtRamenentAuDossier()
+    {
+        OuvrirDossier();
+        Commandes("hover texte_menace");
+        Assert.True(Actif("infobulle"));
+        Assert.Equal("infobulleMenace", Texte("TexteInfo"));
+        Clic("texte_menace");
+        Engine.Wait(1f);
+        Assert.Equal("aideMenace", Texte("Rapport"));
+        Engine.PointerExit(Program.Trouver("texte_menace"));
+        Assert.False(Actif("infobulle"));
+
+        Clic("wiki");
+        Assert.False(Actif("FileManager"));
+        Assert.Equal("WikiTexteBase", Texte("TMPTexteAction"));
+        Clic("wikiFilature");
+        Assert.Equal("WikiTitreFilature", Texte("TMPTitreAction"));
+        Assert.Equal("WikiTexteFilature", Texte("TMPTexteAction"));
+        Clic("ButtonExitWiki");
+        Assert.True(Actif("FileManager"));
+        Assert.False(Actif("WikiPanel"));
+
+        Commandes("hover nextturn");
+        Assert.Equal("infobulleNextTurn", Texte("TexteInfo"));
+        Objet<UnityEngine.UI.Button>("nextturn").interactable = false;
+        Commandes("hover nextturn");
+        Assert.Equal("infobulleNextTurnBloque", Texte("TexteInfo"));
+    }
+
+    [Fact]
+    public void UneActionEstRefuseeSansAgentsLibresPendantSonCoursEtDeuxFoisLeMemeMois()
+    {
+        Organisationmanager orga = OuvrirDossier(o => o.filatures_possibles = true);
+        Chicago.agents_disponibles = 0;
+        Clic("Filature");
+        Assert.Equal("effectifsinsuffisants", Texte("TxtResultatAction"));
+        Assert.Equal(0, orga.filature);
+
+        Chicago.agents_disponibles = 100;
+        Engine.Frame();
+        Clic("Filature");
+        Assert.Equal("filaturereussie", Texte("TxtResultatAction"));
+        Clic("Filature");
+        Assert.Equal("operationDejaEnCours", Texte("TxtResultatAction"));
+        Clic("btn_Annule_filature");
+        Clic("Filature");
+        Assert.Equal("actiontentableuneseulefoispartour", Texte("TxtResultatAction"));
+        Assert.Equal(0, orga.filature);
+    }
+
+    [Fact]
+    public void LArrestationDemandeUnDossierJuridiqueDe75EtUneOrganisationActive()
+    {
+        OuvrirChicago();
+        Organisationmanager orga = Famille;
+        Assert.False(orga.VerifierSiArrestationPossible());
+        orga.arrestations_possibles = true;
+        orga.score_dossier_juridique = 74;
+        Assert.False(orga.VerifierSiArrestationPossible());
+        orga.score_dossier_juridique = 75;
+        Assert.True(orga.VerifierSiArrestationPossible());
+        orga.activite_enCours = "ProcesMafia";
+        Assert.False(orga.VerifierSiArrestationPossible());
+        orga.activite_enCours = "";
+        orga.taille = 0;
+        Assert.False(orga.VerifierSiArrestationPossible());
+
+        orga.taille = 1;
+        Clic("closeOfficePanel");
+        Clic("CarteChicago");
+        Assert.True(Liste.Single().iconeArrestations.activeSelf);
+        Clic("PrefabDossier");
+        Assert.True(Actif("Arreter"));
+    }
+}
