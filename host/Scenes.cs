@@ -109,6 +109,7 @@ public static class Scenes
                 org.activite = 10;
                 org.violence = 10;
                 org.menace = 10 + nom.Length;
+                org.Biographie = nom;
             }
         }
 
@@ -129,6 +130,7 @@ public static class Scenes
                     nouvelle.nom = nom;
                     nouvelle.bureau = bureau.name;
                     nouvelle.typeOrganisation = type;
+                    nouvelle.Biographie = nom;
                 }
                 champsOrganisations.Add((classe, champ, org));
             }
@@ -197,7 +199,6 @@ public static class Scenes
         foreach (var (classe, champ, org) in champsOrganisations)
             classe.GetField(champ).SetValue(racine.GetComponentsInChildren<Component>(true).First(c => c.GetType() == classe), org);
         Engine.Alias("Panel_Agence", Objet("OfficeWindowManager", racine));
-        Engine.Alias("Panel_Orga", Objet("FileManager", racine));
         Engine.Alias("Carte_Agence", carte);
         Engine.Alias("InterfaceRapportsSecretsBureaux", Objet("LastTurnReport", racine));
 
@@ -209,12 +210,6 @@ public static class Scenes
             Engine.Alias(champ, bouton);
         }
         Engine.Alias("Dissentions", Objet("Dissenssions", Objet("FileManager", racine)));
-        foreach (string action in new[] { "ecouteslegales", "ecoutesillegales", "fichage", "filature", "infiltration", "informateurs", "recompense", "ennemipublic", "traque", "labo" })
-        {
-            DesaffecterAgents annuler = Ajouter<DesaffecterAgents>(Objet("Desaffecter_" + action, Objet("FileManager", racine)));
-            annuler.action = action;
-            Propres(annuler, "icone");
-        }
 
         // Les modèles des dossiers listés
         GameObject modele = Engine.Prefab("PrefabDossier");
@@ -223,6 +218,7 @@ public static class Scenes
             "iconeMenaceImminente", "iconeNouveauDossier", "iconePinned", "renderermenaceelevee", "rendereractiviteelevee", "renderertailleelevee", "rendererviolenceelevee");
         Propres(modele.GetComponent<FileHandler>(), "Infobulle", "violenceElevee", "menaceElevee", "tailleElevee", "activiteElevee", "infoClicIci", "infoEffectifs");
         modele.AddComponent<ScrollFilesList>();
+        modele.GetComponent<ScrollFilesList>().TextTodefile = modele;
         GameObject modeleSecret = Engine.Prefab("PrefabDossierSecret");
         modeleSecret.tag = "FileToClean";
         Propres(modeleSecret.AddComponent<SecretFilesHandler>(), "texte_titre_files", "FileRenderer", "Warning", "Infobulle", "texte_infobulle");
@@ -238,6 +234,9 @@ public static class Scenes
         fenetre.titre_agents_non_affectes = "titre_agents_non_affectes";
         fenetre.titre_agents_non_utilises = "titre_agents_non_utilises";
         fenetre.ActiveOffice = Objet("Washington", bureaux);
+        Propres(fenetre, "texte_titre_files");
+        foreach (string nom in new[] { "Albany", "Portland", "Chicago" })
+            Objet(nom, bureaux).GetComponent<OfficeStats>().isOfficerapport = Objet(nom, bureaux).GetComponent<OfficeStats>().nouveauRapport = true;
 
         // Les dossiers confidentiels, le journal et les rapports des bureaux
         Ajouter<NewspaperPageManager>(Objet("journal", racine));
@@ -266,6 +265,73 @@ public static class Scenes
             Button b = Objet(bouton, racine).AddComponent<Button>();
             foreach (string nom in alias.Split(' ')) Engine.Alias(nom, b);
         }
+
+        // Le bureau ouvert : son rapport, ses SAC, Quantico
+        GameObject panneauBureau = Objet("OfficeWindowManager", racine);
+        GameObject rapportBureau = Objet("RapportManager", racine);
+        GameObject iconeRapport = Ajouter<Oppenrapport>(Objet("IconeRapportBureau", racine)).gameObject;
+        foreach (var (nom, go) in new[] { ("officewindow", panneauBureau), ("Sac", Objet("SAC", racine)), ("RapportBureau", rapportBureau), ("rapport", rapportBureau), ("rapportReduit", iconeRapport), ("bouton", iconeRapport) })
+            Engine.Alias(nom, go);
+        foreach (var (fleche, pas) in new[] { ("DefileRapportUp", -100), ("DefileRapportDown", 100) })
+        {
+            ScrollText defile = Ajouter<ScrollText>(Objet(fleche, rapportBureau));
+            defile.NbCharToMove = pas;
+            defile.Rapport = rapportBureau;
+        }
+        foreach (var (icone, sac, portrait, texte) in new[] { ("Turnbull", "turnbull", "Trunbull", "edTurnbull"), ("Barney", "barney", "Barney", "barneydumbster"), ("Maraud", "maraud", "Maraud", "MaraudElf"), ("Mickey", "mickey", "Mickey", "mickeyWhite") })
+        {
+            ChangeSAC choix = Ajouter<ChangeSAC>(Objet(icone, panneauBureau));
+            choix.nomSAC = sac;
+            choix.TexteSac = texte;
+            choix.SAC = (Sprite)Engine.Blank(portrait, typeof(Sprite));
+            choix.SACAffecte = (SpriteRenderer)Engine.Blank("SACrenderer", typeof(SpriteRenderer));
+        }
+        panneauBureau.GetComponent<OfficeWindowManager>().ParentPrefab = Objet("ListeDossiers", panneauBureau).transform;
+        Ajouter<SendAgentToQuantico>(Objet("SendAgentToQuantico", panneauBureau));
+        Ajouter<SendAgentsFromQuantico>(Objet("SendAgentsFromQuantico", panneauBureau));
+        Ajouter<QuanticoSendBackButton>(racine);
+        Ajouter<BoutonQuantico>(racine);
+
+        // Le dossier ouvert : ses annulations, l'épingle, l'aide et le wiki
+        GameObject fiche = Objet("FileManager", racine);
+        foreach (string nom in new[] { "Panel_Orga", "Dossiers", "DossierPanel", "PanelDossier" })
+            Engine.Alias(nom, fiche);
+        foreach (var (bouton, action, classe) in new[] { ("btn_Annule_ecoutes_legales", "ecouteslegales", typeof(Ecoutes_legales)), ("btn_Annule_ecoutes_illegales", "ecoutesillegales", typeof(Ecouttes_illegales)),
+            ("btn_Annule_infiltration", "infiltration", typeof(Infiltrer)), ("btn_Annule_filature", "filature", typeof(Filature)), ("btn_Annule_indicateurs", "informateurs", typeof(Indics)),
+            ("btn_Annule_recompenses", "recompense", typeof(Recompense)), ("btn_Annule_traquer", "traque", typeof(Traquer)), ("btn_Annule_ennemipublique", "ennemipublic", typeof(EnnemiPublic)),
+            ("btn_Annule_ficher", "fichage", typeof(Ficher)), ("btn_Annule_labo", "labo", typeof(LaboFBI)) })
+        {
+            DesaffecterAgents annuler = Objet(bouton, fiche).AddComponent<DesaffecterAgents>();
+            annuler.action = action;
+            annuler.icone = annuler.gameObject;
+            classe.GetField("icone").SetValue(Objet(classe.Name, fiche).GetComponent(classe), annuler.gameObject);
+        }
+        UnpinThatFile desepingler = Objet("btn_Annule_pin", fiche).AddComponent<UnpinThatFile>();
+        desepingler.icone = desepingler.gameObject;
+        Objet("PinThatFile", fiche).AddComponent<PinThatFile>().iconeUnpin = desepingler.gameObject;
+        GameObject infobulle = Objet("infobulle", racine);
+        infobulle.AddComponent<PositionInfobulle>();
+        infobulle.SetActive(false);
+        GameObject feuille = Objet("Feuille", fiche);
+        Objet("MachineAEcrire", feuille).SetActive(false);
+        GameObject menace = Objet("texte_menace", feuille);
+        menace.AddComponent<TextMeshPro>();
+        HelpOnClickDossier aide = menace.AddComponent<HelpOnClickDossier>();
+        aide.texteAide = "aideMenace";
+        aide.texteInfobulle = "infobulleMenace";
+        InfobullePourUI bulle = Objet("nextturn", racine).AddComponent<InfobullePourUI>();
+        bulle.texteInfobulle = "infobulleNextTurn";
+        bulle.texteInfobulleNotActivable = "infobulleNextTurnBloque";
+        bulle.isActionable = true;
+        bulle.boutonUi = Objet("nextturn", racine).GetComponent<Button>();
+        Objet("wiki", fiche).AddComponent<Wiki_Open>();
+        GameObject wiki = Objet("WikiPanel", racine);
+        Engine.Alias("PanelWiki", wiki);
+        wiki.AddComponent<ReturnToDossier>();
+        wikiActions entree = Objet("wikiFilature", wiki).AddComponent<wikiActions>();
+        entree.TitreAction = "WikiTitreFilature";
+        entree.TexteAction = "WikiTexteFilature";
+        wiki.SetActive(false);
 
         // Les fenêtres fermées au lancement
         foreach (string ferme in new[] { "mapwindow", "OfficeWindowManager", "FileManager", "discussion", "journal", "PersonalSecretFilesManager", "OpenedFiles", "LastTurnReport" })

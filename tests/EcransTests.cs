@@ -52,11 +52,10 @@ public class EcransTests : SceneTest
         Assert.True(FileManager.file.btn_dissentions.activeSelf);
         int utilises = Objet<OfficeStats>("Washington").agents_utilises;
 
-        Clic("Desaffecter_infiltration");
-        Clic("Desaffecter_infiltration");
+        Clic("btn_Annule_infiltration");
         Assert.Equal(utilises + 3, Objet<OfficeStats>("Washington").agents_utilises);
         Assert.False(FileManager.file.btn_radicaliser.activeSelf || FileManager.file.btn_dissentions.activeSelf);
-        Assert.False(Objet<DesaffecterAgents>("Desaffecter_infiltration").icone.activeSelf);
+        Assert.False(Objet<DesaffecterAgents>("btn_Annule_infiltration").icone.activeSelf);
     }
 
     [Fact]
