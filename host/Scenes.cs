@@ -127,6 +127,9 @@ public static class Scenes
                 champsOrganisations.Add((classe, champ, org));
             }
         }
+        // Les familles dont les scripts lisent le type sous le nom de leur tag
+        foreach (Organisationmanager org in bureaux.GetComponentsInChildren<Organisationmanager>(true))
+            if (org.typeOrganisation == "" && new[] { "mafia", "klan", "droitsciviques", "blackNationalist" }.Contains(org.tag)) org.typeOrganisation = org.tag;
 
         // Les dossiers confidentiels
         GameObject dossiers = Objet("PersonalFilesList", racine);
@@ -155,6 +158,7 @@ public static class Scenes
             univers.AddComponent(t);
         Ajouter<MenuManager>(racine);
         Ajouter<NextTurn>(racine);
+        Objet("NextTurn", racine).AddComponent<AudioSource>();
         // La boîte de dialogue et ses réponses
         ConversationManager dialogue = Ajouter<ConversationManager>(racine);
         GameObject discussion = Objet("discussion", racine);
@@ -190,6 +194,7 @@ public static class Scenes
         Engine.Alias("Panel_Agence", Objet("OfficeWindowManager", racine));
         Engine.Alias("Carte_Agence", carte);
         Engine.Alias("InterfaceRapportsSecretsBureaux", Objet("LastTurnReport", racine));
+        Engine.Alias("SecretFilesPanel", Objet("PersonalSecretFilesManager", racine));
 
         // Les boutons du dossier d'une organisation
         foreach (var (champ, action) in Actions)
@@ -225,6 +230,7 @@ public static class Scenes
         foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
             Objet(son, racine).AddComponent<AudioSource>();
         Objet("SAC", racine);
+        Objet("InfoJournal", racine).AddComponent<RingingAnimation>();
 
         // Un même bouton sous plusieurs noms de champ
         foreach (var (bouton, alias) in new[] { ("nextturn", "btnNextTurn Btnnextturn nextTurn"), ("closeMap", "cancelmap"), ("ButtonExitJournal", "canceljournal") })
@@ -232,6 +238,17 @@ public static class Scenes
             Button b = Objet(bouton, racine).AddComponent<Button>();
             foreach (string nom in alias.Split(' ')) Engine.Alias(nom, b);
         }
+
+        // La fin de partie : le Hoover qui s'efface, l'écran de fin et son bouton de retour au menu
+        Objet("Hoover", racine).AddComponent<SpriteRenderer>();
+        Engine.Alias("Discussion", discussion);
+        Objet("Quit", Objet("BoutonQuit2", racine)).AddComponent<Button>();
+        Engine.Alias("BtnQuit", Objet("BoutonQuit2", racine));
+        Objet("GameOver", racine).SetActive(false);
+        Objet("BoutonQuit2", racine).SetActive(false);
+        Engine.Alias("map", Objet("Map", racine));
+        Engine.Alias("dossier", Objet("dossier_01", racine));
+        Engine.Alias("dossierSecret", Objet("dossier_01", racine));
 
         // Les fenêtres fermées au lancement
         foreach (string ferme in new[] { "mapwindow", "OfficeWindowManager", "FileManager", "discussion" })
