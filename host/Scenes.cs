@@ -135,6 +135,9 @@ public static class Scenes
                 champsOrganisations.Add((classe, champ, org));
             }
         }
+        // Les familles dont les scripts lisent le type sous le nom de leur tag
+        foreach (Organisationmanager org in bureaux.GetComponentsInChildren<Organisationmanager>(true))
+            if (org.typeOrganisation == "" && new[] { "mafia", "klan", "droitsciviques", "blackNationalist" }.Contains(org.tag)) org.typeOrganisation = org.tag;
 
         // Les dossiers confidentiels
         GameObject dossiers = Objet("PersonalFilesList", racine);
@@ -201,6 +204,7 @@ public static class Scenes
         Engine.Alias("Panel_Agence", Objet("OfficeWindowManager", racine));
         Engine.Alias("Carte_Agence", carte);
         Engine.Alias("InterfaceRapportsSecretsBureaux", Objet("LastTurnReport", racine));
+        Engine.Alias("SecretFilesPanel", Objet("PersonalSecretFilesManager", racine));
 
         // Les boutons du dossier d'une organisation
         foreach (var (champ, action) in Actions)
@@ -249,7 +253,6 @@ public static class Scenes
         Engine.Alias("openedFiles", Objet("OpenedFiles", racine));
         Engine.Alias("openedFilesRapportsBureaux", Objet("LastTurnReport", racine));
         Engine.Alias("ScenePrincipale", Objet("sceneOffice", racine));
-        Engine.Alias("BtnQuit", Objet("Quit", racine));
 
         // Les objets que les scripts cherchent par leur nom
         foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
@@ -332,6 +335,17 @@ public static class Scenes
         entree.TitreAction = "WikiTitreFilature";
         entree.TexteAction = "WikiTexteFilature";
         wiki.SetActive(false);
+
+        // La fin de partie : le Hoover qui s'efface, l'écran de fin et son bouton de retour au menu
+        Objet("Hoover", racine).AddComponent<SpriteRenderer>();
+        Engine.Alias("Discussion", discussion);
+        Objet("Quit", Objet("BoutonQuit2", racine)).AddComponent<Button>();
+        Engine.Alias("BtnQuit", Objet("BoutonQuit2", racine));
+        Objet("GameOver", racine).SetActive(false);
+        Objet("BoutonQuit2", racine).SetActive(false);
+        Engine.Alias("map", Objet("Map", racine));
+        Engine.Alias("dossier", Objet("dossier_01", racine));
+        Engine.Alias("dossierSecret", Objet("dossier_01", racine));
 
         // Les fenêtres fermées au lancement
         foreach (string ferme in new[] { "mapwindow", "OfficeWindowManager", "FileManager", "discussion", "journal", "PersonalSecretFilesManager", "OpenedFiles", "LastTurnReport" })
