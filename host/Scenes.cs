@@ -225,6 +225,7 @@ public static class Scenes
         foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
             Objet(son, racine).AddComponent<AudioSource>();
         Objet("SAC", racine);
+        Objet("NextTurn", racine).AddComponent<AudioSource>();
 
         // Un même bouton sous plusieurs noms de champ
         foreach (var (bouton, alias) in new[] { ("nextturn", "btnNextTurn Btnnextturn nextTurn"), ("closeMap", "cancelmap"), ("ButtonExitJournal", "canceljournal") })
@@ -232,6 +233,38 @@ public static class Scenes
             Button b = Objet(bouton, racine).AddComponent<Button>();
             foreach (string nom in alias.Split(' ')) Engine.Alias(nom, b);
         }
+
+        // Le bureau et le Stork Club : leurs personnages, chacun sa bulle, et le bouton du retour
+        GameObject salle = Objet("SceneBureau", racine), club = Objet("SceneClub", racine);
+        Engine.Alias("office", salle);
+        Engine.Alias("storks", club);
+        foreach (string nom in new[] { "Tolson", "Chesire", "StorksFriend" }) Objet(nom, racine).transform.SetParent(club.transform);
+        Objet("Visiteur", racine).transform.SetParent(salle.transform);
+        Objet("Chesire", club).AddComponent<AnimChesire>();
+        Objet("Tolson", club).GetComponent<TolsonManager>().infoNouvelleConversation = Objet("ClydeNewDiscussion", Objet("Tolson", club));
+        Objet("StorksFriend", club).GetComponent<StorksFriendManager>().infoNouvelleConversation = Objet("StorksFriendInfo", Objet("StorksFriend", club));
+        Objet("Visiteur", salle).GetComponent<VisitorManager>().infoNouvelleConversation = Objet("VisiteurInfo", Objet("Visiteur", salle));
+        Objet("Chesire", club).GetComponent<ChesireConversationmanager>().Infodiscussion = Objet("InfoDiscussionChesire", club);
+        foreach (string absent in new[] { "Chesire", "StorksFriend", "InfoDiscussionChesire" }) Objet(absent, club).SetActive(false);
+        Objet("Visiteur", salle).SetActive(false);
+        club.SetActive(false);
+        Button retour = Objet("toOffice", racine).AddComponent<Button>();
+        retour.transform.localScale = new Vector3(0, 0, 1);
+        Engine.Alias("BtnToOffice", retour);
+        Engine.Alias("backToOffice", retour.gameObject);
+        // Les jauges du début de partie : les valeurs de l'inspecteur, que la difficulté 0 garde
+        univers.GetComponent<VariablesUnivers>().confiance = 20;
+        univers.GetComponent<VariablesUnivers>().selfcontrol = 50;
+        // La boîte de dialogue des conseils et des tutoriels ; les pièces du tutoriel pas à pas
+        Engine.Alias("DialogueBox", discussion);
+        Engine.Alias("carte", Objet("Map", racine));
+        Engine.Alias("carteNonClicable", Objet("MapNonClicable", racine));
+        Objet("Map", racine).AddComponent<LancerTutoCarte>();
+        fenetre.ActiveOffice = Objet("Washington", bureaux);
+        Objet("OfficeWindowManager", racine).AddComponent<TutoOfficePanel>();
+        Objet("TutoQuantico", Objet("OfficeWindowManager", racine)).AddComponent<TutoQuantico>();
+        Objet("FileManager", racine).AddComponent<TutoOrga>();
+        Propres(modele.GetComponent<FileHandler>(), "Infobulle", "violenceElevee", "menaceElevee", "tailleElevee", "activiteElevee", "infoClicIci", "infoEffectifs");
 
         // Les fenêtres fermées au lancement
         foreach (string ferme in new[] { "mapwindow", "OfficeWindowManager", "FileManager", "discussion" })
@@ -254,8 +287,8 @@ public static class Scenes
     // tag:typeOrganisation:noms
     static readonly string[] Organisations =
     {
-        "mafia::FamilledeChicago,FamilledeNewOrlean,FamilleTrafficante,FamilleOmaha,FamilleGambino,FamilleGenovese,FamilleLucchese,FamilleProfaci,famillebonanno,Familledecavalcante",
-        "klan::Klavern_de_charlotte,Original_Klan_of_Confederacy,Klavern_de_Springfield,Klavern_de_Memphis,Klavern_de_StLouis,Klavern_de_NewOrleans,Klavern_de_birmingham,Klavern_de_Montgomery,Klavern_de_Louisville,Klavern_de_Huntsville,Klavern_de_Houston,Klavern_de_lauderdal,Klavern_SilverDollar,KlanBureauOfInvestigation,United_Klans_America_Alabama,United_Klans_America_Charlotte,NationalKnights_de_atlanta,WhiteKnights_de_NewOrleans,WhiteKnights_de_Jackson",
+        "mafia:mafia:FamilledeChicago,FamilledeNewOrlean,FamilleTrafficante,FamilleOmaha,FamilleGambino,FamilleGenovese,FamilleLucchese,FamilleProfaci,famillebonanno,Familledecavalcante",
+        "klan:klan:Klavern_de_charlotte,Original_Klan_of_Confederacy,Klavern_de_Springfield,Klavern_de_Memphis,Klavern_de_StLouis,Klavern_de_NewOrleans,Klavern_de_birmingham,Klavern_de_Montgomery,Klavern_de_Louisville,Klavern_de_Huntsville,Klavern_de_Houston,Klavern_de_lauderdal,Klavern_SilverDollar,KlanBureauOfInvestigation,United_Klans_America_Alabama,United_Klans_America_Charlotte,NationalKnights_de_atlanta,WhiteKnights_de_NewOrleans,WhiteKnights_de_Jackson",
         "supremaciste::PartiNaziUSA_Washingthon,Minutemen_Seattle,Minutemen_SF,Minutemen_NHaven",
         "communiste::SWP_Minneapolis,SWP_Detroit,PLP_SF,PLP_NewYork,PLP_Detroit,PCUSA_LosAngeles",
         "communiste:ambassade:Ambassade_URSS",
