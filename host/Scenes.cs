@@ -347,6 +347,34 @@ public static class Scenes
         Engine.Alias("dossier", Objet("dossier_01", racine));
         Engine.Alias("dossierSecret", Objet("dossier_01", racine));
 
+        // Le bureau et le Stork Club : leurs personnages, chacun sa bulle, et le bouton du retour
+        GameObject salle = Objet("SceneBureau", racine), club = Objet("SceneClub", racine);
+        Engine.Alias("office", salle);
+        Engine.Alias("storks", club);
+        foreach (string nom in new[] { "Tolson", "Chesire", "StorksFriend" }) Objet(nom, racine).transform.SetParent(club.transform);
+        Objet("Visiteur", racine).transform.SetParent(salle.transform);
+        Objet("Tolson", club).GetComponent<TolsonManager>().infoNouvelleConversation = Objet("ClydeNewDiscussion", Objet("Tolson", club));
+        Objet("StorksFriend", club).GetComponent<StorksFriendManager>().infoNouvelleConversation = Objet("StorksFriendInfo", Objet("StorksFriend", club));
+        Objet("Visiteur", salle).GetComponent<VisitorManager>().infoNouvelleConversation = Objet("VisiteurInfo", Objet("Visiteur", salle));
+        Objet("Chesire", club).GetComponent<ChesireConversationmanager>().Infodiscussion = Objet("InfoDiscussionChesire", club);
+        foreach (string absent in new[] { "Chesire", "StorksFriend", "InfoDiscussionChesire" }) Objet(absent, club).SetActive(false);
+        Objet("Visiteur", salle).SetActive(false);
+        club.SetActive(false);
+        Button retour = Objet("toOffice", racine).AddComponent<Button>();
+        retour.transform.localScale = new Vector3(0, 0, 1);
+        Engine.Alias("BtnToOffice", retour);
+        Engine.Alias("backToOffice", retour.gameObject);
+        // Les jauges du début de partie : les valeurs de l'inspecteur, que la difficulté 0 garde
+        univers.GetComponent<VariablesUnivers>().confiance = 20;
+        univers.GetComponent<VariablesUnivers>().selfcontrol = 50;
+        // La boîte de dialogue des conseils et des tutoriels ; les pièces du tutoriel pas à pas
+        Engine.Alias("carte", Objet("Map", racine));
+        Engine.Alias("carteNonClicable", Objet("MapNonClicable", racine));
+        Objet("Map", racine).AddComponent<LancerTutoCarte>();
+        Objet("OfficeWindowManager", racine).AddComponent<TutoOfficePanel>();
+        Objet("TutoQuantico", Objet("OfficeWindowManager", racine)).AddComponent<TutoQuantico>();
+        Objet("FileManager", racine).AddComponent<TutoOrga>();
+
         // Les fenêtres fermées au lancement
         foreach (string ferme in new[] { "mapwindow", "OfficeWindowManager", "FileManager", "discussion", "journal", "PersonalSecretFilesManager", "OpenedFiles", "LastTurnReport" })
             Objet(ferme, racine).SetActive(false);

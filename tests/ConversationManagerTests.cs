@@ -37,6 +37,8 @@ public class ConversationManagerTests : SceneTest
         while (DiscussionOuverte) Clic("ObjetChoixA");
         Assert.Equal(0, VariablesUnivers.univers.numeroCall);
 
+        // Tolson est au Stork Club
+        NextTurn.nextTurn.localiserAuStorkClub("");
         Conv.nomConversationTolsonEnCours = "ClydeDecembre1957";
         Clic("Tolson");
         Assert.Equal("ClydeDecembre1957", Conv.TextePrincipal.text);

@@ -121,7 +121,7 @@ public class MenuJobsTests : SceneTest
     {
         // (difficulté, agents à Quantico, confiance, self-control, violence d'une famille, activité de la SCLC, chances de retour d'un klavern)
         foreach (var (niveau, quantico, confiance, selfcontrol, violence, activite, retour) in new[]
-            { (0, 3, 0, 0, 10, 10, 1), (1, 25, 25, 50, 11, 12, 1), (2, 0, 25, 25, 12, 12, 6) })
+            { (0, 3, 20, 50, 10, 10, 1), (1, 25, 25, 50, 11, 12, 1), (2, 0, 25, 25, 12, 12, 6) })
         {
             PlayerPrefs.SetInt("difficulty", niveau);
             Jeu(1957, 1961);
