@@ -108,8 +108,8 @@ public static class Scenes
                 org.taille = Recentes.Any(nom.StartsWith) ? 0 : 10;
                 org.activite = 10;
                 org.violence = 10;
+                org.ecoutes_possibles = org.infiltration_possible = org.filatures_possibles = org.indicateurs_possibles = true;
                 org.menace = 10 + nom.Length;
-                org.Biographie = nom;
             }
         }
 

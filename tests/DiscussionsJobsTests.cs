@@ -133,6 +133,16 @@ public class DiscussionsJobsTests : SceneTest
         Assert.Equal("txtTuto55", Panneau);
         Clic("TutoQuantico");
         Assert.Equal("txttuto56", Panneau);
+
+        // Le panneau attend l'ouverture d'un dossier à l'étape 29, puis TutoOrga le guide dans le dossier
+        for (int i = 27; i <= 30; i++) Clic("ButtonDefileTuto");
+        Engine.Wait(1f);
+        Assert.Equal("txtTuto29", Panneau);
+        Clic("PrefabDossier");
+        Clic("ButtonDefileTuto");
+        Engine.Wait(1f);
+        Assert.Equal("txtTuto30", Panneau);
+        Assert.Equal(0, TutoOrga.tuto.ExitDossier.transform.localScale.x);
     }
 
     // Les règles sous ces tâches

@@ -209,6 +209,14 @@ public class TourJobsTests : SceneTest
         }
         Decrocher();
         Assert.Equal("TutoFinalI", ConversationManager.conv.TextePrincipal.text);
+        // Le tutoriel se termine en refermant les dossiers confidentiels, puis on quitte vers le menu
+        while (Actif("discussion")) Clic("ObjetChoixA");
+        Clic("dossier_01");
+        Clic("cancelSecretFiles");
+        Assert.Equal("Tutorial over", Objet<TMPro.TextMeshProUGUI>("texte_GameOver").text);
+        Clic("Quit");
+        Engine.Wait(0.5f);
+        Assert.Equal("Accueil", Engine.ActiveScene);
     }
 
     [Fact]
