@@ -204,7 +204,6 @@ public static class Scenes
         Engine.Alias("Panel_Agence", Objet("OfficeWindowManager", racine));
         Engine.Alias("Carte_Agence", carte);
         Engine.Alias("InterfaceRapportsSecretsBureaux", Objet("LastTurnReport", racine));
-        Engine.Alias("SecretFilesPanel", Objet("PersonalSecretFilesManager", racine));
 
         // Les boutons du dossier d'une organisation
         foreach (var (champ, action) in Actions)
@@ -252,7 +251,6 @@ public static class Scenes
         Engine.Alias("SecretFilesPanel", Objet("PersonalSecretFilesManager", racine));
         Engine.Alias("openedFiles", Objet("OpenedFiles", racine));
         Engine.Alias("openedFilesRapportsBureaux", Objet("LastTurnReport", racine));
-        Engine.Alias("ScenePrincipale", Objet("sceneOffice", racine));
 
         // Les objets que les scripts cherchent par leur nom
         foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
@@ -349,7 +347,8 @@ public static class Scenes
 
         // Le bureau et le Stork Club : leurs personnages, chacun sa bulle, et le bouton du retour
         GameObject salle = Objet("SceneBureau", racine), club = Objet("SceneClub", racine);
-        Engine.Alias("office", salle);
+        foreach (string nom in new[] { "office", "sceneOffice", "ScenePrincipale" })
+            Engine.Alias(nom, salle);
         Engine.Alias("storks", club);
         foreach (string nom in new[] { "Tolson", "Chesire", "StorksFriend" }) Objet(nom, racine).transform.SetParent(club.transform);
         Objet("Visiteur", racine).transform.SetParent(salle.transform);

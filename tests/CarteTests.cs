@@ -28,7 +28,7 @@ public class CarteTests : SceneTest
         Clic("closeMap");
         Assert.Equal("OfficeHoover", Scene);
         Assert.False(CarteOuverte);
-        Assert.True(Objet<Transform>("sceneOffice").gameObject.activeSelf);
+        Assert.True(Objet<Transform>("SceneBureau").gameObject.activeSelf);
         // La touche retour referme aussi la carte
         Clic("Map");
         Engine.PressKey(KeyCode.Backspace);

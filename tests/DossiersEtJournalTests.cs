@@ -37,7 +37,7 @@ public class DossiersEtJournalTests : SceneTest
         Clic("cancelSecretFilesDeux");
         Clic("cancelSecretFiles");
         Assert.Equal("OfficeHoover", VariablesUnivers.univers.SceneActive);
-        Assert.True(Objet<Transform>("sceneOffice").gameObject.activeSelf);
+        Assert.True(Objet<Transform>("SceneBureau").gameObject.activeSelf);
     }
 
     [Fact]
