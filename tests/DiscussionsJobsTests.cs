@@ -217,7 +217,7 @@ public class DiscussionsJobsTests : SceneTest
     }
 
     [Fact]
-    public void LesTutorielsDePremiereOuvertureDeLaCarteEtDuBureauNeSeJouentQuUneFois()
+    public void LesTutorielsDePremiereOuvertureDeLaCarteDuBureauEtDuDossierNeSeJouentQuUneFois()
     {
         Jeu(0, 0);
         for (int i = 1; i <= 24; i++) Clic("ButtonDefileTuto");
@@ -236,5 +236,11 @@ public class DiscussionsJobsTests : SceneTest
         JusquAuBout();
         Assert.Equal(quantico + 100, Univers.agentsAQuantico);
         Assert.False(Univers.PremiereOuvertureAgence || Actif("ActionSHield"));
+
+        Clic("PrefabDossier");
+        Assert.Equal("TutoDossier", Conv.TextePrincipal.text);
+        Assert.True(Actif("ActionSHieldDossier"));
+        JusquAuBout();
+        Assert.False(Univers.PremiereOuvertureDossier || Actif("ActionSHieldDossier"));
     }
 }
