@@ -68,8 +68,6 @@ namespace UnityEngine
             if (before != after) Engine.ActiveChanged(this, after);
         }
 
-        public bool CompareTag(string t) => tag == t;
-
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)
         {
@@ -149,7 +147,6 @@ namespace UnityEngine
         public string tag { get => gameObjectField.tag; set => gameObjectField.tag = value; }
         public T GetComponent<T>() => gameObjectField.GetComponent<T>();
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObjectField.GetComponentsInChildren<T>(includeInactive);
-        public bool CompareTag(string t) => gameObjectField.tag == t;
         public override string ToString() => gameObjectField?.name;
     }
 
@@ -220,7 +217,6 @@ namespace UnityEngine
 
         public void StopCoroutine(Coroutine co) { if (co != null) co.Stop(); }
         public void StopCoroutine(IEnumerator routine) { foreach (var co in coroutines.Where(c => c.routine == routine).ToList()) co.Stop(); }
-        public void StopAllCoroutines() { foreach (var co in coroutines.ToList()) co.Stop(); }
     }
 
     [AttributeUsage(AttributeTargets.Field)]

@@ -177,11 +177,10 @@ namespace UnityEngine
     {
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; Engine.SoundsPlayed.Add(clip?.name ?? name); }
-        public void Stop() => isPlaying = false;
-        public void Pause() => isPlaying = false;
-        public void UnPause() => isPlaying = true;
+        public void Play() => Engine.SoundsPlayed.Add(clip?.name ?? name);
+        public void Stop() { }
+        public void Pause() { }
+        public void UnPause() { }
         public bool mute { get; set; }
         public void PlayOneShot(AudioClip c) => Engine.SoundsPlayed.Add(c?.name);
         public void PlayOneShot(AudioClip c, float volumeScale) => PlayOneShot(c);
@@ -195,11 +194,6 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
-    {
-        public string name { get; internal set; }
-    }
-
     public static class SceneManager
     {
         /// <summary>Drops the current scene's objects at the end of the frame and has the start build the named scene.</summary>
@@ -209,6 +203,5 @@ namespace UnityEngine.SceneManagement
             Engine.RequestScene(sceneName, op);
             return op;
         }
-        public static Scene GetActiveScene() => new Scene { name = Engine.ActiveScene };
     }
 }

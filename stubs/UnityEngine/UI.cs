@@ -10,19 +10,15 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> listeners = new List<UnityAction>();
         public void AddListener(UnityAction call) => listeners.Add(call);
-        public void RemoveListener(UnityAction call) => listeners.Remove(call);
-        public void RemoveAllListeners() => listeners.Clear();
         public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
     }
 }
 
 namespace UnityEngine.EventSystems
 {
-    public class BaseEventData { }
-    public class PointerEventData : BaseEventData { }
-    public interface IEventSystemHandler { }
-    public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
-    public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
+    public class PointerEventData { }
+    public interface IPointerEnterHandler { void OnPointerEnter(PointerEventData eventData); }
+    public interface IPointerExitHandler { void OnPointerExit(PointerEventData eventData); }
     public class UIBehaviour : MonoBehaviour { }
 }
 
@@ -36,11 +32,6 @@ namespace UnityEngine.UI
     public class Image : Graphic
     {
         public Sprite sprite { get; set; }
-    }
-
-    public class Text : Graphic
-    {
-        public string text { get; set; } = "";
     }
 
     public class Selectable : EventSystems.UIBehaviour
