@@ -114,9 +114,9 @@ public static class Scenes
         }
 
         // Les organisations que les scripts désignent par un champ
+        var champsOrganisations = new List<(Type, string, GameObject)>();
         foreach (var (classe, prefixe, tag, type, champs) in Branches)
         {
-            Component c = classe == typeof(NextTurn) || classe.Name.StartsWith("Conv") ? null : Ajouter(classe, racine);
             foreach (string champ in champs.Split(' '))
             {
                 string nom = prefixe + champ;
@@ -405,13 +405,13 @@ public static class Scenes
     // tag:typeOrganisation:noms
     static readonly string[] Organisations =
     {
-        "mafia:mafia:FamilledeChicago,FamilledeNewOrlean,FamilleTrafficante,FamilleOmaha,FamilleGambino,FamilleGenovese,FamilleLucchese,FamilleProfaci,famillebonanno,Familledecavalcante",
-        "klan:klan:Klavern_de_charlotte,Original_Klan_of_Confederacy,Klavern_de_Springfield,Klavern_de_Memphis,Klavern_de_StLouis,Klavern_de_NewOrleans,Klavern_de_birmingham,Klavern_de_Montgomery,Klavern_de_Louisville,Klavern_de_Huntsville,Klavern_de_Houston,Klavern_de_lauderdal,Klavern_SilverDollar,KlanBureauOfInvestigation,United_Klans_America_Alabama,United_Klans_America_Charlotte,NationalKnights_de_atlanta,WhiteKnights_de_NewOrleans,WhiteKnights_de_Jackson",
+        "mafia::FamilledeChicago,FamilledeNewOrlean,FamilleTrafficante,FamilleOmaha,FamilleGambino,FamilleGenovese,FamilleLucchese,FamilleProfaci,famillebonanno,Familledecavalcante",
+        "klan::Klavern_de_charlotte,Original_Klan_of_Confederacy,Klavern_de_Springfield,Klavern_de_Memphis,Klavern_de_StLouis,Klavern_de_NewOrleans,Klavern_de_birmingham,Klavern_de_Montgomery,Klavern_de_Louisville,Klavern_de_Huntsville,Klavern_de_Houston,Klavern_de_lauderdal,Klavern_SilverDollar,KlanBureauOfInvestigation,United_Klans_America_Alabama,United_Klans_America_Charlotte,NationalKnights_de_atlanta,WhiteKnights_de_NewOrleans,WhiteKnights_de_Jackson",
         "supremaciste::PartiNaziUSA_Washingthon,Minutemen_Seattle,Minutemen_SF,Minutemen_NHaven",
         "communiste::SWP_Minneapolis,SWP_Detroit,PLP_SF,PLP_NewYork,PLP_Detroit,PCUSA_LosAngeles",
         "communiste:ambassade:Ambassade_URSS",
         "communiste:newleft:SDS_NewYork,SDS_Washingthon,SDS_SF,SDS_Philadelphie,SDS_Detroit,SDS_Dallas,SDS_Cleveland,Weatherman_Washingthon,Weatherman_SF,Weatherman_Philadelphie,Weatherman_NewYork,Weatherman_Detroit,Weatherman_Cleveland,Weatherman_Chicago,RYM_Washingthon,RYM_SF,RYM_Philadelphie,RYM_Detroit,RYM_Cleveland,RYM_Chicago,FSM_SanFrancisco",
-        "droitsciviques:droitsciviques:SCLC_Richmond,SCLC_Louisville,SCLC_LittleRock,SCLC_Memphis,SCLC_Knoxville,NAACP_Baltimore,Deacons_Defence_NewOrleans",
+        "droitsciviques::SCLC_Richmond,SCLC_Louisville,SCLC_LittleRock,SCLC_Memphis,SCLC_Knoxville,NAACP_Baltimore,Deacons_Defence_NewOrleans",
         "blackNationalist:BPP:BPP_SF,BPP_LA",
         "blackNationalist::BLA_SF,BLA_LA,BLA_Sacramento,RAM_Philadelphie,RAM_Cleveland,RNA_NewOrleans,RNA_Miami,RNA_Jackson,RNA_Columbia,RNA_Birmingham,USO_SF,USO_LA,BlackStoneRangers",
         "McClellan::Comite_McClellan",
@@ -437,8 +437,6 @@ public static class Scenes
         "AssassinatMLK,SF_AssassinatMLK,DossierAssassinatMLK", "OpeMorpion,SF_OpeMorpion,DossierOperationMorpion", "BlackMessiah,SF_BlackMessiah,DossierBlackMessiah",
         "MLK,SF_MLK,DossierMLK", "FBIstory,SF_FBIstory,DossierFBIstory",
     };
-
-    static readonly List<(Type, string, GameObject)> champsOrganisations = new List<(Type, string, GameObject)>();
 
     // classe, préfixe du nom de l'organisation, tag, typeOrganisation, champs
     static readonly (Type, string, string, string, string)[] Branches =
