@@ -63,6 +63,7 @@ if (!Fait_deja)
             tampon.SetActive(false);
             annotation.SetActive(true);
             icone.SetActive(true);
+            TxtNbreAgentsaffectes.text = FileManager.file.Nombre_agents_pour_indics.ToString();
         }
         else
         {
@@ -70,7 +71,6 @@ if (!Fait_deja)
             tampon.SetActive(false);
             annotation.SetActive(true);
         }
-        TxtNbreAgentsaffectes.text = FileManager.file.Nombre_agents_pour_indics.ToString();
     }
     // Start is called before the first frame update
     void Start()

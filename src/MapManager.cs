@@ -54,6 +54,7 @@ public class MapManager : MonoBehaviour
             ConversationMacroManagement.conv.menaceActive = "tutoMap";
             DialogueBox.SetActive(true);
             ConversationMacroManagement.conv.AiguillageConversation();
+            KeepLastSelectedToggledOption();
         }
     }
 
@@ -69,7 +70,7 @@ public class MapManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Redraws every office and fills the top ten threats, highest menace first.
+    /// Redraws every office and fills the top ten threats among the listed organisations, highest menace first.
     /// </summary>
     public void Majcarte()
     {
@@ -90,7 +91,7 @@ public class MapManager : MonoBehaviour
         }
 
         Organisationmanager[] top10 = VariablesUnivers.univers.Offices.GetComponentsInChildren<Organisationmanager>()
-            .OrderByDescending(org => org.menace).Take(10).ToArray();
+            .Where(org => org.taille > 0).OrderByDescending(org => org.menace).Take(10).ToArray();
         for (int i = 0; i < 10; i++)
         {
             VariablesUnivers.univers.ListMenaces[i] = i < top10.Length ? top10[i].nom : "";

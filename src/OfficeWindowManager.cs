@@ -120,14 +120,15 @@ public class OfficeWindowManager : MonoBehaviour
 
             IconeRapportBureau.SetActive(true);
 
-            // The report shows nbChar characters starting at premierChar. Below 500 characters
-            // nbChar becomes the full length; at 500 or more it keeps its previous value, 500 by
-            // default.
+            // The report shows nbChar characters starting at premierChar: its first 500
+            // characters, or all of it when shorter.
             premierChar = 0;
             // Example: a report of 300 characters shows all 300 with no scroll arrows; one of 1200
-            // shows the first nbChar characters with arrows.
+            // shows the first 500 characters with arrows.
             if(ActiveOffice.GetComponent<OfficeStats>().officerapport.Length < 500)
                 nbChar = ActiveOffice.GetComponent<OfficeStats>().officerapport.Length;
+            else
+                nbChar = 500;
 
             // Je decoupe mon texte dans une nouvelle variable
             string handlito = ActiveOffice.GetComponent<OfficeStats>().officerapport.Substring(premierChar, nbChar);

@@ -87,9 +87,6 @@ public class SaveSystem : MonoBehaviour
             LoadOffices(data);
             LoadOrganisation(data);
             LoadSecretFiles(data);
-            // The newspaper panel is refreshed only after every value it may read has been
-            // restored, and while the case-file panel is still active.
-            NextTurn.nextTurn.MajJournal();
 
             SecretFilesPanel.SetActive(false);
         }

@@ -44,4 +44,14 @@ public class ActionsTests : SceneTest
         Assert.StartsWith(compteRendu, Objet<TextMeshPro>("TxtResultatAction").text);
         Assert.Equal(200 - agents, Objet<OfficeStats>("Chicago").agents_disponibles);
     }
+
+    [Fact]
+    public void DesIndicsRefusesNAffichentPasLeursAgents()
+    {
+        BureauJobsTests.OuvrirDossier(o => { o.indicateurs_possibles = true; o.transform.parent.GetComponent<OfficeStats>().agents_disponibles = 0; });
+        string affectes = Objet<TextMeshPro>("TxtNbreAgentsaffectes").text;
+        Clic("Indics");
+        Assert.Equal("effectifsinsuffisants", Objet<TextMeshPro>("TxtResultatAction").text);
+        Assert.Equal(affectes, Objet<TextMeshPro>("TxtNbreAgentsaffectes").text);
+    }
 }

@@ -52,6 +52,12 @@ public class CarteTests : SceneTest
         var univers = VariablesUnivers.univers;
         Assert.Equal((orga.nom, "Chicago", 500), (univers.ListMenaces[0], univers.ListOffices[0], univers.ListScoresMenaces[0]));
         Assert.Equal(univers.ListScoresMenaces.OrderByDescending(m => m), univers.ListScoresMenaces);
+        // Un groupe pas encore formé n'y entre pas
+        Organisationmanager aVenir = Objet<Organisationmanager>("SDS_NewYork");
+        aVenir.menace = 400;
+        MapManager.mapManager.Majcarte();
+        Assert.Equal(0, aVenir.taille);
+        Assert.DoesNotContain(aVenir.nom, univers.ListMenaces);
 
         orga.menace = 0;
         orga.isPinned = false;
@@ -77,14 +83,15 @@ public class CarteTests : SceneTest
     }
 
     [Fact]
-    public void LaPremiereOuvertureDansLeTutorielLanceLeTutoDeLaCarte()
+    public void ApresLeTutoDeLaCarteLeConseillerParle()
     {
         Jeu(0, 0);
         Clic("Telephone");
         while (DiscussionOuverte) Clic("ObjetChoixA");
         Clic("Map");
-        Assert.True(DiscussionOuverte);
         Assert.Equal("micromanagementExplicCarte", ConversationManager.conv.TextePrincipal.text);
-        Assert.False(VariablesUnivers.univers.PremiereOuvertureCarte);
+        while (DiscussionOuverte) Clic("ObjetChoixA");
+        Clic("launchAdvice");
+        Assert.Equal("microManagementNeutre", ConversationManager.conv.TextePrincipal.text);
     }
 }

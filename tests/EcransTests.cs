@@ -29,6 +29,9 @@ public class EcransTests : SceneTest
         newYork.isOfficerapport = true;
         newYork.officerapport = new string('x', 700);
         Clic("Map");
+        // Un rapport court d'abord ne raccourcit pas le suivant
+        Clic("CarteChicago");
+        Clic("closeOfficePanel");
         Clic("CarteNewYork");
         Assert.Equal(500, OfficeWindowManager.Manager.texte_rapport.text.Length);
 

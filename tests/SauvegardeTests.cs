@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -41,5 +42,19 @@ public class SauvegardeTests : SceneTest
         SaveSystem.saveSystem.LoadData("/Data61.dat");
         Assert.Equal(1961, univers.annee);
         Assert.Contains("Appel61", univers.coupsDeFils);
+    }
+
+    [Fact]
+    public void UnePartieChargeeGardeSonJournalSansRejouerSesEffets()
+    {
+        Jeu(1957, 1961);
+        GameObject journal = Objet<NewspaperManager>("Journal").gameObject;
+        Assert.True(journal.activeSelf);
+        (VariablesUnivers.univers.annee, VariablesUnivers.univers.mois) = (1958, 9);
+        SaveSystem.saveSystem.SaveData();
+        int activite = Engine.AllObjects.Sum(o => o.GetComponent<Organisationmanager>()?.activite ?? 0);
+        SaveSystem.saveSystem.LoadData();
+        Assert.Equal(activite, Engine.AllObjects.Sum(o => o.GetComponent<Organisationmanager>()?.activite ?? 0));
+        Assert.True(journal.activeSelf);
     }
 }
