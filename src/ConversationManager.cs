@@ -49,9 +49,24 @@ public class ConversationManager : MonoBehaviour
 
     void Start()
     {
-        ObjetChoixA.GetComponent<Button>().onClick.AddListener(() => Repondre(codeNoeudConversationA));
-        ObjetChoixB.GetComponent<Button>().onClick.AddListener(() => Repondre(codeNoeudConversationB));
-        ObjetChoixC.GetComponent<Button>().onClick.AddListener(() => Repondre(codeNoeudConversationC));
+        ObjetChoixA.GetComponent<Button>().onClick.AddListener(RepondreA);
+        ObjetChoixB.GetComponent<Button>().onClick.AddListener(RepondreB);
+        ObjetChoixC.GetComponent<Button>().onClick.AddListener(RepondreC);
+    }
+
+    void RepondreA()
+    {
+        Repondre(codeNoeudConversationA);
+    }
+
+    void RepondreB()
+    {
+        Repondre(codeNoeudConversationB);
+    }
+
+    void RepondreC()
+    {
+        Repondre(codeNoeudConversationC);
     }
 
     /// <summary>

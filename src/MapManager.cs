@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -30,11 +29,36 @@ public class MapManager : MonoBehaviour
 
     void Start()
     {
-        menacemafia.onClick.AddListener(() => ChoisirMenace("mafia"));
-        menacepc.onClick.AddListener(() => ChoisirMenace("pc"));
-        menacekkk.onClick.AddListener(() => ChoisirMenace("kkk"));
-        menacecrime.onClick.AddListener(() => ChoisirMenace("crime"));
-        menacesImminentes.onClick.AddListener(() => ChoisirMenace("menacesImminentes"));
+        menacemafia.onClick.AddListener(ChoisirMenaceMafia);
+        menacepc.onClick.AddListener(ChoisirMenacePc);
+        menacekkk.onClick.AddListener(ChoisirMenaceKkk);
+        menacecrime.onClick.AddListener(ChoisirMenaceCrime);
+        menacesImminentes.onClick.AddListener(ChoisirMenacesImminentes);
+    }
+
+    void ChoisirMenaceMafia()
+    {
+        ChoisirMenace("mafia");
+    }
+
+    void ChoisirMenacePc()
+    {
+        ChoisirMenace("pc");
+    }
+
+    void ChoisirMenaceKkk()
+    {
+        ChoisirMenace("kkk");
+    }
+
+    void ChoisirMenaceCrime()
+    {
+        ChoisirMenace("crime");
+    }
+
+    void ChoisirMenacesImminentes()
+    {
+        ChoisirMenace("menacesImminentes");
     }
 
     void OnMouseDown()
@@ -77,26 +101,40 @@ public class MapManager : MonoBehaviour
         MiniMajcarte();
         foreach (OfficeStats office in VariablesUnivers.univers.Offices.GetComponentsInChildren<OfficeStats>())
         {
-            Organisationmanager[] orgas = office.GetComponentsInChildren<Organisationmanager>();
+            bool menaceImminente = false, arrestationPossible = false, epingle = false;
+            // La zone de menace grandit et fonce avec la plus forte menace du bureau
+            int menaceMax = 0;
+            foreach (Organisationmanager org in office.GetComponentsInChildren<Organisationmanager>())
+            {
+                if (org.IsMenaceImminente()) menaceImminente = true;
+                if (org.VerifierSiArrestationPossible()) arrestationPossible = true;
+                if (org.isPinned) epingle = true;
+                if (org.menace > menaceMax) menaceMax = org.menace;
+            }
             office.attentionRapport.SetActive(office.nouveauRapport);
             office.infoNewOrga.SetActive(office.isNewOrga);
-            office.infoMenaceImminente.SetActive(orgas.Any(org => org.IsMenaceImminente()));
-            office.infoMenottes.SetActive(orgas.Any(org => org.VerifierSiArrestationPossible()));
-            office.infoPinned.SetActive(orgas.Any(org => org.isPinned));
-
-            // La zone de menace grandit et fonce avec la plus forte menace du bureau
-            int menaceMax = orgas.Length > 0 ? orgas.Max(org => org.menace) : 0;
+            office.infoMenaceImminente.SetActive(menaceImminente);
+            office.infoMenottes.SetActive(arrestationPossible);
+            office.infoPinned.SetActive(epingle);
             office.zonemenace.localScale = new Vector3(menaceMax / 20f, menaceMax / 20f, 1f);
             office.opacitemenace.color = new Color(1f, 0f, 0f, Mathf.Clamp01(menaceMax / 100f));
         }
 
-        Organisationmanager[] top10 = VariablesUnivers.univers.Offices.GetComponentsInChildren<Organisationmanager>()
-            .Where(org => org.taille > 0).OrderByDescending(org => org.menace).Take(10).ToArray();
+        // Le top dix : chaque place prend la plus forte menace qui reste parmi les organisations listées
+        Organisationmanager[] orgas = VariablesUnivers.univers.Offices.GetComponentsInChildren<Organisationmanager>();
+        bool[] classees = new bool[orgas.Length];
         for (int i = 0; i < 10; i++)
         {
-            VariablesUnivers.univers.ListMenaces[i] = i < top10.Length ? top10[i].nom : "";
-            VariablesUnivers.univers.ListOffices[i] = i < top10.Length ? top10[i].transform.parent.GetComponent<OfficeStats>().officename : "";
-            VariablesUnivers.univers.ListScoresMenaces[i] = i < top10.Length ? top10[i].menace : 0;
+            int meilleure = -1;
+            for (int j = 0; j < orgas.Length; j++)
+            {
+                if (!classees[j] && orgas[j].taille > 0 && (meilleure < 0 || orgas[j].menace > orgas[meilleure].menace))
+                    meilleure = j;
+            }
+            if (meilleure >= 0) classees[meilleure] = true;
+            VariablesUnivers.univers.ListMenaces[i] = meilleure >= 0 ? orgas[meilleure].nom : "";
+            VariablesUnivers.univers.ListOffices[i] = meilleure >= 0 ? orgas[meilleure].transform.parent.GetComponent<OfficeStats>().officename : "";
+            VariablesUnivers.univers.ListScoresMenaces[i] = meilleure >= 0 ? orgas[meilleure].menace : 0;
         }
     }
 

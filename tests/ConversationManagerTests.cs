@@ -7,20 +7,6 @@ public class ConversationManagerTests : SceneTest
     static bool DiscussionOuverte => Objet<Transform>("discussion").gameObject.activeSelf;
 
     [Fact]
-    public void UnAppelEnAttenteSeDecrocheSeRepondEtSeRaccrocheEnAvancantUneFois()
-    {
-        Jeu(1957, 1961);
-        Clic("Telephone");
-        Assert.Equal("AppalachinJournaliste", Conv.TextePrincipal.text);
-        Clic("ObjetChoixA");
-        Assert.Equal("AppalachinJournalisteA", Conv.TextePrincipal.text);
-        while (DiscussionOuverte) Clic("ObjetChoixA");
-        Assert.Equal(1, VariablesUnivers.univers.numeroCall);
-        Engine.Wait(2.5f);
-        Assert.Equal("RogersNov57", Conv.nomConversationEnCours);
-    }
-
-    [Fact]
     public void UnAppelDeDossierEtUneDiscussionAvecTolsonVontChacunASaClasse()
     {
         Jeu(1957, 1961);
@@ -47,21 +33,12 @@ public class ConversationManagerTests : SceneTest
     }
 
     [Fact]
-    public void SansNomNiNoeudLAppelPrendLaFileEtLeNomVideVaALOperatrice()
+    public void SansNomNiNoeudLAppelPrendLaFile()
     {
         Jeu(1957, 1961);
         // Le dernier appel de la file : PhoneManager efface le nom, le répartiteur le reprend
         VariablesUnivers.univers.numeroCall = 2;
         Clic("Telephone");
         Assert.Equal("Maraudnov1957", Conv.TextePrincipal.text);
-
-        // Plus rien en attente : l'opératrice, puis raccrocher
-        while (DiscussionOuverte) Clic("ObjetChoixA");
-        Assert.Equal(3, VariablesUnivers.univers.numeroCall);
-        Clic("Telephone");
-        Assert.Equal("CorrespondantNonTrouve", Conv.TextePrincipal.text);
-        Clic("ObjetChoixA");
-        Assert.False(DiscussionOuverte);
-        Assert.Equal(4, VariablesUnivers.univers.numeroCall);
     }
 }

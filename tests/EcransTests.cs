@@ -65,7 +65,7 @@ public class EcransTests : SceneTest
     public void SansDossierOuvertLeTutorielSArreteALEtape29()
     {
         Jeu(0, 0);
-        // Aucun objet de la scène ne porte LancerTutoCarte : on ouvre la porte de la carte comme lui.
+        // Map, qui porte LancerTutoCarte, est encore caché à cette étape : on ouvre la porte de la carte comme lui.
         TutoManager.tuto.LancerTutoCarte();
         for (int i = 0; i < 32; i++) Clic("ButtonDefileTuto");
         Engine.Wait(2f);

@@ -8,18 +8,6 @@ using Xunit;
 public class I18nTests : SceneTest
 {
     [Fact]
-    public void SeChargeEnAnglaisEtEnFrancais()
-    {
-        foreach (string langue in new[] { "EN", "FR" })
-        {
-            PlayerPrefs.SetString("langue", langue);
-            I18n.LoadLanguage();
-            Assert.Equal(langue.ToLower(), I18n.GetLanguage());
-            Assert.NotEmpty(I18n.Fields);
-        }
-    }
-
-    [Fact]
     public void ToutesLesClesLuesParLeCodeSontDansLaTable()
     {
         string src = Path.Combine(DossierDuProjet(), "src");

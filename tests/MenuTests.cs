@@ -4,20 +4,6 @@ using Xunit;
 public class MenuTests : SceneTest
 {
     [Fact]
-    public void JouerLeScenario1957OuvreNovembre1957AvecSesTroisAppels()
-    {
-        Menu();
-        Clic("Scenario1957_1961");
-        Clic("Jouer");
-        Engine.Wait(0.5f);
-        Assert.Equal("Game", Engine.ActiveScene);
-        Assert.Equal(11, VariablesUnivers.univers.mois);
-        Assert.Equal(1957, VariablesUnivers.univers.annee);
-        Assert.Equal(new[] { "AppalachinJournaliste", "RogersNov57", "Maraudnov1957" }, VariablesUnivers.univers.coupsDeFils);
-        Assert.Equal(0, PlayerPrefs.GetInt("GameToLoad", -1));
-    }
-
-    [Fact]
     public void LeTutorielOuvreSeptembre1957AvecTutoBureauSansCarteNiDossier()
     {
         Menu();

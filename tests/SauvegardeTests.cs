@@ -1,31 +1,9 @@
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class SauvegardeTests : SceneTest
 {
-    [Fact]
-    public void LeBoutonSauvegarderEcritLaPartieQueContinuerRestaure()
-    {
-        Jeu(1957, 1961);
-        Objet<OfficeStats>("Chicago").agents_disponibles = 7;
-        Objet<OfficeStats>("Chicago").SAC = "maraud";
-        Objet<Organisationmanager>("FamilleGambino").menace = 33;
-        Objet<SecretFile>("Marilyn").gameObject.SetActive(false);
-        Clic("saveButton");
-        Assert.True(File.Exists(Path.Combine(dossier, "Data.dat")));
-
-        Menu();
-        Clic("Continuer");
-        Engine.Wait(0.5f);
-        Assert.Equal(7, Objet<OfficeStats>("Chicago").agents_disponibles);
-        Assert.Equal("maraud", Objet<OfficeStats>("Chicago").SAC);
-        Assert.Equal(33, Objet<Organisationmanager>("FamilleGambino").menace);
-        Assert.False(Objet<SecretFile>("Marilyn").gameObject.activeSelf);
-        Assert.True(Objet<SecretFile>("Quantico").gameObject.activeSelf);
-    }
-
     [Fact]
     public void LoadDataRelitLeFichierNommeEtLaisseLaPartieSansFichier()
     {

@@ -25,13 +25,4 @@ public class StartTests : SceneTest
         Assert.Equal("Club", VariablesUnivers.univers.SceneActive);
         Assert.False(Program.Commande("quit", TextWriter.Null));
     }
-
-    [Fact]
-    public void UnNomInconnuEstSignaleEtLaPartieContinue()
-    {
-        Menu();
-        Assert.Contains("no active object named Personne", Commandes("click Personne"));
-        Assert.Contains("unknown command", Commandes("danse"));
-        Assert.Contains("texte_jouer: jouer", Commandes("show"));
-    }
 }

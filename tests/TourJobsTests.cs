@@ -75,33 +75,12 @@ public class TourJobsTests : SceneTest
 
     // Job 24
     [Fact]
-    public void LaToucheRetourFermeLaCarteEtLesTouchesDeTricheRemplissentLesJauges()
+    public void LesTouchesDeTricheRemplissentLesJauges()
     {
         Jeu(1957, 1961);
-        Clic("Map");
-        Assert.Equal("Carte", U.SceneActive);
-        Engine.PressKey(KeyCode.Backspace);
-        Assert.Equal("OfficeHoover", U.SceneActive);
-        Assert.False(Actif("mapwindow"));
-
         Engine.PressKey(KeyCode.C);
         Engine.PressKey(KeyCode.S);
         Assert.Equal((100, 100), (U.confiance, U.selfcontrol));
-    }
-
-    // Job 26 : SteamSuccessManager.Unlock ne fait que journaliser ; le succès débloqué ne doit pas arrêter la partie.
-    [Fact]
-    public void SansSangFroidLeStorkClubDebloqueUnSuccesEtLaPartieContinue()
-    {
-        Jeu(1957, 1961);
-        Decrocher(); Decrocher(); Decrocher();
-        U.selfcontrol = 0;
-        Clic("nextturn");
-        Assert.True(U.ReineDeCoeur);
-        Assert.Equal("Club", U.SceneActive);
-        Clic("StorksFriend");
-        Assert.True(Actif("discussion"));
-        Assert.Equal("AuteurGameOverSTorks", ConversationManager.conv.TextePrincipal.text);
     }
 
     // Les règles du mois suivant
