@@ -138,6 +138,14 @@ public static class Scenes
         // Les familles dont les scripts lisent le type sous le nom de leur tag
         foreach (Organisationmanager org in bureaux.GetComponentsInChildren<Organisationmanager>(true))
             if (org.typeOrganisation == "" && new[] { "mafia", "klan", "droitsciviques", "blackNationalist" }.Contains(org.tag)) org.typeOrganisation = org.tag;
+        // Les noms que les scripts comparent, portés par les organisations qu'ils désignent ; les actions que chaque type offre
+        foreach (Organisationmanager org in bureaux.GetComponentsInChildren<Organisationmanager>(true))
+        {
+            foreach (var (objets, nom) in Noms)
+                if (objets.Split(',').Any(o => org.name == o || o.EndsWith("_") && org.name.StartsWith(o))) org.nom = nom;
+            foreach (string drapeau in (ActionsParType.FirstOrDefault(a => a.Item1 == org.typeOrganisation || a.Item1 == org.tag).Item2 ?? "").Split(' ', StringSplitOptions.RemoveEmptyEntries))
+                typeof(Organisationmanager).GetField(drapeau).SetValue(org, true);
+        }
 
         // Les dossiers confidentiels
         GameObject dossiers = Objet("PersonalFilesList", racine);
@@ -452,6 +460,25 @@ public static class Scenes
         (typeof(Conversation_1961), "Klan_", "klan", "", "klan1 klan2 klan3 klan4 klan5"),
         (typeof(Conversations1958), "", "Administration", "", "Animals Baldies Honolulu1 Honolulu2 Honolulu3"),
         (typeof(Conversation_Rotten_Caribean), "", "communiste", "ambassade", "AmbassadeRD"),
+    };
+
+    // objets (ou préfixes finis par _), puis le nom que les scripts comparent
+    static readonly (string, string)[] Noms =
+    {
+        ("SCLC_", "sclc"), ("PCUSA_LosAngeles", "pcusa"), ("Comite_McClellan", "comitemcclellan"), ("MoorishTemple_", "NationOfIslam"), ("SWP_", "SWP"),
+        ("UFW_,United Farm Workers_LosAngeles", "UFW"), ("BlackStoneRangers", "BlackPStone"), ("ExilesCubains", "littleHavana"), ("Hollywood", "hollywood"),
+        ("Brownberets_LosAngeles,LatinNationalists_ElPaso,LatinNationalists_SanAntonio,LatinNationalists_Albuquerque,LatinNationalists_Denver,"
+            + "LatinNationalists_Phoenix,LatinNationalists_SanDiego,LatinNationalists_Sacramento,LatinNationalists_Portland,LatinNationalists_MilwaukeeBB", "BrownBerets"),
+        ("Klavern_de_lauderdal", "klavernLauderdale"), ("EvadesAlcatraz", "evadesAlcatraz"), ("AmbassadeRD", "ambassadeRepDom"), ("Ambassade_URSS", "ambassadeurss"),
+    };
+
+    // typeOrganisation ou tag, puis les actions que son dossier offre dès le début
+    static readonly (string, string)[] ActionsParType =
+    {
+        ("mafia", "arrestations_possibles recompenses_possibles rafler_possible ficher_possible arrestation_police_possible"),
+        ("klan", "ficher_possible labo_possible arrestation_police_possible"), ("ambassade", "blackbagjob_possible"),
+        ("communiste", "ficher_possible rafler_possible aider_possible blackbagjob_possible"), ("blackNationalist", "arrestation_police_possible"),
+        ("McClellan", "aider_possible blackbagjob_possible"), ("Fugitives", "recompenses_possibles traquer_possible ennemipublic_possible arrestation_police_possible"),
     };
 
     static readonly (string, Type)[] Actions =

@@ -239,4 +239,52 @@ public class BureauJobsTests : SceneTest
         Clic("PrefabDossier");
         Assert.True(Actif("Arreter"));
     }
+
+    /// <summary>
+    /// Dans la partie 1957-1961, chaque famille d'actions que le type d'une organisation offre se propose sur
+    /// au moins un dossier des bureaux (l'arrestation, sur un dossier juridique complet).
+    /// </summary>
+    [Fact]
+    public void ChaqueFamilleDActionsSeProposeSurUnDossierDeLaPartie()
+    {
+        Jeu(1957, 1961);
+        string[] familles = { "Recompense", "Rafler", "Traquer", "EnnemiPublic", "Ficher", "Aider", "BlackBagJobs", "LaboFBI", "ArreterPolice", "Arreter" };
+        var proposees = new System.Collections.Generic.HashSet<string>();
+        Clic("Map");
+        foreach (OfficeManager carte in Engine.AllObjects.Select(o => o.GetComponent<OfficeManager>()).Where(c => c != null).ToArray())
+        {
+            Engine.Click(carte.gameObject);
+            foreach (string nom in Liste.Select(f => f.nom).ToArray())
+            {
+                FileHandler dossier = Liste.First(f => f.nom == nom);
+                dossier.Organisation.score_dossier_juridique = 100;
+                Engine.Click(dossier.gameObject);
+                proposees.UnionWith(familles.Where(Actif));
+                Clic("ButtonExitDossier");
+            }
+            Clic("closeOfficePanel");
+        }
+        Assert.Equal(familles, familles.Where(proposees.Contains));
+    }
+
+    /// <summary>Le comité McClellan infiltré depuis son dossier : son succès est journalisé.</summary>
+    [Fact]
+    public void InfiltrerLeComiteMcClellanJournaliseSonSucces()
+    {
+        Jeu(1957, 1961);
+        Organisationmanager comite = Objet<Organisationmanager>("Comite_McClellan");
+        (comite.score_information, comite.activite_enCours, comite.detailActivite_enCours) = (20, "FlambeursFlamboyants", "DetailFlambeursFlamboyants");
+        Objet<OfficeStats>("Washington").agents_disponibles = 200;
+        Clic("Map");
+        Clic("CarteWashington");
+        Engine.Click(Liste.First(f => f.nom == "Comite_McClellan").gameObject);
+        Engine.Frame();
+        var journal = new System.IO.StringWriter();
+        System.IO.TextWriter erreurs = Console.Error;
+        Console.SetError(journal);
+        try { Clic("Infiltrer"); }
+        finally { Console.SetError(erreurs); }
+        Assert.Equal(1, comite.infiltration);
+        Assert.Contains("pas ici", journal.ToString());
+    }
 }
