@@ -470,6 +470,7 @@ public static class Scenes
         ("Brownberets_LosAngeles,LatinNationalists_ElPaso,LatinNationalists_SanAntonio,LatinNationalists_Albuquerque,LatinNationalists_Denver,"
             + "LatinNationalists_Phoenix,LatinNationalists_SanDiego,LatinNationalists_Sacramento,LatinNationalists_Portland,LatinNationalists_MilwaukeeBB", "BrownBerets"),
         ("Klavern_de_lauderdal", "klavernLauderdale"), ("EvadesAlcatraz", "evadesAlcatraz"), ("AmbassadeRD", "ambassadeRepDom"), ("Ambassade_URSS", "ambassadeurss"),
+        ("SDS_", "SDS"), ("BPP_", "BPP"), ("RYM_", "RYM"), ("Weatherman_", "Weatherman"), ("PLP_", "PLP"), ("HogFarm_LosAngeles", "HogFarm"), ("TheDiggers_SF", "TheDiggers"), ("ACLU_", "aclu"),
     };
 
     // typeOrganisation ou tag, puis les actions que son dossier offre dès le début
