@@ -253,7 +253,7 @@ public static class Scenes
         Engine.Alias("openedFilesRapportsBureaux", Objet("LastTurnReport", racine));
 
         // Les objets que les scripts cherchent par leur nom
-        foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2" })
+        foreach (string son in new[] { "AudioSourceTelephone", "AmbianceStork1", "AmbianceStork2", "ChapoHoover", "ChapoTolson" })
             Objet(son, racine).AddComponent<AudioSource>();
         Objet("SAC", racine);
         Objet("InfoJournal", racine).AddComponent<RingingAnimation>();
@@ -266,6 +266,8 @@ public static class Scenes
             Button b = Objet(bouton, racine).AddComponent<Button>();
             foreach (string nom in alias.Split(' ')) Engine.Alias(nom, b);
         }
+        // Le mois suivant, verrouillé jusqu'aux appels d'ouverture
+        Objet("nextturn", racine).GetComponent<Button>().interactable = false;
 
         // Le bureau ouvert : son rapport, ses SAC, Quantico
         GameObject panneauBureau = Objet("OfficeWindowManager", racine);

@@ -188,10 +188,10 @@ public class BureauJobsTests : SceneTest
         Assert.False(Actif("WikiPanel"));
 
         Commandes("hover nextturn");
-        Assert.Equal("infobulleNextTurn", Texte("TexteInfo"));
-        Objet<UnityEngine.UI.Button>("nextturn").interactable = false;
-        Commandes("hover nextturn");
         Assert.Equal("infobulleNextTurnBloque", Texte("TexteInfo"));
+        Objet<UnityEngine.UI.Button>("nextturn").interactable = true;
+        Commandes("hover nextturn");
+        Assert.Equal("infobulleNextTurn", Texte("TexteInfo"));
     }
 
     [Fact]

@@ -75,6 +75,7 @@ public class EcransTests : SceneTest
     {
         Jeu(1957, 1961);
         VariablesUnivers.univers.selfcontrol = 0;
+        Objet<UnityEngine.UI.Button>("nextturn").interactable = true;
         Clic("nextturn");
         Engine.Wait(10f);
         Clic("StorksFriend");

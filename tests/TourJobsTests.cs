@@ -51,6 +51,17 @@ public class TourJobsTests : SceneTest
         Assert.Empty(U.coupsDeFils);
     }
 
+    // Job 8 : les appels d'ouverture verrouillent le mois suivant
+    [Fact]
+    public void LeMoisSuivantResteVerrouilleJusquAuxAppelsDOuverture()
+    {
+        Jeu(1957, 1961);
+        Clic("nextturn");
+        Assert.Equal((11, 1957), (U.mois, U.annee));
+        Decrocher(); Decrocher(); Decrocher();
+        Assert.True(BoutonTour.interactable);
+    }
+
     // Job 9
     [Fact]
     public void RenvoyeParLePresidentLeJoueurRevientAuMenu()
@@ -126,6 +137,16 @@ public class TourJobsTests : SceneTest
         Assert.Equal("Club", U.SceneActive);
         Assert.Equal("mois6 1960, storksclub", Objet<TMPro.TMP_Text>("zoneTexteLocalisation").text);
         Assert.Equal(0f, BoutonTour.transform.localScale.x);
+    }
+
+    [Fact]
+    public void JanvierSoixanteTroisSeFeteAuStorkClubEtLaPartieContinue()
+    {
+        Jeu(1960, 1963);
+        MoisSuivant(12, 1962);
+        Assert.Equal((1, 1963), (U.mois, U.annee));
+        Assert.Equal("Club", U.SceneActive);
+        Assert.True(Objet<AudioSource>("ChapoHoover").enabled && Objet<AudioSource>("ChapoTolson").enabled);
     }
 
     [Fact]
