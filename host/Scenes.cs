@@ -91,6 +91,7 @@ public static class Scenes
         }
         Ajouter<ZoomNewYork>(Objet("ZoomNewYork", carte)).ZoomLevel = 3;
         Engine.Alias("NYork", Objet("CarteNewYork", carte));
+        int place = 0;
         foreach (string ligne in Organisations)
         {
             string[] parts = ligne.Split(':');
@@ -106,10 +107,11 @@ public static class Scenes
                 org.bureau = bureau.name;
                 org.typeOrganisation = parts[1];
                 org.taille = Recentes.Any(nom.StartsWith) ? 0 : 10;
-                org.activite = 10;
-                org.violence = 10;
+                // Sur l'échelle des scripts (activité 4 à 12, violence 1 à 6, menace 1 à 4), selon la place dans la liste
+                org.activite = 4 + place % 9;
+                org.violence = 1 + place % 6;
                 org.ecoutes_possibles = org.infiltration_possible = org.filatures_possibles = org.indicateurs_possibles = true;
-                org.menace = 10 + nom.Length;
+                org.menace = 1 + place++ % 4;
             }
         }
 
@@ -138,6 +140,9 @@ public static class Scenes
         // Les familles dont les scripts lisent le type sous le nom de leur tag
         foreach (Organisationmanager org in bureaux.GetComponentsInChildren<Organisationmanager>(true))
             if (org.typeOrganisation == "" && new[] { "mafia", "klan", "droitsciviques", "blackNationalist" }.Contains(org.tag)) org.typeOrganisation = org.tag;
+        // Le projet en cours au départ, et son détail, de ceux que l'IA du type choisit
+        foreach (Organisationmanager org in bureaux.GetComponentsInChildren<Organisationmanager>(true))
+            (_, org.activite_enCours, org.detailActivite_enCours) = Projets.First(p => p.Item1 == org.typeOrganisation || p.Item1 == org.tag);
 
         // Les dossiers confidentiels
         GameObject dossiers = Objet("PersonalFilesList", racine);
@@ -425,6 +430,20 @@ public static class Scenes
         "FarmerUnion::United Farm Workers_LosAngeles",
         "Fugitives::FugitiveAngelaDavis,EvadesAlcatraz",
         "Administration::USDA,ComEnqFBI,Hollywood",
+    };
+
+    // type ou tag (les types d'abord), projet de départ et son détail
+    static readonly (string, string, string)[] Projets =
+    {
+        ("ambassade", "RenforcerMesuresSecurite", "DetailsRenforcerMesuresSecurite"), ("newleft", "FreeSpeechCampaign", "DetailsFreeSpeechCampaign"),
+        ("aclu", "DevelopperACLU", "DetailsDevelopperACLU"), ("mafia", "Blanchiement", "DetailBlanchiement"), ("klan", "BrulerDesCroix", "detailBrulerDesCroix"),
+        ("supremaciste", "PropagandeHaineuse", "detailPropagandeHaineuse"), ("communiste", "DebatsInternes", "DetailsDebatsInternesPCpost56"),
+        ("droitsciviques", "SitIns", "DetailsSitIns"), ("blackNationalist", "TravailCommunautaire", "DetailsTravailCommunautaire"),
+        ("McClellan", "EnqueteComiteMcClellan", "DetailsEnqueteComiteMcClellan"), ("johnbirch", "AlerterMenaceCommuniste", "DetailsAlerterMenaceCommuniste"),
+        ("ExilesCubains", "MilitantismeAnticommuniste", "DetailsMilitantismeAnticommuniste"), ("Yippies", "HappeningYippie", "DetailsHappeningYippie"),
+        ("hippies", "QueteSpirituelle", "DetailsQueteSpirituelle"), ("LatinNationalists", "TravailCommunautaire", "DetailsTravailCommunautaire"),
+        ("FarmerUnion", "ActionSyndicaleAgricole", "DetailsActionSyndicaleAgricole"), ("Fugitives", "Fuir", "detailFuir"),
+        ("MoorishTemple", "Proselytisme", "DetailsProselytisme"), ("Administration", "PalperdespotsDeVin", "effetsPalperdespotsDeVin"),
     };
 
     // nom de l'objet, puis les champs qui le désignent

@@ -131,7 +131,7 @@ public class BureauJobsTests : SceneTest
         Assert.Equal("Dossier", VariablesUnivers.univers.SceneActive);
         Assert.Empty(Liste);
         Assert.Equal("FamilledeChicago", Texte("texte_nom"));
-        Assert.Equal("violence10", Texte("texte_violence"));
+        Assert.Equal("violence1", Texte("texte_violence"));
         Assert.Equal("taille ?", Texte("texte_taille"));
         Assert.True(Actif("mefiance"));
         Assert.False(Actif("paranoia"));
@@ -141,6 +141,14 @@ public class BureauJobsTests : SceneTest
         Assert.False(Actif("FileManager"));
         Assert.Equal("CHICAGO", Texte("texte_nom_agence"));
         Assert.Single(Liste);
+    }
+
+    [Fact]
+    public void UnDossierRenseigneMontreLeProjetEnCours()
+    {
+        OuvrirDossier(o => o.score_information = 20);
+        Assert.Equal("encoursBlanchiement ? %", Texte("titre_progression_activite_en_cours"));
+        Assert.Equal("DetailBlanchiement", Texte("description_progression_activite_en_cours"));
     }
 
     [Fact]
@@ -199,6 +207,7 @@ public class BureauJobsTests : SceneTest
     {
         Organisationmanager orga = OuvrirDossier(o => o.filatures_possibles = true);
         Chicago.agents_disponibles = 0;
+        Engine.Frame();
         Clic("Filature");
         Assert.Equal("effectifsinsuffisants", Texte("TxtResultatAction"));
         Assert.Equal(0, orga.filature);

@@ -210,7 +210,7 @@ public class DiscussionsJobsTests : SceneTest
         Assert.Equal("barneydumbster", Conv.NomInterlocuteur.text);
         Clic("ObjetChoixA");
         Assert.Equal(1, famille.infiltration);
-        Assert.Equal(libres - famille.GetNombre_agents_pour_infiltration(), chicago.agents_disponibles);
+        Assert.Equal(libres - famille.GetNombre_agents_pour_infiltration() - famille.informateurs, chicago.agents_disponibles);
         JusquAuBout();
         Assert.Equal("", ConversationMacroManagement.conv.conversationEnCours);
         Assert.False(Conv.isConversationSacMacroManagement);

@@ -41,8 +41,8 @@ public class MenuJobsTests : SceneTest
         Engine.Wait(0.5f);
         var univers = VariablesUnivers.univers;
         Assert.Equal((25, 25, 50), (univers.agentsAQuantico, univers.confiance, univers.selfcontrol));
-        Assert.Equal(11, Orga("FamilleGambino").violence);
-        Assert.Equal(12, Orga("SCLC_Memphis").activite);
+        Assert.Equal(6, Orga("FamilleGambino").violence);
+        Assert.Equal(7, Orga("SCLC_Memphis").activite);
     }
 
     [Fact]
@@ -121,7 +121,7 @@ public class MenuJobsTests : SceneTest
     {
         // (difficulté, agents à Quantico, confiance, self-control, violence d'une famille, activité de la SCLC, chances de retour d'un klavern)
         foreach (var (niveau, quantico, confiance, selfcontrol, violence, activite, retour) in new[]
-            { (0, 3, 20, 50, 10, 10, 1), (1, 25, 25, 50, 11, 12, 1), (2, 0, 25, 25, 12, 12, 6) })
+            { (0, 3, 20, 50, 5, 5, 1), (1, 25, 25, 50, 6, 7, 1), (2, 0, 25, 25, 7, 7, 6) })
         {
             PlayerPrefs.SetInt("difficulty", niveau);
             Jeu(1957, 1961);

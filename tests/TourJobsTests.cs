@@ -149,6 +149,29 @@ public class TourJobsTests : SceneTest
         Assert.True(Objet<AudioSource>("ChapoHoover").enabled && Objet<AudioSource>("ChapoTolson").enabled);
     }
 
+    // Job 9 : jouée mois après mois, jauges pleines, une partie arrive à la fin de son scénario
+    [Fact]
+    public void UnePartieDe1957JoueeChaqueMoisArriveEnJanvier1961ASonAppelDeFin()
+    {
+        Jeu(1957, 1961);
+        for (int tour = 0; tour < 38; tour++)
+        {
+            for (int i = 0; i < 10 && (!BoutonTour.interactable || PhoneManager.phone.phoneIsRinging); i++)
+            {
+                Engine.Wait(5f);
+                Clic(PhoneManager.phone.phoneIsRinging ? "Telephone" : "Visiteur");
+                for (int j = 0; j < 40 && Actif("discussion"); j++) Clic("ObjetChoixA");
+            }
+            Engine.PressKey(KeyCode.C);
+            Engine.PressKey(KeyCode.S);
+            Clic("nextturn");
+            Assert.DoesNotContain("GameOverVire", U.coupsDeFils);
+            Engine.Wait(5f);
+        }
+        Assert.Equal((1, 1961), (U.mois, U.annee));
+        Assert.Equal(new[] { "GameOverAlpha2" }, U.coupsDeFils);
+    }
+
     [Fact]
     public void LesEtapesSontSauveesAuxDatesPrevuesSeulement()
     {
