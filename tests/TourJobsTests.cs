@@ -51,6 +51,17 @@ public class TourJobsTests : SceneTest
         Assert.Empty(U.coupsDeFils);
     }
 
+    // Job 8 : les appels d'ouverture verrouillent le mois suivant
+    [Fact]
+    public void LeMoisSuivantResteVerrouilleJusquAuxAppelsDOuverture()
+    {
+        Jeu(1957, 1961);
+        Clic("nextturn");
+        Assert.Equal((11, 1957), (U.mois, U.annee));
+        Decrocher(); Decrocher(); Decrocher();
+        Assert.True(BoutonTour.interactable);
+    }
+
     // Job 9
     [Fact]
     public void RenvoyeParLePresidentLeJoueurRevientAuMenu()
@@ -105,6 +116,39 @@ public class TourJobsTests : SceneTest
         Assert.Equal("Club", U.SceneActive);
         Assert.Equal("mois6 1960, storksclub", Objet<TMPro.TMP_Text>("zoneTexteLocalisation").text);
         Assert.Equal(0f, BoutonTour.transform.localScale.x);
+    }
+
+    [Fact]
+    public void JanvierSoixanteTroisSeFeteAuStorkClubEtLaPartieContinue()
+    {
+        Jeu(1960, 1963);
+        MoisSuivant(12, 1962);
+        Assert.Equal((1, 1963), (U.mois, U.annee));
+        Assert.Equal("Club", U.SceneActive);
+        Assert.True(Objet<AudioSource>("ChapoHoover").enabled && Objet<AudioSource>("ChapoTolson").enabled);
+    }
+
+    // Job 9 : jouée mois après mois, jauges pleines, une partie arrive à la fin de son scénario
+    [Fact]
+    public void UnePartieDe1957JoueeChaqueMoisArriveEnJanvier1961ASonAppelDeFin()
+    {
+        Jeu(1957, 1961);
+        for (int tour = 0; tour < 38; tour++)
+        {
+            for (int i = 0; i < 10 && (!BoutonTour.interactable || PhoneManager.phone.phoneIsRinging); i++)
+            {
+                Engine.Wait(5f);
+                Clic(PhoneManager.phone.phoneIsRinging ? "Telephone" : "Visiteur");
+                for (int j = 0; j < 40 && Actif("discussion"); j++) Clic("ObjetChoixA");
+            }
+            Engine.PressKey(KeyCode.C);
+            Engine.PressKey(KeyCode.S);
+            Clic("nextturn");
+            Assert.DoesNotContain("GameOverVire", U.coupsDeFils);
+            Engine.Wait(5f);
+        }
+        Assert.Equal((1, 1961), (U.mois, U.annee));
+        Assert.Equal(new[] { "GameOverAlpha2" }, U.coupsDeFils);
     }
 
     [Fact]
