@@ -81,8 +81,8 @@ public static class Scenes
             OfficeStats office = Ajouter<OfficeStats>(Objet(nom, bureaux));
             office.officename = nom;
             office.officehistory = nom;
-            office.nbre_total_agents = 20;
-            office.agents_disponibles = 20;
+            // Le siège, à Washington, a de quoi mener une rafle
+            office.nbre_total_agents = office.agents_disponibles = nom == "Washington" ? 150 : 20;
             Propres(office, "zonemenace", "opacitemenace", "attentionRapport", "infoMenottes", "infoNewOrga", "infoMenaceImminente", "infoPinned");
 
             OfficeManager surLaCarte = Ajouter<OfficeManager>(Objet("Carte" + nom, carte));
@@ -106,8 +106,8 @@ public static class Scenes
                 org.Biographie = nom;
                 org.bureau = bureau.name;
                 org.typeOrganisation = parts[1];
-                org.taille = Recentes.Any(nom.StartsWith) ? 0 : 10;
-                // Sur l'échelle des scripts (activité 4 à 12, violence 1 à 6, menace 1 à 4), selon la place dans la liste
+                // Sur l'échelle des scripts (taille 1 à 3, activité 4 à 12, violence 1 à 6, menace 1 à 4), selon la place dans la liste
+                org.taille = Recentes.Any(nom.StartsWith) ? 0 : 1 + place % 3;
                 org.activite = 4 + place % 9;
                 org.violence = 1 + place % 6;
                 org.ecoutes_possibles = org.infiltration_possible = org.filatures_possibles = org.indicateurs_possibles = true;

@@ -254,11 +254,11 @@ public class BureauJobsTests : SceneTest
     /// au moins un dossier des bureaux (l'arrestation, sur un dossier juridique complet).
     /// </summary>
     [Fact]
-    public void ChaqueFamilleDActionsSeProposeSurUnDossierDeLaPartie()
+    public void ChaqueFamilleDActionsSeCommandeSurUnDossierDeLaPartie()
     {
         Jeu(1957, 1961);
         string[] familles = { "Recompense", "Rafler", "Traquer", "EnnemiPublic", "Ficher", "Aider", "BlackBagJobs", "LaboFBI", "ArreterPolice", "Arreter" };
-        var proposees = new System.Collections.Generic.HashSet<string>();
+        var commandees = new System.Collections.Generic.HashSet<string>();
         Clic("Map");
         foreach (OfficeManager carte in Engine.AllObjects.Select(o => o.GetComponent<OfficeManager>()).Where(c => c != null).ToArray())
         {
@@ -267,13 +267,20 @@ public class BureauJobsTests : SceneTest
             {
                 FileHandler dossier = Liste.First(f => f.nom == nom);
                 dossier.Organisation.score_dossier_juridique = 100;
+                // Chaque dossier avec tout l'effectif du bureau
+                dossier.Organisation.transform.parent.GetComponent<OfficeStats>().agents_disponibles = dossier.Organisation.transform.parent.GetComponent<OfficeStats>().nbre_total_agents;
                 Engine.Click(dossier.gameObject);
-                proposees.UnionWith(familles.Where(Actif));
+                Engine.Frame();
+                foreach (string famille in familles.Where(f => !commandees.Contains(f) && Actif(f)))
+                {
+                    Clic(famille);
+                    if (Texte("TxtResultatAction") != "effectifsinsuffisants") commandees.Add(famille);
+                }
                 Clic("ButtonExitDossier");
             }
             Clic("closeOfficePanel");
         }
-        Assert.Equal(familles, familles.Where(proposees.Contains));
+        Assert.Equal(familles, familles.Where(commandees.Contains));
     }
 
     /// <summary>Le comité McClellan infiltré depuis son dossier : son succès est journalisé.</summary>
@@ -282,8 +289,7 @@ public class BureauJobsTests : SceneTest
     {
         Jeu(1957, 1961);
         Organisationmanager comite = Objet<Organisationmanager>("Comite_McClellan");
-        (comite.score_information, comite.activite_enCours, comite.detailActivite_enCours) = (20, "FlambeursFlamboyants", "DetailFlambeursFlamboyants");
-        Objet<OfficeStats>("Washington").agents_disponibles = 200;
+        comite.score_information = 20;
         Clic("Map");
         Clic("CarteWashington");
         Engine.Click(Liste.First(f => f.nom == "Comite_McClellan").gameObject);

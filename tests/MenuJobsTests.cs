@@ -117,11 +117,11 @@ public class MenuJobsTests : SceneTest
     }
 
     [Fact]
-    public void SetDifficultyNormalHardEtHardcore()
+    public void SetDifficultyNormalEtHardcore()
     {
-        // (difficulté, agents à Quantico, confiance, self-control, violence d'une famille, activité de la SCLC, chances de retour d'un klavern)
+        // Hard : LaDifficulteHardChoisieAuMenuRenforceLaNouvellePartie. (difficulté, agents à Quantico, confiance, self-control, violence d'une famille, activité de la SCLC, chances de retour d'un klavern)
         foreach (var (niveau, quantico, confiance, selfcontrol, violence, activite, retour) in new[]
-            { (0, 3, 20, 50, 5, 5, 1), (1, 25, 25, 50, 6, 7, 1), (2, 0, 25, 25, 7, 7, 6) })
+            { (0, 3, 20, 50, 5, 5, 1), (2, 0, 25, 25, 7, 7, 6) })
         {
             PlayerPrefs.SetInt("difficulty", niveau);
             Jeu(1957, 1961);
