@@ -119,7 +119,8 @@ public class MenuJobsTests : SceneTest
     [Fact]
     public void SetDifficultyNormalEtHardcore()
     {
-        // Hard : LaDifficulteHardChoisieAuMenuRenforceLaNouvellePartie. (difficulté, agents à Quantico, confiance, self-control, violence d'une famille, activité de la SCLC, chances de retour d'un klavern)
+        // Hard est vu par LaDifficulteHardChoisieAuMenuRenforceLaNouvellePartie
+        // (difficulté, agents à Quantico, confiance, self-control, violence d'une famille, activité de la SCLC, chances de retour d'un klavern)
         foreach (var (niveau, quantico, confiance, selfcontrol, violence, activite, retour) in new[]
             { (0, 3, 20, 50, 5, 5, 1), (2, 0, 25, 25, 7, 7, 6) })
         {
