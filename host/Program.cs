@@ -58,6 +58,7 @@ public static class Program
             case "key":
                 if (!Enum.TryParse(arg, true, out KeyCode touche)) { sortie.WriteLine("no key named " + arg); return true; }
                 Engine.PressKey(touche);
+                Engine.Frame();
                 break;
             case "wait":
                 Engine.Wait(float.TryParse(arg, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float s) ? s : 1f);
@@ -72,11 +73,11 @@ public static class Program
         return true;
     }
 
-    /// <summary>The active object of that name, the clickable one first.</summary>
+    /// <summary>The listed file that shows the organisation of that name, else the active object of that name, the clickable one first.</summary>
     public static GameObject Trouver(string nom)
     {
         var actifs = Engine.ActiveObjects.Where(o => o.name == nom).ToList();
-        return actifs.FirstOrDefault(o => o.GetComponent<Button>() != null || o.GetComponents<MonoBehaviour>().Any()) ?? actifs.FirstOrDefault();
+        return Engine.ActiveObjects.FirstOrDefault(o => o.GetComponent<FileHandler>()?.nom == nom) ?? actifs.FirstOrDefault(o => o.GetComponent<Button>() != null || o.GetComponents<MonoBehaviour>().Any()) ?? actifs.FirstOrDefault();
     }
 
     /// <summary>The texts of the active text objects, by their object's name.</summary>
@@ -92,6 +93,6 @@ public static class Program
     }
 
     static IEnumerable<string> Cliquables() => Engine.ActiveObjects
-        .Where(o => (o.GetComponent<Button>() is Button b && b.interactable && o.transform.localScale.x != 0) || o.GetComponents<MonoBehaviour>().Any(m => m.GetType().GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public) != null))
+        .Where(o => Engine.HasArea(o) && (o.GetComponent<Button>() is Button b && b.interactable || o.GetComponents<MonoBehaviour>().Any(m => m.GetType().GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public) != null)))
         .Select(o => o.name).Distinct();
 }

@@ -184,21 +184,26 @@ public static class Scenes
         foreach (Type t in typeof(IaOrgas).Assembly.GetTypes().Where(t => t.Name.StartsWith("Ia", StringComparison.OrdinalIgnoreCase) && typeof(MonoBehaviour).IsAssignableFrom(t)))
             Ajouter(t, racine);
 
-        Ajouter<PhoneManager>(Objet("Telephone", racine));
-        Ajouter<MapManager>(Objet("Map", racine));
-        Engine.Alias("mapclicable", Objet("Map", racine));
+        // Le bureau : ce qui s'y clique, que le Stork Club cache avec lui
+        GameObject salle = Objet("SceneBureau", racine);
+        Ajouter<PhoneManager>(Objet("Telephone", salle));
+        Ajouter<MapManager>(Objet("Map", salle));
+        Engine.Alias("mapclicable", Objet("Map", salle));
         Engine.Alias("mapnonClicable", Objet("MapNonClicable", racine));
-        Ajouter<HooversFileManager>(Objet("dossier_01", racine));
-        Ajouter<NewspaperManager>(Objet("Journal", racine));
+        Ajouter<HooversFileManager>(Objet("dossier_01", salle));
+        Ajouter<NewspaperManager>(Objet("Journal", salle));
+        Objet("launchAdvice", salle).AddComponent<Button>();
         Ajouter<TolsonManager>(Objet("Tolson", racine));
         Ajouter<ChesireConversationmanager>(Objet("Chesire", racine));
         Ajouter<AnimChesire>(Objet("Chesire", racine));
         Ajouter<StorksFriendManager>(Objet("StorksFriend", racine));
         Ajouter<VisitorManager>(Objet("Visiteur", racine));
-        foreach (Type t in new[] { typeof(cancelwindows), typeof(CancelOfficeWindow), typeof(closenewspaper), typeof(CloseSecretFiles), typeof(CloseSecretFilesDeux),
+        foreach (Type t in new[] { typeof(cancelwindows), typeof(closenewspaper), typeof(CloseSecretFiles), typeof(CloseSecretFilesDeux),
             typeof(OfficeWindowManager), typeof(FileManager), typeof(PersonalSecretFilesManager), typeof(FadeOff), typeof(NavigationManager), typeof(CheatCodeManager),
-            typeof(TutoManager), typeof(SacMacroManagement), typeof(BackToOffice), typeof(ReturnToAgency), typeof(SteamSuccessManager), typeof(RapportManager), typeof(LastTurnReport) })
+            typeof(TutoManager), typeof(SacMacroManagement), typeof(BackToOffice), typeof(SteamSuccessManager), typeof(LastTurnReport) })
             Ajouter(t, racine);
+        Bouton<CancelOfficeWindow>("closeOfficePanel", racine);
+        Bouton<ReturnToAgency>("ButtonExitDossier", racine);
         foreach (var (classe, champ, org) in champsOrganisations)
             classe.GetField(champ).SetValue(racine.GetComponentsInChildren<Component>(true).First(c => c.GetType() == classe), org);
         Engine.Alias("Panel_Agence", Objet("OfficeWindowManager", racine));
@@ -231,6 +236,7 @@ public static class Scenes
         Objet("OfficeWindowManager", racine).GetComponent<OfficeWindowManager>().PrefabDossier = modele;
         Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>().PrefabDossier = modeleSecret;
         Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>().PrefabRapportsBureaux = modeleRapports;
+        Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>().ParentPrefab = Objet("ListeDossiers", Objet("PersonalSecretFilesManager", racine)).transform;
         OfficeWindowManager fenetre = Objet("OfficeWindowManager", racine).GetComponent<OfficeWindowManager>();
         fenetre.titre_files = "titre_files";
         fenetre.titre_apropos = "titre_apropos";
@@ -243,8 +249,8 @@ public static class Scenes
 
         // Les dossiers confidentiels, le journal et les rapports des bureaux
         Ajouter<NewspaperPageManager>(Objet("journal", racine));
-        Objet("dossier_01", racine).AddComponent<SpriteRenderer>();
-        Engine.Alias("dossierDuBureau", Objet("dossier_01", racine));
+        Objet("dossier_01", salle).AddComponent<SpriteRenderer>();
+        Engine.Alias("dossierDuBureau", Objet("dossier_01", salle));
         Engine.Alias("PersonalFiles", Objet("PersonalSecretFilesManager", racine));
         Engine.Alias("secretFiles", Objet("PersonalSecretFilesManager", racine));
         Engine.Alias("panelDossierSpeciaux", Objet("PersonalSecretFilesManager", racine));
@@ -258,7 +264,7 @@ public static class Scenes
         Objet("SAC", racine);
         Objet("InfoJournal", racine).AddComponent<RingingAnimation>();
         foreach (string appel in new[] { "Call_One", "Call_Two", "Call_Three" })
-            Ajouter<CallIconManager>(Objet(appel, racine));
+            Ajouter<CallIconManager>(Objet(appel, Objet("OpenedFiles", racine)));
 
         // Un même bouton sous plusieurs noms de champ
         foreach (var (bouton, alias) in new[] { ("nextturn", "btnNextTurn Btnnextturn nextTurn"), ("closeMap", "cancelmap"), ("ButtonExitJournal", "canceljournal") })
@@ -269,8 +275,8 @@ public static class Scenes
 
         // Le bureau ouvert : son rapport, ses SAC, Quantico
         GameObject panneauBureau = Objet("OfficeWindowManager", racine);
-        GameObject rapportBureau = Objet("RapportManager", racine);
-        GameObject iconeRapport = Ajouter<Oppenrapport>(Objet("IconeRapportBureau", racine)).gameObject;
+        GameObject rapportBureau = Ajouter<RapportManager>(Objet("RapportManager", panneauBureau)).gameObject;
+        GameObject iconeRapport = Ajouter<Oppenrapport>(Objet("IconeRapportBureau", panneauBureau)).gameObject;
         foreach (var (nom, go) in new[] { ("officewindow", panneauBureau), ("Sac", Objet("SAC", racine)), ("RapportBureau", rapportBureau), ("rapport", rapportBureau), ("rapportReduit", iconeRapport), ("bouton", iconeRapport) })
             Engine.Alias(nom, go);
         foreach (var (fleche, pas) in new[] { ("DefileRapportUp", -100), ("DefileRapportDown", 100) })
@@ -292,6 +298,16 @@ public static class Scenes
         Ajouter<SendAgentsFromQuantico>(Objet("SendAgentsFromQuantico", panneauBureau));
         Ajouter<QuanticoSendBackButton>(racine);
         Ajouter<BoutonQuantico>(racine);
+        ScrollFileListButton fleches = Ajouter<ScrollFileListButton>(Objet("ButtonsDefileFiles", panneauBureau));
+        fleches.Buttons = fleches.gameObject;
+        Propres(fleches, "Arrowup", "Arrowdown");
+
+        // Les jauges : leur barre, son cadre et la valeur au survol, à chacune les siens
+        foreach (Component jauge in new Component[] { Ajouter<SetConfiance>(Objet("jaugeConfiance", racine)), Ajouter<SetSelfControl>(Objet("jaugeSelfControl", racine)) })
+        {
+            Propres(jauge, "conteneur", "conteneurRenderer", "valeur");
+            Propres(jauge, jauge.gameObject, "barre").AddComponent<RectTransform>();
+        }
 
         // Le dossier ouvert : ses annulations, l'épingle, l'aide et le wiki
         GameObject fiche = Objet("FileManager", racine);
@@ -333,6 +349,13 @@ public static class Scenes
         entree.TitreAction = "WikiTitreFilature";
         entree.TexteAction = "WikiTexteFilature";
         wiki.SetActive(false);
+        // Les textes du bureau, du dossier et du journal ouverts sous leur fenêtre, chaque trait du dossier avec le sien
+        FileManager dossierOuvert = fiche.GetComponent<FileManager>();
+        foreach (string trait in new[] { "bonsAvocats", "mefiance", "paranoia", "armes_lourdes", "politicien_achete", "couverturemenacee", "infiltrateurborderline", "jugescorrompus", "policecorrompue", "dissenssions_internes", "topinformant", "underground" })
+            Propres(dossierOuvert, Propres(dossierOuvert, fiche, trait), "text_" + trait);
+        foreach (Component vue in new Component[] { fenetre, dossierOuvert, Objet("journal", racine).GetComponent<NewspaperPageManager>() })
+            foreach (FieldInfo f in vue.GetType().GetFields().Where(f => typeof(TMP_Text).IsAssignableFrom(f.FieldType) && f.Name != "texte_rapport" && Descendant(vue.gameObject, f.Name) == null))
+                Propres(vue, f.Name);
 
         // La fin de partie : le Hoover qui s'efface, l'écran de fin et son bouton de retour au menu
         Objet("Hoover", racine).AddComponent<SpriteRenderer>();
@@ -341,12 +364,12 @@ public static class Scenes
         Engine.Alias("BtnQuit", Objet("BoutonQuit2", racine));
         Objet("GameOver", racine).SetActive(false);
         Objet("BoutonQuit2", racine).SetActive(false);
-        Engine.Alias("map", Objet("Map", racine));
-        Engine.Alias("dossier", Objet("dossier_01", racine));
-        Engine.Alias("dossierSecret", Objet("dossier_01", racine));
+        Engine.Alias("map", Objet("Map", salle));
+        Engine.Alias("dossier", Objet("dossier_01", salle));
+        Engine.Alias("dossierSecret", Objet("dossier_01", salle));
 
         // Le bureau et le Stork Club : leurs personnages, chacun sa bulle, et le bouton du retour
-        GameObject salle = Objet("SceneBureau", racine), club = Objet("SceneClub", racine);
+        GameObject club = Objet("SceneClub", racine);
         foreach (string nom in new[] { "office", "sceneOffice", "ScenePrincipale" })
             Engine.Alias(nom, salle);
         Engine.Alias("storks", club);
@@ -367,9 +390,9 @@ public static class Scenes
         univers.GetComponent<VariablesUnivers>().confiance = 20;
         univers.GetComponent<VariablesUnivers>().selfcontrol = 50;
         // La boîte de dialogue des conseils et des tutoriels ; les pièces du tutoriel pas à pas
-        Engine.Alias("carte", Objet("Map", racine));
+        Engine.Alias("carte", Objet("Map", salle));
         Engine.Alias("carteNonClicable", Objet("MapNonClicable", racine));
-        Objet("Map", racine).AddComponent<LancerTutoCarte>();
+        Objet("Map", salle).AddComponent<LancerTutoCarte>();
         Objet("OfficeWindowManager", racine).AddComponent<TutoOfficePanel>();
         Objet("TutoQuantico", Objet("OfficeWindowManager", racine)).AddComponent<TutoQuantico>();
         Objet("FileManager", racine).AddComponent<TutoOrga>();

@@ -50,6 +50,7 @@ public class BureauJobsTests : SceneTest
         Clic("closeOfficePanel");
         Assert.Equal("Carte", VariablesUnivers.univers.SceneActive);
         Assert.False(Actif("OfficeWindowManager"));
+        Assert.DoesNotContain("texte_nom_agence", Commandes("show"));
         Assert.True(Actif("SAC"));
         Assert.Empty(Liste);
         Clic("CarteAlbany");
@@ -130,6 +131,7 @@ public class BureauJobsTests : SceneTest
         OuvrirDossier(o => { o.score_information = 8; o.mefiance = true; });
         Assert.Equal("Dossier", VariablesUnivers.univers.SceneActive);
         Assert.Empty(Liste);
+        Assert.DoesNotContain("closeOfficePanel", Commandes("list"));
         Assert.Equal("FamilledeChicago", Texte("texte_nom"));
         Assert.Equal("violence10", Texte("texte_violence"));
         Assert.Equal("taille ?", Texte("texte_taille"));
@@ -141,6 +143,10 @@ public class BureauJobsTests : SceneTest
         Assert.False(Actif("FileManager"));
         Assert.Equal("CHICAGO", Texte("texte_nom_agence"));
         Assert.Single(Liste);
+        Assert.DoesNotContain("text_mefiance", Commandes("show"));
+        Clic("PrefabDossier");
+        Clic("ButtonExitDossier");
+        Assert.Equal("FBIOffice", VariablesUnivers.univers.SceneActive);
     }
 
     [Fact]
@@ -238,5 +244,20 @@ public class BureauJobsTests : SceneTest
         Assert.True(Liste.Single().iconeArrestations.activeSelf);
         Clic("PrefabDossier");
         Assert.True(Actif("Arreter"));
+    }
+
+    [Fact]
+    public void UneLongueListeDefileParSesFlechesEtSonDeuxiemeDossierSOuvreParSonNom()
+    {
+        Jeu(1957, 1961);
+        Clic("Map");
+        Clic("CarteWashington");
+        float y = Liste[0].transform.position.y;
+        Clic("Arrowdown");
+        Assert.Equal(y - 0.25f, Liste[0].transform.position.y, 3);
+
+        Assert.Equal("FamilleOmaha", Liste[1].nom);
+        Commandes("click FamilleOmaha");
+        Assert.Equal("FamilleOmaha", Texte("texte_nom"));
     }
 }

@@ -119,7 +119,7 @@ public class DiscussionsJobsTests : SceneTest
         Assert.True(Actif("ArrowMap"));
         Assert.False(Objet<Button>("nextturn").interactable);
 
-        for (int i = 2; i <= 26; i++) Clic("ButtonDefileTuto");
+        for (int i = 2; i <= 26; i++) { Clic("ButtonDefileTuto"); Engine.Wait(1f); }
         Engine.Wait(1f);
         Assert.Equal("txtTuto25", Panneau);
         Assert.True(Actif("Map") && !Actif("MapNonClicable"));
@@ -135,7 +135,7 @@ public class DiscussionsJobsTests : SceneTest
         Assert.Equal("txttuto56", Panneau);
 
         // Le panneau attend l'ouverture d'un dossier à l'étape 29, puis TutoOrga le guide dans le dossier
-        for (int i = 27; i <= 30; i++) Clic("ButtonDefileTuto");
+        for (int i = 27; i <= 30; i++) { Clic("ButtonDefileTuto"); Engine.Wait(1f); }
         Engine.Wait(1f);
         Assert.Equal("txtTuto29", Panneau);
         Clic("PrefabDossier");
@@ -220,7 +220,7 @@ public class DiscussionsJobsTests : SceneTest
     public void LesTutorielsDePremiereOuvertureDeLaCarteDuBureauEtDuDossierNeSeJouentQuUneFois()
     {
         Jeu(0, 0);
-        for (int i = 1; i <= 24; i++) Clic("ButtonDefileTuto");
+        for (int i = 1; i <= 24; i++) { Clic("ButtonDefileTuto"); Engine.Wait(1f); }
         Clic("Map");
         Assert.Equal("micromanagementExplicCarte", Conv.TextePrincipal.text);
         Assert.False(Univers.PremiereOuvertureCarte);

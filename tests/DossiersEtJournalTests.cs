@@ -38,6 +38,7 @@ public class DossiersEtJournalTests : SceneTest
         Clic("cancelSecretFiles");
         Assert.Equal("OfficeHoover", VariablesUnivers.univers.SceneActive);
         Assert.True(Objet<Transform>("SceneBureau").gameObject.activeSelf);
+        Assert.Null(Program.Trouver("PrefabRapportsBureaux"));
     }
 
     [Fact]

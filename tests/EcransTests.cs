@@ -32,6 +32,7 @@ public class EcransTests : SceneTest
         Clic("CarteNewYork");
         Assert.Equal(500, OfficeWindowManager.Manager.texte_rapport.text.Length);
 
+        Clic("closeOfficePanel");
         Clic("closeMap");
         Clic("dossier_01");
         Engine.Click(Engine.ActiveObjects.First(o => o.GetComponent<OpenSecretRapportsBureaux>() != null));
@@ -64,7 +65,7 @@ public class EcransTests : SceneTest
         Jeu(0, 0);
         // Aucun objet de la scène ne porte LancerTutoCarte : on ouvre la porte de la carte comme lui.
         TutoManager.tuto.LancerTutoCarte();
-        for (int i = 0; i < 32; i++) Clic("ButtonDefileTuto");
+        for (int i = 0; i < 32; i++) { Clic("ButtonDefileTuto"); Engine.Wait(1f); }
         Engine.Wait(2f);
         Assert.Equal(29, TutoManager.tuto.EtapTuto);
         Assert.Equal("txtTuto29", TutoManager.tuto.zoneTexte.text);

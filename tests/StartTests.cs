@@ -34,4 +34,16 @@ public class StartTests : SceneTest
         Assert.Contains("unknown command", Commandes("danse"));
         Assert.Contains("texte_jouer: jouer", Commandes("show"));
     }
+
+    [Fact]
+    public void DepuisLeDebutCliquerChaqueObjetListeNArreteRien()
+    {
+        // Comme au lancement du programme : aucune fenêtre ouverte par un test précédent
+        OfficeWindowManager.Manager = null;
+        PersonalSecretFilesManager.Manager = null;
+        Jeu(1957, 1961);
+        Assert.Contains("no active object named Call_One", Commandes("click Call_One"));
+        foreach (string nom in Commandes("list").Split(' ', System.StringSplitOptions.TrimEntries)) Commandes("click " + nom);
+        Assert.Equal("Game", Engine.ActiveScene);
+    }
 }

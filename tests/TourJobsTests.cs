@@ -230,4 +230,34 @@ public class TourJobsTests : SceneTest
         Engine.PressKey(KeyCode.F);
         Assert.False(PersonalSecretFilesManager.Manager.CallDone);
     }
+
+    [Fact]
+    public void DeuxRetoursDeSuiteFermentLeBureauPuisLaCarte()
+    {
+        Jeu(1957, 1961);
+        Commandes("click Map", "click CarteChicago", "key backspace", "key backspace");
+        Assert.Equal("OfficeHoover", U.SceneActive);
+    }
+
+    [Fact]
+    public void AuStorkClubRienDuBureauNeRepond()
+    {
+        Jeu(1957, 1961);
+        MoisSuivant(11, 1957);
+        Assert.True(BoutonTour.interactable);
+        Commandes("wait 5", "click Telephone", "click Map", "click dossier_01", "click launchAdvice", "click nextturn");
+        Assert.Equal((12, "Club"), (U.mois, U.SceneActive));
+        Assert.False(Actif("discussion"));
+    }
+
+    // Job 27
+    [Fact]
+    public void UneJaugeSurvoleeMontreSaValeurEtLeSangFroidNeDepassePas100()
+    {
+        Jeu(1957, 1961);
+        Assert.Contains("valeur: 20 / 100", Commandes("hover jaugeConfiance"));
+        U.selfcontrol = 105;
+        Engine.Frame();
+        Assert.Equal(100, U.selfcontrol);
+    }
 }

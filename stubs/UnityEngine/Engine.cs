@@ -75,10 +75,10 @@ namespace UnityEngine
             for (float t = 0; t < seconds - 0.0001f; t += FrameTime) Frame();
         }
 
-        /// <summary>A click: the Button's listeners when it is interactable, else the behaviours' OnMouseDown and OnMouseUp.</summary>
+        /// <summary>A click: the Button's listeners when it is interactable, else the behaviours' OnMouseDown and OnMouseUp; none on an object without area.</summary>
         public static bool Click(GameObject go)
         {
-            if (go == null || !go.activeInHierarchy) return false;
+            if (go == null || !go.activeInHierarchy || !HasArea(go)) return false;
             var button = go.GetComponent<Button>();
             if (button != null)
             {
@@ -87,6 +87,14 @@ namespace UnityEngine
             }
             foreach (var b in Live(go)) Send(b, "OnMouseDown");
             foreach (var b in Live(go)) Send(b, "OnMouseUp");
+            return true;
+        }
+
+        /// <summary>Whether the object has an area: neither it nor a parent is scaled to zero.</summary>
+        public static bool HasArea(GameObject go)
+        {
+            for (Transform t = go.transform; t != null; t = t.parent)
+                if (t.localScale.x == 0 || t.localScale.y == 0) return false;
             return true;
         }
 
