@@ -91,6 +91,7 @@ public class CarteTests : SceneTest
         Clic("Map");
         Assert.Equal("micromanagementExplicCarte", ConversationManager.conv.TextePrincipal.text);
         while (DiscussionOuverte) Clic("ObjetChoixA");
+        Clic("closeMap");
         Clic("launchAdvice");
         Assert.Equal("microManagementNeutre", ConversationManager.conv.TextePrincipal.text);
     }

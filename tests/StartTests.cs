@@ -25,4 +25,16 @@ public class StartTests : SceneTest
         Assert.Equal("Club", VariablesUnivers.univers.SceneActive);
         Assert.False(Program.Commande("quit", TextWriter.Null));
     }
+
+    [Fact]
+    public void DepuisLeDebutCliquerChaqueObjetListeNArreteRien()
+    {
+        // Comme au lancement du programme : aucune fenêtre ouverte par un test précédent
+        OfficeWindowManager.Manager = null;
+        PersonalSecretFilesManager.Manager = null;
+        Jeu(1957, 1961);
+        Assert.Contains("no active object named Call_One", Commandes("click Call_One"));
+        foreach (string nom in Commandes("list").Split(' ', System.StringSplitOptions.TrimEntries)) Commandes("click " + nom);
+        Assert.Equal("Game", Engine.ActiveScene);
+    }
 }

@@ -135,6 +135,13 @@ public class TourJobsTests : SceneTest
         Jeu(1957, 1961);
         for (int tour = 0; tour < 38; tour++)
         {
+            if (U.SceneActive == "Club")
+            {
+                // Au Stork Club, Tolson parle d'abord ; le retour au bureau vient ensuite
+                Clic("Tolson");
+                for (int j = 0; j < 40 && Actif("discussion"); j++) Clic("ObjetChoixA");
+                Clic("toOffice");
+            }
             for (int i = 0; i < 10 && (!BoutonTour.interactable || PhoneManager.phone.phoneIsRinging); i++)
             {
                 Engine.Wait(5f);
@@ -252,5 +259,35 @@ public class TourJobsTests : SceneTest
         PersonalSecretFilesManager.Manager.CallDone = true;
         Engine.PressKey(KeyCode.F);
         Assert.False(PersonalSecretFilesManager.Manager.CallDone);
+    }
+
+    [Fact]
+    public void DeuxRetoursDeSuiteFermentLeBureauPuisLaCarte()
+    {
+        Jeu(1957, 1961);
+        Commandes("click Map", "click CarteChicago", "key backspace", "key backspace");
+        Assert.Equal("OfficeHoover", U.SceneActive);
+    }
+
+    [Fact]
+    public void AuStorkClubRienDuBureauNeRepond()
+    {
+        Jeu(1957, 1961);
+        MoisSuivant(11, 1957);
+        Assert.True(BoutonTour.interactable);
+        Commandes("wait 5", "click Telephone", "click Map", "click dossier_01", "click launchAdvice", "click nextturn");
+        Assert.Equal((12, "Club"), (U.mois, U.SceneActive));
+        Assert.False(Actif("discussion"));
+    }
+
+    // Job 27
+    [Fact]
+    public void UneJaugeSurvoleeMontreSaValeurEtLeSangFroidNeDepassePas100()
+    {
+        Jeu(1957, 1961);
+        Assert.Contains("valeur: 20 / 100", Commandes("hover jaugeConfiance"));
+        U.selfcontrol = 105;
+        Engine.Frame();
+        Assert.Equal(100, U.selfcontrol);
     }
 }
