@@ -212,7 +212,7 @@ namespace UnityEngine
         {
             for (; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
                 foreach (var f in t.GetFields(All | BindingFlags.DeclaredOnly))
-                    if (!f.IsStatic && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsDefined(typeof(NonSerializedAttribute)))
+                    if (!f.IsStatic && !f.IsInitOnly && f.IsPublic && !f.IsDefined(typeof(NonSerializedAttribute)))
                         yield return f;
         }
 

@@ -45,9 +45,7 @@ namespace UnityEngine
         internal bool isPrefab;
         public string tag { get; set; } = "Untagged";
         public Transform transform { get; }
-        public GameObject gameObject => this;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -161,8 +159,6 @@ namespace UnityEngine
             get => parent == null ? localPosition : parent.position + localPosition;
             set => localPosition = parent == null ? value : value - parent.position;
         }
-        public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
 
         public void SetParent(Transform p, bool worldPositionStays = true)
         {
@@ -220,9 +216,7 @@ namespace UnityEngine
     }
 
     [AttributeUsage(AttributeTargets.Field)]
-    public class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
     public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
     [AttributeUsage(AttributeTargets.Field)]
-    public class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
+    public class SpaceAttribute : Attribute { public SpaceAttribute(float height) { } }
 }

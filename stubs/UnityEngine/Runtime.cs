@@ -175,9 +175,8 @@ namespace UnityEngine
     /// <summary>Plays nothing: records what it was told to play in Engine.SoundsPlayed.</summary>
     public class AudioSource : Behaviour
     {
-        public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
-        public void Play() => Engine.SoundsPlayed.Add(clip?.name ?? name);
+        public void Play() => Engine.SoundsPlayed.Add(name);
         public void Stop() { }
         public void Pause() { }
         public void UnPause() { }
@@ -185,7 +184,6 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip c) => Engine.SoundsPlayed.Add(c?.name);
         public void PlayOneShot(AudioClip c, float volumeScale) => PlayOneShot(c);
         public static void PlayClipAtPoint(AudioClip c, Vector3 position) => Engine.SoundsPlayed.Add(c?.name);
-        public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume) => PlayClipAtPoint(c, position);
     }
 
     public class Light : Behaviour { }
