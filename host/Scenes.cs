@@ -367,6 +367,13 @@ public static class Scenes
         FileManager dossierOuvert = fiche.GetComponent<FileManager>();
         foreach (string trait in new[] { "bonsAvocats", "mefiance", "paranoia", "armes_lourdes", "politicien_achete", "couverturemenacee", "infiltrateurborderline", "jugescorrompus", "policecorrompue", "dissenssions_internes", "topinformant", "underground" })
             Propres(dossierOuvert, Propres(dossierOuvert, fiche, trait), "text_" + trait);
+        // ceux des dossiers confidentiels sous la liste, le cas ouvert et les rapports des bureaux
+        PersonalSecretFilesManager cas = Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>();
+        Propres(Objet("dossier_01", salle).GetComponent<HooversFileManager>(), cas.gameObject, "texte_panel");
+        foreach (string champ in new[] { "titre_rapport", "titre_enjeu", "texte_nom_cas", "texte_description_cas", "texte_enjeux", "nom_call1", "nom_call2", "nom_call3", "texte_CallDone" })
+            Propres(cas, Objet("OpenedFiles", racine), champ);
+        foreach (string champ in new[] { "texte_rapportAgents", "texte_rapportNewOrga", "texte_rapportActionsOrgas", "texte_rapportInfiltres" })
+            Propres(cas, Objet("LastTurnReport", racine), champ);
         foreach (Component vue in new Component[] { fenetre, dossierOuvert, Objet("journal", racine).GetComponent<NewspaperPageManager>() })
             foreach (FieldInfo f in vue.GetType().GetFields().Where(f => typeof(TMP_Text).IsAssignableFrom(f.FieldType) && f.Name != "texte_rapport" && Descendant(vue.gameObject, f.Name) == null))
                 Propres(vue, f.Name);

@@ -39,6 +39,9 @@ public class DossiersEtJournalTests : SceneTest
         Assert.Equal("OfficeHoover", VariablesUnivers.univers.SceneActive);
         Assert.True(Objet<Transform>("SceneBureau").gameObject.activeSelf);
         Assert.Null(Program.Trouver("PrefabRapportsBureaux"));
+        // Leurs textes se ferment avec eux
+        Assert.DoesNotContain("texte_panel", Commandes("show"));
+        Assert.DoesNotContain("texte_nom_cas", Commandes("show"));
     }
 
     [Fact]
