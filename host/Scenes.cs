@@ -246,9 +246,10 @@ public static class Scenes
         modeleRapports.tag = "FileToClean";
         Propres(modeleRapports.AddComponent<OpenSecretRapportsBureaux>(), "texte_titre_files", "FileRenderer");
         Objet("OfficeWindowManager", racine).GetComponent<OfficeWindowManager>().PrefabDossier = modele;
-        Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>().PrefabDossier = modeleSecret;
-        Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>().PrefabRapportsBureaux = modeleRapports;
-        Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>().ParentPrefab = Objet("ListeDossiers", Objet("PersonalSecretFilesManager", racine)).transform;
+        PersonalSecretFilesManager cas = Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>();
+        cas.PrefabDossier = modeleSecret;
+        cas.PrefabRapportsBureaux = modeleRapports;
+        cas.ParentPrefab = Objet("ListeDossiers", cas.gameObject).transform;
         OfficeWindowManager fenetre = Objet("OfficeWindowManager", racine).GetComponent<OfficeWindowManager>();
         fenetre.titre_files = "titre_files";
         fenetre.titre_apropos = "titre_apropos";
@@ -368,7 +369,6 @@ public static class Scenes
         foreach (string trait in new[] { "bonsAvocats", "mefiance", "paranoia", "armes_lourdes", "politicien_achete", "couverturemenacee", "infiltrateurborderline", "jugescorrompus", "policecorrompue", "dissenssions_internes", "topinformant", "underground" })
             Propres(dossierOuvert, Propres(dossierOuvert, fiche, trait), "text_" + trait);
         // ceux des dossiers confidentiels sous la liste, le cas ouvert et les rapports des bureaux
-        PersonalSecretFilesManager cas = Objet("PersonalSecretFilesManager", racine).GetComponent<PersonalSecretFilesManager>();
         Propres(Objet("dossier_01", salle).GetComponent<HooversFileManager>(), cas.gameObject, "texte_panel");
         foreach (string champ in new[] { "titre_rapport", "titre_enjeu", "texte_nom_cas", "texte_description_cas", "texte_enjeux", "nom_call1", "nom_call2", "nom_call3", "texte_CallDone" })
             Propres(cas, Objet("OpenedFiles", racine), champ);

@@ -269,12 +269,13 @@ public class BureauJobsTests : SceneTest
         foreach (OfficeManager carte in Engine.AllObjects.Select(o => o.GetComponent<OfficeManager>()).Where(c => c != null).ToArray())
         {
             Engine.Click(carte.gameObject);
+            OfficeStats bureau = carte.Office.GetComponent<OfficeStats>();
             foreach (string nom in Liste.Select(f => f.nom).ToArray())
             {
                 FileHandler dossier = Liste.First(f => f.nom == nom);
                 dossier.Organisation.score_dossier_juridique = 100;
                 // Chaque dossier avec tout l'effectif du bureau
-                dossier.Organisation.transform.parent.GetComponent<OfficeStats>().agents_disponibles = dossier.Organisation.transform.parent.GetComponent<OfficeStats>().nbre_total_agents;
+                bureau.agents_disponibles = bureau.nbre_total_agents;
                 Engine.Click(dossier.gameObject);
                 Engine.Frame();
                 foreach (string famille in familles.Where(f => !commandees.Contains(f) && Actif(f)))
