@@ -80,14 +80,17 @@ public static class Program
         return Engine.ActiveObjects.FirstOrDefault(o => o.GetComponent<FileHandler>()?.nom == nom) ?? actifs.FirstOrDefault(o => o.GetComponent<Button>() != null || o.GetComponents<MonoBehaviour>().Any()) ?? actifs.FirstOrDefault();
     }
 
-    /// <summary>The texts of the active text objects, by their object's name.</summary>
+    /// <summary>The texts of the active text objects, by their object's name, followed by its rank from the second text of that name.</summary>
     public static Dictionary<string, string> Textes()
     {
         var textes = new Dictionary<string, string>();
         foreach (var go in Engine.ActiveObjects)
         {
             var texte = go.GetComponent<TMP_Text>();
-            if (texte != null && texte.enabled && !string.IsNullOrEmpty(texte.text)) textes[go.name] = texte.text;
+            if (texte == null || !texte.enabled || string.IsNullOrEmpty(texte.text)) continue;
+            string cle = go.name;
+            for (int rang = 2; textes.ContainsKey(cle); rang++) cle = go.name + " " + rang;
+            textes[cle] = texte.text;
         }
         return textes;
     }

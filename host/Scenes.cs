@@ -364,10 +364,13 @@ public static class Scenes
         entree.TitreAction = "WikiTitreFilature";
         entree.TexteAction = "WikiTexteFilature";
         wiki.SetActive(false);
-        // Les textes du bureau, du dossier et du journal ouverts sous leur fenêtre, chaque trait du dossier avec le sien
+        // Les textes du bureau, du dossier et du journal ouverts sous leur fenêtre ; ceux que le dossier allume ou éteint sous leur objet,
+        // chaque trait avec le sien, la qualité du dossier et l'absence d'opération, que les actions éteignent aussi
         FileManager dossierOuvert = fiche.GetComponent<FileManager>();
-        foreach (string trait in new[] { "bonsAvocats", "mefiance", "paranoia", "armes_lourdes", "politicien_achete", "couverturemenacee", "infiltrateurborderline", "jugescorrompus", "policecorrompue", "dissenssions_internes", "topinformant", "underground" })
-            Propres(dossierOuvert, Propres(dossierOuvert, fiche, trait), "text_" + trait);
+        foreach (var (objet, texte) in new[] { "bonsAvocats", "mefiance", "paranoia", "armes_lourdes", "politicien_achete", "couverturemenacee", "infiltrateurborderline", "jugescorrompus", "policecorrompue", "dissenssions_internes", "topinformant", "underground" }
+            .Select(trait => (trait, "text_" + trait)).Concat(new[] { ("ObjetQualite", "texte_qualite_dossier"), ("ObjetQualiteNA", "texte_qualite_dossierNA"), ("texte_AucuneActiviteEnCours", "Texte_aucuneOperationEnCours") }))
+            Propres(dossierOuvert, Propres(dossierOuvert, fiche, objet), texte);
+        Engine.Alias("TxtAucuneActionEnCours", dossierOuvert.texte_AucuneActiviteEnCours);
         // ceux des dossiers confidentiels sous la liste, le cas ouvert et les rapports des bureaux
         Propres(Objet("dossier_01", salle).GetComponent<HooversFileManager>(), cas.gameObject, "texte_panel");
         foreach (string champ in new[] { "titre_rapport", "titre_enjeu", "texte_nom_cas", "texte_description_cas", "texte_enjeux", "nom_call1", "nom_call2", "nom_call3", "texte_CallDone" })

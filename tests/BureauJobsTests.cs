@@ -137,6 +137,9 @@ public class BureauJobsTests : SceneTest
         Assert.Equal("taille ?", Texte("texte_taille"));
         Assert.True(Actif("mefiance"));
         Assert.False(Actif("paranoia"));
+        Assert.Contains("AucuneoperationsEnCours", Commandes("show"));
+        Clic("Filature");
+        Assert.DoesNotContain("AucuneoperationsEnCours", Commandes("show"));
 
         Clic("ButtonExitDossier");
         Assert.Equal("FBIOffice", VariablesUnivers.univers.SceneActive);
@@ -144,7 +147,10 @@ public class BureauJobsTests : SceneTest
         Assert.Equal("CHICAGO", Texte("texte_nom_agence"));
         Assert.Single(Liste);
         Assert.DoesNotContain("text_mefiance", Commandes("show"));
+        Famille.arrestations_possibles = false;
         Clic("PrefabDossier");
+        Assert.Contains("texte_qualite_dossierNA: qualitedossier NA", Commandes("show"));
+        Assert.DoesNotContain("qualitedossier 0 %", Commandes("show"));
         Clic("ButtonExitDossier");
         Assert.Equal("FBIOffice", VariablesUnivers.univers.SceneActive);
     }

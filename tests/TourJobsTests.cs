@@ -286,6 +286,8 @@ public class TourJobsTests : SceneTest
     {
         Jeu(1957, 1961);
         Assert.Contains("valeur: 20 / 100", Commandes("hover jaugeConfiance"));
+        Assert.Contains("valeur 2: " + U.selfcontrol + " / 100", Commandes("hover jaugeSelfControl"));
+        Assert.Contains("valeur: 100 / 100", Commandes("key c", "hover jaugeConfiance"));
         U.selfcontrol = 105;
         Engine.Frame();
         Assert.Equal(100, U.selfcontrol);
