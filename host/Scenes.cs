@@ -328,16 +328,24 @@ public static class Scenes
         GameObject fiche = Objet("FileManager", racine);
         foreach (string nom in new[] { "Panel_Orga", "Dossiers", "DossierPanel", "PanelDossier" })
             Engine.Alias(nom, fiche);
-        foreach (var (bouton, action, classe) in new[] { ("btn_Annule_ecoutes_legales", "ecouteslegales", typeof(Ecoutes_legales)), ("btn_Annule_ecoutes_illegales", "ecoutesillegales", typeof(Ecouttes_illegales)),
-            ("btn_Annule_infiltration", "infiltration", typeof(Infiltrer)), ("btn_Annule_filature", "filature", typeof(Filature)), ("btn_Annule_indicateurs", "informateurs", typeof(Indics)),
-            ("btn_Annule_recompenses", "recompense", typeof(Recompense)), ("btn_Annule_traquer", "traque", typeof(Traquer)), ("btn_Annule_ennemipublique", "ennemipublic", typeof(EnnemiPublic)),
-            ("btn_Annule_ficher", "fichage", typeof(Ficher)), ("btn_Annule_labo", "labo", typeof(LaboFBI)) })
+        FileManager dossierOuvert = fiche.GetComponent<FileManager>();
+        // chaque annulation avec, sous elle, le compte des agents de son opération, que le dossier et l'action écrivent tous deux
+        foreach (var (bouton, action, classe, compte) in new[] { ("btn_Annule_ecoutes_legales", "ecouteslegales", typeof(Ecoutes_legales), "ecoutes_legales"), ("btn_Annule_ecoutes_illegales", "ecoutesillegales", typeof(Ecouttes_illegales), "ecoutes_illegales"),
+            ("btn_Annule_infiltration", "infiltration", typeof(Infiltrer), "infiltration"), ("btn_Annule_filature", "filature", typeof(Filature), "filature"), ("btn_Annule_indicateurs", "informateurs", typeof(Indics), "indics"),
+            ("btn_Annule_recompenses", "recompense", typeof(Recompense), "recompense"), ("btn_Annule_traquer", "traque", typeof(Traquer), "traque"), ("btn_Annule_ennemipublique", "ennemipublic", typeof(EnnemiPublic), "ennemipublic"),
+            ("btn_Annule_ficher", "fichage", typeof(Ficher), "fichage"), ("btn_Annule_labo", "labo", typeof(LaboFBI), null) })
         {
             DesaffecterAgents annuler = Objet(bouton, fiche).AddComponent<DesaffecterAgents>();
             annuler.action = action;
             annuler.icone = annuler.gameObject;
-            classe.GetField("icone").SetValue(Objet(classe.Name, fiche).GetComponent(classe), annuler.gameObject);
+            Component operation = Objet(classe.Name, fiche).GetComponent(classe);
+            classe.GetField("icone").SetValue(operation, annuler.gameObject);
+            annuler.TxtNbreAgentsaffectes = (compte == null ? Propres(annuler, annuler.gameObject, "TxtNbreAgentsaffectes") : Propres(dossierOuvert, annuler.gameObject, "Texte_agents_Affectes_pour_" + compte)).GetComponent<TextMeshPro>();
+            classe.GetField("TxtNbreAgentsaffectes")?.SetValue(operation, annuler.TxtNbreAgentsaffectes);
         }
+        // le compte rendu des actions, leur tampon et leur annotation, qui se ferment avec le dossier
+        Objet("TxtResultatAction", fiche).AddComponent<TextMeshPro>();
+        foreach (string marque in new[] { "tampon", "annotation" }) Objet(marque, fiche);
         UnpinThatFile desepingler = Objet("btn_Annule_pin", fiche).AddComponent<UnpinThatFile>();
         desepingler.icone = desepingler.gameObject;
         Objet("PinThatFile", fiche).AddComponent<PinThatFile>().iconeUnpin = desepingler.gameObject;
@@ -366,7 +374,6 @@ public static class Scenes
         wiki.SetActive(false);
         // Les textes du bureau, du dossier et du journal ouverts sous leur fenêtre ; ceux que le dossier allume ou éteint sous leur objet,
         // chaque trait avec le sien, la qualité du dossier et l'absence d'opération, que les actions éteignent aussi
-        FileManager dossierOuvert = fiche.GetComponent<FileManager>();
         foreach (var (objet, texte) in new[] { "bonsAvocats", "mefiance", "paranoia", "armes_lourdes", "politicien_achete", "couverturemenacee", "infiltrateurborderline", "jugescorrompus", "policecorrompue", "dissenssions_internes", "topinformant", "underground" }
             .Select(trait => (trait, "text_" + trait)).Concat(new[] { ("ObjetQualite", "texte_qualite_dossier"), ("ObjetQualiteNA", "texte_qualite_dossierNA"), ("texte_AucuneActiviteEnCours", "Texte_aucuneOperationEnCours") }))
             Propres(dossierOuvert, Propres(dossierOuvert, fiche, objet), texte);

@@ -49,9 +49,9 @@ public class ActionsTests : SceneTest
     public void DesIndicsRefusesNAffichentPasLeursAgents()
     {
         BureauJobsTests.OuvrirDossier(o => { o.indicateurs_possibles = true; o.transform.parent.GetComponent<OfficeStats>().agents_disponibles = 0; });
-        string affectes = Objet<TextMeshPro>("TxtNbreAgentsaffectes").text;
+        string affectes = Objet<TextMeshPro>("Texte_agents_Affectes_pour_indics").text;
         Clic("Indics");
         Assert.Equal("effectifsinsuffisants", Objet<TextMeshPro>("TxtResultatAction").text);
-        Assert.Equal(affectes, Objet<TextMeshPro>("TxtNbreAgentsaffectes").text);
+        Assert.Equal(affectes, Objet<TextMeshPro>("Texte_agents_Affectes_pour_indics").text);
     }
 }

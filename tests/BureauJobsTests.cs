@@ -228,6 +228,7 @@ public class BureauJobsTests : SceneTest
         Engine.Frame();
         Clic("Filature");
         Assert.Equal("filaturereussie", Texte("TxtResultatAction"));
+        Assert.Equal(orga.filature.ToString(), Texte("Texte_agents_Affectes_pour_filature"));
         Clic("Filature");
         Assert.Equal("operationDejaEnCours", Texte("TxtResultatAction"));
         Clic("btn_Annule_filature");
