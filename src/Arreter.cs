@@ -489,7 +489,7 @@ public class Arreter : MonoBehaviour
                         // CAS PARTICULIERS 
 
                         // SUCCES : quand on les arrête ils sont en cavale, donc le tampon FRP est sensé être collé dessus
-                        if ((FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "fugitifs") && ((FileManager.file.cible.GetComponent<Organisationmanager>().nom == "evadesAlcatraz") || (FileManager.file.cible.GetComponent<Organisationmanager>().nom == "FugitiveAngelaDavis")))
+                        if ((FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "fugitifs") && (actionFonctionne == false) && ((FileManager.file.cible.GetComponent<Organisationmanager>().nom == "evadesAlcatraz") || (FileManager.file.cible.GetComponent<Organisationmanager>().nom == "FugitiveAngelaDavis")))
                         {
                             // Named fugitives add confidence directly, not through
                             // ChangeConfiance, and rely on the clamp below. Their armes and labo

@@ -1,4 +1,5 @@
 using TMPro;
+using UnityEngine;
 using Xunit;
 
 public class ActionsTests : SceneTest
@@ -43,6 +44,28 @@ public class ActionsTests : SceneTest
         Clic(action);
         Assert.StartsWith(compteRendu, Objet<TextMeshPro>("TxtResultatAction").text);
         Assert.Equal(200 - agents, Objet<OfficeStats>("Chicago").agents_disponibles);
+    }
+
+    /// <summary>Un fugitif nommé qui s'échappe à son arrestation reste en cavale, sans gain de confiance.</summary>
+    [Fact]
+    public void UnFugitifNommeQuiSEchappeALArrestationResteEnCavale()
+    {
+        Organisationmanager o = BureauJobsTests.OuvrirDossier(f =>
+        {
+            (f.arrestations_possibles, f.armes, f.score_dossier_juridique) = (true, false, 100);
+            (f.typeOrganisation, f.nom) = ("fugitifs", "evadesAlcatraz");
+        });
+        // Chaque arrestation réussit ; on recommence jusqu'au tirage où le fugitif s'échappe
+        for (int i = 0; i < 100 && !o.armes; i++)
+        {
+            (o.taille, o.menace, o.score_dossier_juridique, o.dejafait_arrestations) = (2, 2, 100, false);
+            o.transform.parent.GetComponent<OfficeStats>().agents_disponibles = 200;
+            VariablesUnivers.univers.confiance = 50;
+            Engine.Frame();
+            Clic("Arreter");
+        }
+        Assert.Equal("resultatarrestationsfugitifsCavaleArmee", Objet<TextMeshPro>("TxtResultatAction").text);
+        Assert.Equal((2, 50), (o.taille, VariablesUnivers.univers.confiance));
     }
 
     [Fact]
