@@ -59,7 +59,7 @@ public class Conversation_DossierRKennedy : MonoBehaviour
 		}
 		else if (ConversationManager.conv.nomConversationEnCours == "RkennedyFredOtashA")
 		{
-			// The SecretFile slot assignments at the top of each conversation run on every step,
+			// The SecretFile slot assignments at the top of most conversations run on every step,
 			// not only the first. They are plain assignments, so repeating them gives the same
 			// result. Here, playing this call empties slot 1 so it cannot be offered again.
 			DossierRk.GetComponent<SecretFile>().conversation_1 = "";
@@ -926,8 +926,11 @@ public class Conversation_DossierRKennedy : MonoBehaviour
 		}
 		else if (ConversationManager.conv.nomConversationEnCours == "RkennedyAdonisLunarcC")
 		{
-			DossierRk.GetComponent<SecretFile>().conversation_1 = "RkennedyAdonisLunarcD";
-			DossierRk.GetComponent<SecretFile>().interlocuteur1 = "adonisLunarc";
+			if (ConversationManager.conv.codeNoeudConversation == "")
+			{
+				DossierRk.GetComponent<SecretFile>().conversation_1 = "RkennedyAdonisLunarcD";
+				DossierRk.GetComponent<SecretFile>().interlocuteur1 = "adonisLunarc";
+			}
 
 			if (ConversationManager.conv.codeNoeudConversation == "")
 			{
@@ -1029,7 +1032,7 @@ public class Conversation_DossierRKennedy : MonoBehaviour
 				VariablesUnivers.univers.isAdonis_SDS = true;
 
 				// This clears slot 1 in the middle of the conversation, after the header above has
-				// set it to the D conversation during this same step.
+				// set it to the D conversation on the first step.
 				DossierRk.GetComponent<SecretFile>().conversation_1 = "";
 				DossierRk.GetComponent<SecretFile>().interlocuteur1 = "";
 				ObjetChoixA.SetActive(true);

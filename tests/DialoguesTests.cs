@@ -115,4 +115,18 @@ public class DialoguesTests : SceneTest
         Assert.Equal("RkennedyAdonisLunarcC10", Conv.TextePrincipal.text);
         Assert.False(Conv.ObjetChoixB.activeSelf);
     }
+
+    [Fact]
+    public void RkennedyAdonisLunarcCLaReponseBParC7RetireLAppelDuDossier()
+    {
+        Jeu(1960, 1963);
+        SecretFile dossier = Objet<SecretFile>("RobertKennedy");
+        Appel("RkennedyAdonisLunarcC", dossier: true);
+        Assert.Equal("RkennedyAdonisLunarcD", dossier.conversation_1);
+        Appel("RkennedyAdonisLunarcC", "RkennedyAdonisLunarcC6*", dossier: true);
+        Clic("ObjetChoixB");
+        Clic("ObjetChoixA");
+        Assert.Equal("RkennedyAdonisLunarcC8", Conv.TextePrincipal.text);
+        Assert.Equal("", dossier.conversation_1);
+    }
 }
