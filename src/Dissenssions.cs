@@ -155,6 +155,7 @@ public class Dissenssions : MonoBehaviour
                     FileManager.file.cible.GetComponent<Organisationmanager>().dissensions = true;
 
                     string typeOrg = FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation;
+                    bool capMickeyApplique = false;
 
                     switch (typeOrg)
                     {
@@ -192,6 +193,7 @@ public class Dissenssions : MonoBehaviour
                                 FileManager.file.cible.GetComponent<Organisationmanager>().ModifTailleCap(-1, 100);
 
                                 TxtResultatAction.text = I18n.Fields["resultatdissensionsKlanWhite"];
+                                capMickeyApplique = true;
 
                             }
                             else
@@ -318,7 +320,7 @@ public class Dissenssions : MonoBehaviour
                     {
                         // The mickey klan path skips this drop because it already applied its own
                         // cap changes.
-                        if (!(FileManager.file.activeoffice.GetComponent<OfficeStats>().SAC == "mickey" && FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "klan" && VariablesUnivers.univers.MickeyDispo))
+                        if (!capMickeyApplique)
                         {
                             FileManager.file.cible.GetComponent<Organisationmanager>().activite--;
                             TxtResultatAction.text += I18n.Fields["resultatdissensionsDiminutionActivite"];
