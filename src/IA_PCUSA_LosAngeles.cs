@@ -32,6 +32,7 @@ public class IA_PCUSA_LosAngeles : MonoBehaviour
         {
             FinActivite(newactivite); 
             NouvelleActivite();
+            organisation.GetComponent<Organisationmanager>().activite_Progression = 0;
         }
     }
 
