@@ -270,7 +270,7 @@ public class IaDroitsCiviques : MonoBehaviour
         {
             ActionEnCours = "ActivismeJudiciaire";
             DetailActivité = "DetailsActivismeJudiciaire";
-        } else if (organisation.GetComponent<Organisationmanager>().nom == "sncc" && VariablesUnivers.univers.annee >= 1966) {
+        } else if (organisation.GetComponent<Organisationmanager>().nom == "sncc" && VariablesUnivers.univers.annee >= 1966 && organisation.GetComponent<Organisationmanager>().activite_enCours != "PriseConscienceSNCC") {
             ActionEnCours = "PriseConscienceSNCC";
             DetailActivité = "DetailPriseConscienceSNCC";
         }

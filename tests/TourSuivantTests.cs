@@ -58,6 +58,18 @@ public class TourSuivantTests : SceneTest
     }
 
     [Fact]
+    public void LeSnccDe1966PasseDeSaPriseDeConscienceASesSuites()
+    {
+        Jeu(1957, 1961);
+        VariablesUnivers.univers.annee = 1966;
+        var sncc = Achever("SCLC_Memphis", "PriseConscienceSNCC");
+        sncc.nom = "sncc";
+        IaDroitsCiviques.ia.Doresolve(sncc.gameObject);
+        Assert.Equal("blackNationalist", sncc.tag);
+        Assert.Contains(sncc.activite_enCours, new[] { "TravailCommunautaire", "AutodefenseDroitsCiviques", "SyntheseIdeologique" });
+    }
+
+    [Fact]
     public void FilatureDecouvertePuisGenanteRecompenseQuiPayeEtKenny10()
     {
         Jeu(1957, 1961);
