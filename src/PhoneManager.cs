@@ -116,7 +116,10 @@ public class PhoneManager : MonoBehaviour
 		//NE PAS SUPP les enfants de conv manager
 		discussion.SetActive(false);
 
-        VariablesUnivers.univers.numeroCall++;
+        // Picking up the silent phone after the last call leaves the index, so a call queued later
+        // still rings.
+        if (VariablesUnivers.univers.numeroCall < VariablesUnivers.univers.coupsDeFils.Count)
+            VariablesUnivers.univers.numeroCall++;
 
 		if(VariablesUnivers.univers.SceneActive != "ConfidentialFiles")
 		verifierSiNouvelAppel();

@@ -159,6 +159,14 @@ public class DiscussionsJobsTests : SceneTest
         Engine.Wait(2.5f);
         Assert.False(PhoneManager.phone.phoneIsRinging);
         Assert.True(Objet<Button>("nextturn").interactable);
+        // Décrocher encore à vide ne fait pas sauter l'appel mis en file ensuite
+        Clic("Telephone");
+        JusquAuBout();
+        Univers.coupsDeFils.Add("AlLignbelJanvier1958");
+        PhoneManager.phone.verifierSiNouvelAppel();
+        Engine.Wait(2.5f);
+        Assert.True(PhoneManager.phone.phoneIsRinging);
+        TousLesAppels();
 
         Clic("nextturn");
         Engine.Wait(8f);
