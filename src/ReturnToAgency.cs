@@ -41,9 +41,8 @@ public class ReturnToAgency : MonoBehaviour
             HelpOnClickDossier[] AreasText = Feuille.GetComponentsInChildren<HelpOnClickDossier>();
             foreach (HelpOnClickDossier staticTexte in AreasText)
             {
-                // StopCoroutine is given a fresh enumerator from DefileText(), not the one that
-                // was started.
-                StopCoroutine(staticTexte.DefileText());
+                // Stops the typewriter coroutines running on the text area's own component.
+                staticTexte.StopAllCoroutines();
                 staticTexte.MachineAEcrire.SetActive(false);
             }
 

@@ -212,7 +212,7 @@ namespace UnityEngine
         }
 
         public void StopCoroutine(Coroutine co) { if (co != null) co.Stop(); }
-        public void StopCoroutine(IEnumerator routine) { foreach (var co in coroutines.Where(c => c.routine == routine).ToList()) co.Stop(); }
+        public void StopAllCoroutines() { foreach (var co in coroutines.ToList()) co.Stop(); }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
