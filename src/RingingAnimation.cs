@@ -42,7 +42,8 @@ public class RingingAnimation : MonoBehaviour
     public void Ring()
     {
         vibes.enabled = true;
-        StartCoroutine(RingingVibes());
+        if (!isringing)
+            StartCoroutine(RingingVibes());
     }
     
  
