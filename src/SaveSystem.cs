@@ -557,7 +557,10 @@ public class SaveSystem : MonoBehaviour
         int i = 0;
         // Only case files on active objects are collected. A case file whose object is inactive at
         // save time gets no entry in the arrays.
+        bool panelWasActive = SecretFilesPanel.activeSelf;
+        SecretFilesPanel.SetActive(true);
         SecretFile[] secretFiles = SecretFiles.GetComponentsInChildren<SecretFile>();
+        SecretFilesPanel.SetActive(panelWasActive);
         int secretFilesCount = secretFiles.Length;
 
         data.SecretFiles_nomcas = new string[secretFilesCount];
