@@ -32,10 +32,14 @@ public class DefileVerticalyTextRapport : MonoBehaviour
     }
 
     /// <summary>
-    /// OnGUI can run several times per frame, so one wheel notch may move the text more than once.
+    /// OnGUI can run several times per frame, so only the wheel's own event moves the text.
     /// </summary>
     private void OnGUI()
     {
+        if (Event.current.type != EventType.ScrollWheel)
+        {
+            return;
+        }
         Vector3 temp = TextTodefile.transform.position;
         // Wheel up lowers the text here; the 0.05 factor scales the wheel delta into world units.
         temp.y -= Input.mouseScrollDelta.y * 0.05f;

@@ -83,7 +83,11 @@ public class ScrollText : MonoBehaviour
 	{
 		if (Rapport.activeSelf && gereAussiTouchesEtMolette)
 		{
-			float scroll = Input.mouseScrollDelta.y;
+			if (Event.current.type != EventType.ScrollWheel)
+			{
+				return;
+			}
+			float scroll = -Event.current.delta.y;
 			// Wheel up steps back 200 characters; returning here stops the same event from also
 			// scrolling forward.
 			if (scroll > 0)

@@ -35,6 +35,16 @@ namespace UnityEngine
         public static Vector2 mouseScrollDelta => Vector2.zero;
     }
 
+    public enum EventType { ScrollWheel }
+
+    // The host sends no interface events and calls no OnGUI, so current stays null.
+    public class Event
+    {
+        public static Event current;
+        public EventType type;
+        public Vector2 delta;
+    }
+
     public static class Screen
     {
         public static int height => 1080;
