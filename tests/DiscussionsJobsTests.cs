@@ -29,7 +29,7 @@ public class DiscussionsJobsTests : SceneTest
         }
     }
 
-    // Tâche 10 : le téléphone
+    // Le téléphone
     [Fact]
     public void LeTelephoneSonneOnDecrocheRaccrocheEtLAppelSuivantSonne()
     {
@@ -53,7 +53,7 @@ public class DiscussionsJobsTests : SceneTest
         Assert.Equal("RogersNov57", Conv.nomConversationEnCours);
     }
 
-    // Tâche 11 : les conversations dans la pièce, ici la nuit du Stork Club qui sauve la partie
+    // Les conversations dans la pièce, ici la nuit du Stork Club qui sauve la partie
     [Fact]
     public void AuStorkClubLAuteurPuisLeChatSauventLaPartieEtOnRentreAuBureau()
     {
@@ -86,7 +86,7 @@ public class DiscussionsJobsTests : SceneTest
         Assert.False(Actif("SceneClub"));
     }
 
-    // Tâche 16 : le conseiller SAC
+    // Le conseiller SAC
     [Fact]
     public void LeConseillerSACRenvoieLesAgentsLibresAQuantico()
     {
@@ -105,7 +105,7 @@ public class DiscussionsJobsTests : SceneTest
         Assert.False(Actif("discussion") || Conv.isConversationSacMacroManagement);
     }
 
-    // Tâche 25 : le tutoriel pas à pas et ses appels
+    // Le tutoriel pas à pas et ses appels
     [Fact]
     public void LeTutorielAvanceParLePanneauLAppelDuBureauLaCarteEtLeBureau()
     {

@@ -30,7 +30,6 @@ public class TourJobsTests : SceneTest
         Clic("nextturn");
     }
 
-    // Job 8
     [Fact]
     public void LeMoisSuivantFaitAgirLesOrganisationsEtOuvreDecembreAuStorkClub()
     {
@@ -51,7 +50,7 @@ public class TourJobsTests : SceneTest
         Assert.Empty(U.coupsDeFils);
     }
 
-    // Job 8 : les appels d'ouverture verrouillent le mois suivant
+    // Les appels d'ouverture verrouillent le mois suivant
     [Fact]
     public void LeMoisSuivantResteVerrouilleJusquAuxAppelsDOuverture()
     {
@@ -62,7 +61,6 @@ public class TourJobsTests : SceneTest
         Assert.True(BoutonTour.interactable);
     }
 
-    // Job 9
     [Fact]
     public void RenvoyeParLePresidentLeJoueurRevientAuMenu()
     {
@@ -84,7 +82,6 @@ public class TourJobsTests : SceneTest
         Assert.Equal("Accueil", Engine.ActiveScene);
     }
 
-    // Job 24
     [Fact]
     public void LesTouchesDeTricheRemplissentLesJauges()
     {
@@ -128,7 +125,7 @@ public class TourJobsTests : SceneTest
         Assert.True(Objet<AudioSource>("ChapoHoover").enabled && Objet<AudioSource>("ChapoTolson").enabled);
     }
 
-    // Job 9 : jouée mois après mois, jauges pleines, une partie arrive à la fin de son scénario
+    // Jouée mois après mois, jauges pleines, une partie arrive à la fin de son scénario
     [Fact]
     public void UnePartieDe1957JoueeChaqueMoisArriveEnJanvier1961ASonAppelDeFin()
     {
@@ -280,7 +277,6 @@ public class TourJobsTests : SceneTest
         Assert.False(Actif("discussion"));
     }
 
-    // Job 27
     [Fact]
     public void UneJaugeSurvoleeMontreSaValeurEtLeSangFroidNeDepassePas100()
     {
