@@ -62,7 +62,7 @@ public class ConversationTolson : MonoBehaviour
         // The offices are collected once per call. The loops that change watched groups only reach
         // Organisationmanager components found under these children, including inactive ones is
         // not requested, so inactive offices or groups are skipped.
-        OfficeStats[] Var = Offices.GetComponentsInChildren<OfficeStats>();
+        OfficeStats[] bureaux = Offices.GetComponentsInChildren<OfficeStats>();
         // The return-to-office button is hidden at every step and shown again only when the call
         // hangs up. This keeps the player from leaving in the middle of a conversation.
         backToOffice.transform.localScale=new Vector3(0,0,1);
@@ -81,12 +81,12 @@ public class ConversationTolson : MonoBehaviour
             }else if(ConversationManager.conv.codeNoeudConversation=="racrocher**"){
                 // Lowers the threat of every group tagged "mafia" by one, with a floor of zero.
                 // For example, a threat of 0 stays 0 and a threat of 3 becomes 2.
-                foreach(OfficeStats office in Var){
-                    foreach(Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
-                        if(donneesnoeud.tag=="mafia"){
-                            donneesnoeud.menace--;
-                            if(donneesnoeud.menace<0){
-                                donneesnoeud.menace=0;
+                foreach(OfficeStats office in bureaux){
+                    foreach(Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
+                        if(orga.tag=="mafia"){
+                            orga.menace--;
+                            if(orga.menace<0){
+                                orga.menace=0;
                             }
                         }
                     }
@@ -285,10 +285,10 @@ public class ConversationTolson : MonoBehaviour
                             VariablesUnivers.univers.VersAssassinatParMafia+=2;
                             VariablesUnivers.univers.TopHodlum=true;
                             DossierTopHoodlum.SetActive(true);
-                            foreach(OfficeStats office in Var){
-                                foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
-                                    if(donneesnoeud.tag=="mafia"){
-                                        donneesnoeud.menace+=3;
+                            foreach(OfficeStats office in bureaux){
+                                foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
+                                    if(orga.tag=="mafia"){
+                                        orga.menace+=3;
                                     }
                                 }
                             }
@@ -649,10 +649,10 @@ public class ConversationTolson : MonoBehaviour
                             VariablesUnivers.univers.ChangeConfiance(-2);
                             VariablesUnivers.univers.poidsHoover+=2;
                     }else{
-                            foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
-                                        if(donneesnoeud.tag=="communiste"){
-                                            donneesnoeud.menace++;
+                            foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
+                                        if(orga.tag=="communiste"){
+                                            orga.menace++;
                                         }
                                     }
                                 }
@@ -805,10 +805,10 @@ public class ConversationTolson : MonoBehaviour
                     // Answer A costs 5 trust and adds 2 violence to every group tagged "klan".
                     if(ConversationManager.conv.codeNoeudConversation=="ClydeFevrier1963D"){
                             VariablesUnivers.univers.ChangeConfiance(-5);
-                            foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
-                                        if(donneesnoeud.tag=="klan"){
-                                            donneesnoeud.violence+=2;
+                            foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
+                                        if(orga.tag=="klan"){
+                                            orga.violence+=2;
                                         }
                                     }
                                 }
@@ -823,13 +823,13 @@ public class ConversationTolson : MonoBehaviour
                             // line throws after the coupsDeFils entry was already added.
                             NextTurn.nextTurn.Btnnextturn.interactable=false;
                             VariablesUnivers.univers.ChangeConfiance(10);
-                            foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
-                                        if(donneesnoeud.tag=="klan"){
-                                            donneesnoeud.score_dossier_juridique=0;
+                            foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
+                                        if(orga.tag=="klan"){
+                                            orga.score_dossier_juridique=0;
                                         }
-                                        if(donneesnoeud.tag=="droitsciviques"){
-                                            donneesnoeud.activite+=2;
+                                        if(orga.tag=="droitsciviques"){
+                                            orga.activite+=2;
                                         }
                                     }
                                 }
@@ -990,36 +990,36 @@ public class ConversationTolson : MonoBehaviour
             ConversationManager.conv.codeNoeudConversation=="ClydeFevrier1965C**"){
 
                     if(ConversationManager.conv.codeNoeudConversation=="ClydeFevrier1965C"){
-                        foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
+                        foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
                                         // These groups are matched by nom, not by tag. Only groups
                                         // with exactly these names change, and in every office
                                         // where they appear.
-                                        if(donneesnoeud.nom=="siegesclc" || donneesnoeud.nom=="sclc"){
-                                            donneesnoeud.menace+=2;
+                                        if(orga.nom=="siegesclc" || orga.nom=="sclc"){
+                                            orga.menace+=2;
                                         }
                                     }
                                 }
 
                     }else if(ConversationManager.conv.codeNoeudConversation=="ClydeFevrier1965C*"){
-                        foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
+                        foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
                                         // Matched by nom. Both threat and violence go up by one
                                         // for each group with this name.
-                                        if(donneesnoeud.nom=="NationOfIslam"){
-                                            donneesnoeud.menace++;
-                                            donneesnoeud.violence++;
+                                        if(orga.nom=="NationOfIslam"){
+                                            orga.menace++;
+                                            orga.violence++;
                                         }
                                     }
                                 }
 
                     }else{
-                        foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
+                        foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
                                         // Matched by tag. Each "blackNationalist" group gains 2
                                         // activity.
-                                        if(donneesnoeud.tag=="blackNationalist"){
-                                            donneesnoeud.activite+=2;
+                                        if(orga.tag=="blackNationalist"){
+                                            orga.activite+=2;
                                         }
                                     }
                                 }
@@ -1063,18 +1063,18 @@ public class ConversationTolson : MonoBehaviour
                             VariablesUnivers.univers.ChangeSelfControl(-10);
                     }else if(ConversationManager.conv.codeNoeudConversation=="ClydeAout1965B*"){
                             VariablesUnivers.univers.ChangeSelfControl(5);
-                            foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
-                                        if(donneesnoeud.tag=="communiste"){
-                                            donneesnoeud.menace++;
+                            foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
+                                        if(orga.tag=="communiste"){
+                                            orga.menace++;
                                         }
                                     }
                                 }
                     }else{
-                        foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
-                                        if(donneesnoeud.tag=="blackNationalist"){
-                                            donneesnoeud.menace+=2;
+                        foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
+                                        if(orga.tag=="blackNationalist"){
+                                            orga.menace+=2;
                                         }
                                     }
                                 }
@@ -1217,18 +1217,18 @@ public class ConversationTolson : MonoBehaviour
                         // and carry an Organisationmanager, or this line throws.
                         GameObject.Find("Hollywood").GetComponent<Organisationmanager>().menace+=2;
                 }else if(ConversationManager.conv.codeNoeudConversation=="ClydeSeptembre1966G*"){
-                        foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
-                                        if(donneesnoeud.tag=="communiste"){
-                                            donneesnoeud.menace++;
+                        foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
+                                        if(orga.tag=="communiste"){
+                                            orga.menace++;
                                         }
                                     }
                                 }
                 }else{
-                       foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
-                                        if(donneesnoeud.tag=="blackNationalist"){
-                                            donneesnoeud.menace++;
+                       foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
+                                        if(orga.tag=="blackNationalist"){
+                                            orga.menace++;
                                         }
                                     }
                                 }
@@ -1282,13 +1282,13 @@ public class ConversationTolson : MonoBehaviour
                     // that office's agents_utilises, and wiretaps are switched off for that group.
                     if(ConversationManager.conv.codeNoeudConversation=="ClydeDecembre1966C"){
                         VariablesUnivers.univers.ChangeConfiance(50);
-                        foreach(OfficeStats office in Var){
-                                    foreach (Organisationmanager donneesnoeud in office.GetComponentsInChildren<Organisationmanager>()){
+                        foreach(OfficeStats office in bureaux){
+                                    foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>()){
                                         // The call comes before ecoutes_possibles is cleared, so
                                         // the group's own state is read while it is still
                                         // unchanged.
-                                        office.agents_utilises+=donneesnoeud.DesaffecterEcoutes_illegales();
-                                        donneesnoeud.ecoutes_possibles=false;
+                                        office.agents_utilises+=orga.DesaffecterEcoutes_illegales();
+                                        orga.ecoutes_possibles=false;
                                     }
                                 }
 

@@ -193,16 +193,16 @@ public class Conversation_1961 : MonoBehaviour
 					foreach (OfficeStats office in componentsInChildren)
 					{
 						Organisationmanager[] componentsInChildren2 = office.GetComponentsInChildren<Organisationmanager>();
-						foreach (Organisationmanager order in componentsInChildren2)
+						foreach (Organisationmanager orga in componentsInChildren2)
 						{
-							if (order.tag == "communiste")
+							if (orga.tag == "communiste")
 							{
 								// Threat is floored at zero. For example, 2 - 3 = -1 is stored as
 								// 0.
-								order.menace -= 3;
-								if (order.menace < 0)
+								orga.menace -= 3;
+								if (orga.menace < 0)
 								{
-									order.menace = 0;
+									orga.menace = 0;
 								}
 							}
 						}
@@ -228,13 +228,13 @@ public class Conversation_1961 : MonoBehaviour
 				foreach (OfficeStats office2 in componentsInChildren3)
 				{
 					Organisationmanager[] componentsInChildren4 = office2.GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager order2 in componentsInChildren4)
+					foreach (Organisationmanager orga2 in componentsInChildren4)
 					{
-						if (order2.tag == "mafia")
+						if (orga2.tag == "mafia")
 						{
 							// This increase has no upper clamp in this code. Each pass adds
 							// another 5.
-							order2.menace += 5;
+							orga2.menace += 5;
 						}
 					}
 				}
@@ -576,16 +576,16 @@ public class Conversation_1961 : MonoBehaviour
 				foreach (OfficeStats office in componentsInChildren)
 				{
 					Organisationmanager[] componentsInChildren2 = office.GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager order in componentsInChildren2)
+					foreach (Organisationmanager orga in componentsInChildren2)
 					{
 						// Both the local and the head-office ACLU entries are affected, in every
 						// office under Offices.
-						if (order.nom == "aclu" || order.nom == "aclusiege")
+						if (orga.nom == "aclu" || orga.nom == "aclusiege")
 						{
-							order.menace--;
-							if (order.menace < 0)
+							orga.menace--;
+							if (orga.menace < 0)
 							{
-								order.menace = 0;
+								orga.menace = 0;
 							}
 						}
 					}
@@ -605,14 +605,14 @@ public class Conversation_1961 : MonoBehaviour
 				foreach (OfficeStats office2 in componentsInChildren3)
 				{
 					Organisationmanager[] componentsInChildren4 = office2.GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager order2 in componentsInChildren4)
+					foreach (Organisationmanager orga2 in componentsInChildren4)
 					{
-						if (order2.nom == "aclu" || order2.nom == "aclusiege")
+						if (orga2.nom == "aclu" || orga2.nom == "aclusiege")
 						{
-							order2.menace--;
-							if (order2.menace < 0)
+							orga2.menace--;
+							if (orga2.menace < 0)
 							{
-								order2.menace = 0;
+								orga2.menace = 0;
 							}
 						}
 					}

@@ -66,7 +66,7 @@ public class Conversation_1967 : MonoBehaviour
 
        
         //Pour chaque office on obtient ses stats
-        OfficeStats[] childRenderers = Offices.GetComponentsInChildren<OfficeStats>();
+        OfficeStats[] bureaux = Offices.GetComponentsInChildren<OfficeStats>();
 
         //DEBUT Conversation finale -> si on racroche 
         if (ConversationManager.conv.codeNoeudConversation == "racrocher" || ConversationManager.conv.codeNoeudConversation == "raccrocher")
@@ -719,7 +719,7 @@ public class Conversation_1967 : MonoBehaviour
                 if (ConversationManager.conv.codeNoeudConversation == "MaraudAout1967C")
                 {
                     //Pour chaque office on regarde si il possede une organisation BPP on indique aider_possible si blacknat
-                    foreach (OfficeStats office in childRenderers)
+                    foreach (OfficeStats office in bureaux)
                     {
                         // Organisations are found among each office's children. An organisation
                         // placed outside Offices is never reached.
@@ -939,7 +939,7 @@ public class Conversation_1967 : MonoBehaviour
             {
 
                 //Pour chaque office, les organisations BPP actives passent à l'activité FreeHuey
-                foreach (OfficeStats office in childRenderers)
+                foreach (OfficeStats office in bureaux)
                 {
                     // Every office is scanned, so each BPP organisation under Offices is switched,
                     // not only the one linked to this call.

@@ -366,9 +366,9 @@ public class Conversation_1969 : MonoBehaviour
                     // Answer A and answer B both set this flag. Only A also adds to the legal
                     // files.
                     VariablesUnivers.univers.MaraudRoueLibre = true;
-                    foreach (OfficeStats ret in AllOffices)
+                    foreach (OfficeStats office in AllOffices)
                     {
-                        foreach (Organisationmanager orgs in ret.GetComponentsInChildren<Organisationmanager>())
+                        foreach (Organisationmanager orgs in office.GetComponentsInChildren<Organisationmanager>())
                         {
                             // Organisations are matched by tag here, whereas the other nodes match
                             // by nom.
@@ -611,9 +611,9 @@ public class Conversation_1969 : MonoBehaviour
             else if (ConversationManager.conv.codeNoeudConversation == "LunarcJuin1969K")
             {
                 // This changes every organisation whose nom is exactly "SDS", across all offices.
-                foreach (OfficeStats rea in AllOffices)
+                foreach (OfficeStats office in AllOffices)
                 {
-                    foreach (Organisationmanager orgs in rea.GetComponentsInChildren<Organisationmanager>())
+                    foreach (Organisationmanager orgs in office.GetComponentsInChildren<Organisationmanager>())
                     {
                         if (orgs.nom == "SDS")
                         {
@@ -785,9 +785,9 @@ public class Conversation_1969 : MonoBehaviour
             {
                 // Organisations named "SDS" or "PLP" gain 30 information, capped at 100 (for
                 // example, 85 → 100). An "SDS" organisation also loses 1 size, floored at 0.
-                foreach (OfficeStats rez in AllOffices)
+                foreach (OfficeStats office in AllOffices)
                 {
-                    foreach (Organisationmanager orgs in rez.GetComponentsInChildren<Organisationmanager>())
+                    foreach (Organisationmanager orgs in office.GetComponentsInChildren<Organisationmanager>())
                     {
                         if (orgs.nom == "SDS" ||orgs.nom == "PLP")
                         { 
@@ -886,9 +886,9 @@ public class Conversation_1969 : MonoBehaviour
             {
                 // Organisations named "RYM" or "Weatherman" gain 20 information, capped at 100.
                 // Only "RYM" is also marked as divided.
-                foreach (OfficeStats rz in AllOffices)
+                foreach (OfficeStats office in AllOffices)
                 {
-                    foreach (Organisationmanager orgs in rz.GetComponentsInChildren<Organisationmanager>())
+                    foreach (Organisationmanager orgs in office.GetComponentsInChildren<Organisationmanager>())
                     {
                         if (orgs.nom == "RYM" || orgs.nom == "Weatherman")
                         {
@@ -990,9 +990,9 @@ public class Conversation_1969 : MonoBehaviour
             {
                 // Only "Weatherman" is affected: +30 information and +15 legal file, each capped
                 // at 100. For example, 90 information becomes 100.
-                foreach (OfficeStats rzz in AllOffices)
+                foreach (OfficeStats office in AllOffices)
                 {
-                    foreach (Organisationmanager orgs in rzz.GetComponentsInChildren<Organisationmanager>())
+                    foreach (Organisationmanager orgs in office.GetComponentsInChildren<Organisationmanager>())
                     {
                         if (orgs.nom == "Weatherman")
                         {

@@ -315,9 +315,9 @@ public class Conversation_DossierRKennedy : MonoBehaviour
 			else if (ConversationManager.conv.codeNoeudConversation == "RKennedyBarneyA2")
 			{
 				// ajout points droits
-				foreach (OfficeStats pMA in Offices.GetComponentsInChildren<OfficeStats>())
+				foreach (OfficeStats bureau in Offices.GetComponentsInChildren<OfficeStats>())
 				{
-					foreach (Organisationmanager orgaProche in pMA.GetComponentsInChildren<Organisationmanager>())
+					foreach (Organisationmanager orgaProche in bureau.GetComponentsInChildren<Organisationmanager>())
 					{
 						if (orgaProche.tag == "mafia")
 						{
@@ -947,9 +947,9 @@ public class Conversation_DossierRKennedy : MonoBehaviour
 			else if (ConversationManager.conv.codeNoeudConversation == "RkennedyAdonisLunarcC1")
 			{
 				//menacement
-				foreach (OfficeStats pMA in Offices.GetComponentsInChildren<OfficeStats>())
+				foreach (OfficeStats bureau in Offices.GetComponentsInChildren<OfficeStats>())
 				{
-					foreach (Organisationmanager orgaProche in pMA.GetComponentsInChildren<Organisationmanager>())
+					foreach (Organisationmanager orgaProche in bureau.GetComponentsInChildren<Organisationmanager>())
 					{
 						if (orgaProche.tag == "mafia")
 						{

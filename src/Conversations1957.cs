@@ -102,19 +102,19 @@ public class Conversations1957 : MonoBehaviour
                 // no effect.
                 if (ConversationManager.conv.codeNoeudConversation == "AppalachinJournalisteB*")
                 {
-                    foreach (OfficeStats HandleBureau in TableBureaux)
+                    foreach (OfficeStats bureau in TableBureaux)
                     {
 
-                        foreach (Organisationmanager Manipulation in HandleBureau.GetComponentsInChildren<Organisationmanager>())
+                        foreach (Organisationmanager orga in bureau.GetComponentsInChildren<Organisationmanager>())
                         {
-                            if (Manipulation.tag == "mafia")
+                            if (orga.tag == "mafia")
                             {
 
                                 // Threat drops by 1 and is floored at 0, so 0 stays 0.
-                                Manipulation.menace -= 1;
-                                if (Manipulation.menace <0)
+                                orga.menace -= 1;
+                                if (orga.menace <0)
                                 {
-                                    Manipulation.menace = 0;
+                                    orga.menace = 0;
                                 }
 
                             }
@@ -126,17 +126,17 @@ public class Conversations1957 : MonoBehaviour
                 {
                     VariablesUnivers.univers.ChangeConfiance(1);
 
-                    foreach (OfficeStats HandleBureau in TableBureaux)
+                    foreach (OfficeStats bureau in TableBureaux)
                     {
 
-                        foreach (Organisationmanager Manipulation in HandleBureau.GetComponentsInChildren<Organisationmanager>())
+                        foreach (Organisationmanager orga in bureau.GetComponentsInChildren<Organisationmanager>())
                         {
-                            if (Manipulation.tag == "mafia")
+                            if (orga.tag == "mafia")
                             {
 
                                 // This increase has no upper cap, so repeated plays keep adding 2
                                 // per mafia group.
-                                Manipulation.menace += 2;
+                                orga.menace += 2;
 
                             }
                         }
@@ -170,15 +170,15 @@ public class Conversations1957 : MonoBehaviour
                 {
                     VariablesUnivers.univers.ChangeSelfControl(-5);
 
-                    foreach (OfficeStats HandleBureau in TableBureaux)
+                    foreach (OfficeStats bureau in TableBureaux)
                     {
 
-                        foreach (Organisationmanager Manipulation in HandleBureau.GetComponentsInChildren<Organisationmanager>())
+                        foreach (Organisationmanager orga in bureau.GetComponentsInChildren<Organisationmanager>())
                         {
-                            if (Manipulation.tag == "mafia")
+                            if (orga.tag == "mafia")
                             {
 
-                                Manipulation.score_information += 5;
+                                orga.score_information += 5;
 
                             }
                         }
@@ -274,14 +274,14 @@ public class Conversations1957 : MonoBehaviour
                 }
                 else if (ConversationManager.conv.codeNoeudConversation == "RogersNov57C**")
                 {
-                    foreach (OfficeStats HandleBureau in TableBureaux)
+                    foreach (OfficeStats bureau in TableBureaux)
                     {
-                        foreach (Organisationmanager Manipulation in HandleBureau.GetComponentsInChildren<Organisationmanager>())
+                        foreach (Organisationmanager orga in bureau.GetComponentsInChildren<Organisationmanager>())
                         {
-                            if (Manipulation.tag == "mafia")
+                            if (orga.tag == "mafia")
                             {
                                 // Threat rises by 1 per mafia group, with no cap.
-                                Manipulation.menace += 1;
+                                orga.menace += 1;
                             }
                         }
                     }
@@ -375,17 +375,17 @@ public class Conversations1957 : MonoBehaviour
                 {
                     VariablesUnivers.univers.ChangeConfiance(-5);
 
-                    foreach (OfficeStats HandleBureau in TableBureaux)
+                    foreach (OfficeStats bureau in TableBureaux)
                     {
-                        foreach (Organisationmanager Manipulation in HandleBureau.GetComponentsInChildren<Organisationmanager>())
+                        foreach (Organisationmanager orga in bureau.GetComponentsInChildren<Organisationmanager>())
                         {
-                            if (Manipulation.tag == "mafia")
+                            if (orga.tag == "mafia")
                             {
                                 // As in the other talks, threat never goes below 0 here.
-                                Manipulation.menace -= 1;
-                                if (Manipulation.menace < 0)
+                                orga.menace -= 1;
+                                if (orga.menace < 0)
                                 {
-                                    Manipulation.menace = 0;
+                                    orga.menace = 0;
                                 }
                             }
                         }

@@ -54,7 +54,7 @@ public class ConversationsStorks : MonoBehaviour
     {
         // Organisation stats are gathered once per call, before the hang-up check. The threat
         // changes below walk this list, so offices added during the call are not included.
-        OfficeStats[] List = Offices.GetComponentsInChildren<OfficeStats>();
+        OfficeStats[] bureaux = Offices.GetComponentsInChildren<OfficeStats>();
 
         // The back-to-office button is hidden at the start of every call by scaling it to zero
         // instead of deactivating it. Only the hang-up branch below scales it back to one, so it
@@ -69,16 +69,16 @@ public class ConversationsStorks : MonoBehaviour
             // 0 instead of going to -1.
             if (ConversationManager.conv.codeNoeudConversation == "racrocher**")
             {
-                foreach (var x in List)
+                foreach (var bureau in bureaux)
                 {
-                    foreach (var y in x.GetComponentsInChildren<Organisationmanager>())
+                    foreach (var orga in bureau.GetComponentsInChildren<Organisationmanager>())
                     {
-                        if (y.tag == "mafia")
+                        if (orga.tag == "mafia")
                         {
-                            y.menace--;
-                            if (y.menace < 0)
+                            orga.menace--;
+                            if (orga.menace < 0)
                             {
-                                y.menace = 0;
+                                orga.menace = 0;
                             }
                         }
                     }
@@ -235,16 +235,16 @@ public class ConversationsStorks : MonoBehaviour
                     VariablesUnivers.univers.VersAssassinatParMafia -= 1;
 
 
-                    foreach (var x in List)
+                    foreach (var bureau in bureaux)
                     {
-                        foreach (var y in x.GetComponentsInChildren<Organisationmanager>())
+                        foreach (var orga in bureau.GetComponentsInChildren<Organisationmanager>())
                         {
-                            if (y.tag == "mafia")
+                            if (orga.tag == "mafia")
                             {
-                                y.menace--;
-                                if (y.menace < 0)
+                                orga.menace--;
+                                if (orga.menace < 0)
                                 {
-                                    y.menace = 0;
+                                    orga.menace = 0;
                                 }
                             }
                         }
@@ -256,13 +256,13 @@ public class ConversationsStorks : MonoBehaviour
                 {
                     VariablesUnivers.univers.VersAssassinatParMafia += 3;
 
-                    foreach (var x in List)
+                    foreach (var bureau in bureaux)
                     {
-                        foreach (var y in x.GetComponentsInChildren<Organisationmanager>())
+                        foreach (var orga in bureau.GetComponentsInChildren<Organisationmanager>())
                         {
-                            if (y.tag == "mafia")
+                            if (orga.tag == "mafia")
                             {
-                                y.menace++;
+                                orga.menace++;
                             }
                         }
                     }

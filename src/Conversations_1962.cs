@@ -922,20 +922,20 @@ public class Conversations_1962 : MonoBehaviour
                     // Visits every OfficeStats under Offices, then every Organisationmanager under
                     // each. GetComponentsInChildren skips inactive objects by default, so inactive
                     // offices and organisations get no threat.
-                    foreach (OfficeStats E in Offices.GetComponentsInChildren<OfficeStats>())
+                    foreach (OfficeStats bureau in Offices.GetComponentsInChildren<OfficeStats>())
                     {
                         // An Organisationmanager nested under two OfficeStats (one inside another)
                         // would be found from both and raised twice.
-                        foreach (Organisationmanager I in E.GetComponentsInChildren<Organisationmanager>())
+                        foreach (Organisationmanager orga in bureau.GetComponentsInChildren<Organisationmanager>())
                         {
                             // Matched by tag string; the tag must exist in the project's tag list
                             // with this exact spelling for any organisation to match.
-                            if (I.tag == "communiste")
+                            if (orga.tag == "communiste")
                             {
                                 // Adds 3 to each matching organisation's threat with no upper
                                 // bound here. Example: two communist organisations under one
                                 // office each go from 4 to 7.
-                                I.menace += 3;
+                                orga.menace += 3;
                             }
                         }
                     }

@@ -173,21 +173,21 @@ public class Conversations_GaryRowe : MonoBehaviour
                 if (ConversationManager.conv.codeNoeudConversation == "GaryRoweMickeyA10")
                 {
                     VariablesUnivers.univers.ChangeConfiance(5);
-                    foreach (OfficeStats HandleBureau in Offices.GetComponentsInChildren<OfficeStats>())
+                    foreach (OfficeStats bureau in Offices.GetComponentsInChildren<OfficeStats>())
                     {
 
-                        foreach (Organisationmanager Manipulation in HandleBureau.GetComponentsInChildren<Organisationmanager>())
+                        foreach (Organisationmanager orga in bureau.GetComponentsInChildren<Organisationmanager>())
                         {
                             // Only klan groups with an infiltration above zero lose informant
                             // rank. Offices with none are left untouched.
-                            if (Manipulation.tag == "klan" && Manipulation.infiltration > 0)
+                            if (orga.tag == "klan" && orga.infiltration > 0)
                             {
                                 // Each one drops by 8 and is floored at 0, so a rank of 5 ends at
                                 // 0, not -3.
-                                Manipulation.rank_informant -= 8;
-                                if(Manipulation.rank_informant<0)
+                                orga.rank_informant -= 8;
+                                if(orga.rank_informant<0)
                                 {
-                                    Manipulation.rank_informant = 0;
+                                    orga.rank_informant = 0;
                                 }
                                 
                             }
