@@ -43,7 +43,7 @@ public class Arreter : MonoBehaviour
         // shows.
         tampon.SetActive(false);
         annotation.SetActive(false);
-        bool actionFonctionne = false;
+        bool fugitifEnCavale = false;
 
         if (EffectifsSuffisants == false)
         {
@@ -347,10 +347,10 @@ public class Arreter : MonoBehaviour
                                 FileManager.file.cible.GetComponent<Organisationmanager>().score_information = 0;
                                 FileManager.file.cible.GetComponent<Organisationmanager>().activite_Progression = 0;
                                 TxtResultatAction.text = I18n.Fields["resultatarrestationsfugitifsCavaleArmee"];
-                                // actionFonctionne marks an escape. It keeps the capture block
+                                // fugitifEnCavale marks an escape. It keeps the capture block
                                 // below from running and makes the end of the method show the
                                 // stamp instead of the annotation.
-                                actionFonctionne = true;
+                                fugitifEnCavale = true;
                             }
                             // DEUXIEME FOIS 
                             else if ((FileManager.file.cible.GetComponent<Organisationmanager>().armes) && (tire <= 15))
@@ -359,7 +359,7 @@ public class Arreter : MonoBehaviour
                                 // threat.
                                 FileManager.file.cible.GetComponent<Organisationmanager>().menace += 5;
                                 TxtResultatAction.text = I18n.Fields["resultatarrestationsfugitifsCavaleArmeeSuite"];
-                                actionFonctionne = true;
+                                fugitifEnCavale = true;
                             }
                             else
                             {
@@ -489,7 +489,7 @@ public class Arreter : MonoBehaviour
                         // CAS PARTICULIERS 
 
                         // SUCCES : quand on les arrête ils sont en cavale, donc le tampon FRP est sensé être collé dessus
-                        if ((FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "fugitifs") && (actionFonctionne == false) && ((FileManager.file.cible.GetComponent<Organisationmanager>().nom == "evadesAlcatraz") || (FileManager.file.cible.GetComponent<Organisationmanager>().nom == "FugitiveAngelaDavis")))
+                        if ((FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "fugitifs") && (fugitifEnCavale == false) && ((FileManager.file.cible.GetComponent<Organisationmanager>().nom == "evadesAlcatraz") || (FileManager.file.cible.GetComponent<Organisationmanager>().nom == "FugitiveAngelaDavis")))
                         {
                             // Named fugitives add confidence directly, not through
                             // ChangeConfiance, and rely on the clamp below. Their armes and labo
@@ -502,7 +502,7 @@ public class Arreter : MonoBehaviour
                         }
 
                         //AUTRESS CAS
-                        else if (FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "fugitifs" && (actionFonctionne == false))
+                        else if (FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "fugitifs" && (fugitifEnCavale == false))
                         {
                             VariablesUnivers.univers.confiance += FileManager.file.cible.GetComponent<Organisationmanager>().menace;
                             TxtResultatAction.text += I18n.Fields["gainconfiance"] + FileManager.file.cible.GetComponent<Organisationmanager>().menace.ToString();
@@ -659,7 +659,7 @@ public class Arreter : MonoBehaviour
                 {
                     // On success, an escaped fugitive shows the stamp. Any other success shows the
                     // annotation and resets the activity progression.
-                    if (actionFonctionne == true)
+                    if (fugitifEnCavale == true)
                     {
                         // Visuel Tampon
                         tampon.SetActive(true);

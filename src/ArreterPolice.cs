@@ -43,7 +43,7 @@ public class ArreterPolice : MonoBehaviour
 
             //----------------------------------Algorithme des Scores------------------------------------
 
-            int aleatoire = FileManager.file.cible.GetComponent<Organisationmanager>().score_dossier_juridique;
+            int seuilReussite = FileManager.file.cible.GetComponent<Organisationmanager>().score_dossier_juridique;
 
             //cas spécial de fuite dans le dossier infiltration
             if (FileManager.file.cible.GetComponent<Organisationmanager>().infiltration > 0)
@@ -59,15 +59,15 @@ public class ArreterPolice : MonoBehaviour
             FileManager.file.cible.GetComponent<Organisationmanager>().dejafait_arrestations = true;
             FileManager.file.cible.GetComponent<Organisationmanager>().dejafait_arrestation_police = true;
 
-            if (FileManager.file.cible.GetComponent<Organisationmanager>().juge_achete == true) { aleatoire -= 50; }
-            if (FileManager.file.cible.GetComponent<Organisationmanager>().politicien_achete == true) { aleatoire -= 10; }
-            if (FileManager.file.cible.GetComponent<Organisationmanager>().Avocats == true) { aleatoire -= 30; }
-            if (FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "fugitifs") { aleatoire += 30; }
+            if (FileManager.file.cible.GetComponent<Organisationmanager>().juge_achete == true) { seuilReussite -= 50; }
+            if (FileManager.file.cible.GetComponent<Organisationmanager>().politicien_achete == true) { seuilReussite -= 10; }
+            if (FileManager.file.cible.GetComponent<Organisationmanager>().Avocats == true) { seuilReussite -= 30; }
+            if (FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "fugitifs") { seuilReussite += 30; }
 
             // Random.Range with ints excludes the maximum, so the roll runs from 0 to 99. A
             // threshold of 99 or more therefore always succeeds, and a threshold below 0 always
             // fails.
-            if (Random.Range(0, 100) > aleatoire)
+            if (Random.Range(0, 100) > seuilReussite)
             {
                 retourPolice = false;
             }
@@ -122,9 +122,9 @@ public class ArreterPolice : MonoBehaviour
                 }
                 else
                 {
-                    int bonusSelfControl = (int)Mathf.Floor(FileManager.file.cible.GetComponent<Organisationmanager>().menace * 0.5f);
-                    TxtResultatAction.text = TxtResultatAction.text + I18n.Fields["resultatarrestationsGloireFBI"] + bonusSelfControl.ToString();
-                    VariablesUnivers.univers.ChangeConfiance(bonusSelfControl);
+                    int bonusConfiance = (int)Mathf.Floor(FileManager.file.cible.GetComponent<Organisationmanager>().menace * 0.5f);
+                    TxtResultatAction.text = TxtResultatAction.text + I18n.Fields["resultatarrestationsGloireFBI"] + bonusConfiance.ToString();
+                    VariablesUnivers.univers.ChangeConfiance(bonusConfiance);
 
                 }
 

@@ -40,7 +40,7 @@ public class BlackBagJobs : MonoBehaviour
         {
             btn.color = new Color(194, 194, 194, 0.5f);
 
-            bool boolencas = false;
+            bool jobRate = false;
 
             // Agents are committed before the roll, so even a blown job moves them from available
             // to used.
@@ -77,7 +77,7 @@ public class BlackBagJobs : MonoBehaviour
                 FileManager.file.activeoffice.GetComponent<OfficeStats>().agents_utilises -= FileManager.file.Nombre_agents_pour_blackbagjob;
                 TxtResultatAction.text = I18n.Fields["resultatbbjrateAmbassadeURSS"];
                 FileManager.file.cible.GetComponent<Organisationmanager>().score_dossier_juridique = 0;
-                boolencas = true;
+                jobRate = true;
             }
             else if (aleatoire <= 1 && FileManager.file.cible.GetComponent<Organisationmanager>().nom == "comitemcclellan")
             {
@@ -85,7 +85,7 @@ public class BlackBagJobs : MonoBehaviour
                 FileManager.file.activeoffice.GetComponent<OfficeStats>().agents_utilises -= FileManager.file.Nombre_agents_pour_blackbagjob;
                 TxtResultatAction.text = I18n.Fields["resultatbbjratecomitemcclellan"];
                 FileManager.file.cible.GetComponent<Organisationmanager>().score_dossier_juridique = 0;
-                boolencas = true;
+                jobRate = true;
             }
             else if (aleatoire <= 1)
             {
@@ -93,7 +93,7 @@ public class BlackBagJobs : MonoBehaviour
                 FileManager.file.activeoffice.GetComponent<OfficeStats>().agents_utilises -= FileManager.file.Nombre_agents_pour_blackbagjob;
                 TxtResultatAction.text = I18n.Fields["resultatbbjrate"];
                 FileManager.file.cible.GetComponent<Organisationmanager>().score_dossier_juridique = 0;
-                boolencas = true;
+                jobRate = true;
             }
             else if (aleatoire <= 60)
             {
@@ -121,7 +121,7 @@ public class BlackBagJobs : MonoBehaviour
                 TxtResultatAction.text = I18n.Fields["resultatbbjter"];
             }
 
-            if (boolencas == true)
+            if (jobRate == true)
             {
                 tampon.SetActive(true);
                 annotation.SetActive(false);

@@ -872,14 +872,14 @@ public class ConversationMacroManagement : MonoBehaviour
     {
         foreach (OfficeStats item in Offices.GetComponentsInChildren<OfficeStats>())
         {
-            // ProvisionArre is the total needed and ProvisionArre2max the largest single need.
-            // ProvisionArre21 is the most recent need that was not a new maximum. Example: needs
-            // of 10, 4 and 6 in that order give a total of 20, a maximum of 10 and a
-            // ProvisionArre21 of 6.
+            // ProvisionArre is the total needed and ProvisionArreMax the largest single need.
+            // ProvisionArreSecondaire is the most recent need that was not a new maximum.
+            // Example: needs of 10, 4 and 6 in that order give a total of 20, a maximum of 10 and
+            // a ProvisionArreSecondaire of 6.
             int ProvisionArre = 0;
-            int ProvisionArre2max = 0;
-            int ProvisionArre21 = 0;
-            int ProvisionArre22 = 0;
+            int ProvisionArreMax = 0;
+            int ProvisionArreSecondaire = 0;
+            int agentsAEnvoyer = 0;
             foreach (Organisationmanager org in item.GetComponentsInChildren<Organisationmanager>())
             {
                 if (org.taille > 0)
@@ -887,46 +887,46 @@ public class ConversationMacroManagement : MonoBehaviour
                     if (org.VerifierSiArrestationPossible() || org.VerifierSiArrestationBientotPossibles())
                     {
                         ProvisionArre += org.GetNombre_agents_pour_arreter();
-                        if (org.GetNombre_agents_pour_arreter() > ProvisionArre2max)
+                        if (org.GetNombre_agents_pour_arreter() > ProvisionArreMax)
                         {
-                            ProvisionArre2max = org.GetNombre_agents_pour_arreter();
+                            ProvisionArreMax = org.GetNombre_agents_pour_arreter();
                         }
                         else
                         {
-                            ProvisionArre21 = org.GetNombre_agents_pour_arreter();
+                            ProvisionArreSecondaire = org.GetNombre_agents_pour_arreter();
                         }
                     }
                 }
             }
-            // The target is tried in order: the total, then the maximum, then ProvisionArre21.
-            // Each is used only if the office's staff falls short of it and Quantico holds
-            // strictly more than it. Example: with 8 staff and Quantico at 50, the total of 20
-            // applies and 12 are sent. With Quantico at 15, the total fails, the maximum of 10
-            // applies, and 2 are sent.
+            // The target is tried in order: the total, then the maximum, then
+            // ProvisionArreSecondaire. Each is used only if the office's staff falls short of it
+            // and Quantico holds strictly more than it. Example: with 8 staff and Quantico at 50,
+            // the total of 20 applies and 12 are sent. With Quantico at 15, the total fails, the
+            // maximum of 10 applies, and 2 are sent.
             if ((item.agents_disponibles + item.agents_utilises) < ProvisionArre && VariablesUnivers.univers.agentsAQuantico > ProvisionArre)
             {
-                ProvisionArre22 = ProvisionArre - (item.agents_disponibles + item.agents_utilises);
+                agentsAEnvoyer = ProvisionArre - (item.agents_disponibles + item.agents_utilises);
             }
             else
             {
-                if ((item.agents_disponibles + item.agents_utilises) < ProvisionArre2max && VariablesUnivers.univers.agentsAQuantico > ProvisionArre2max)
+                if ((item.agents_disponibles + item.agents_utilises) < ProvisionArreMax && VariablesUnivers.univers.agentsAQuantico > ProvisionArreMax)
                 {
-                    ProvisionArre22 = ProvisionArre2max - (item.agents_disponibles + item.agents_utilises);
+                    agentsAEnvoyer = ProvisionArreMax - (item.agents_disponibles + item.agents_utilises);
                 }
                 else
                 {
-                    if ((item.agents_disponibles + item.agents_utilises) < ProvisionArre21 && VariablesUnivers.univers.agentsAQuantico > ProvisionArre21)
+                    if ((item.agents_disponibles + item.agents_utilises) < ProvisionArreSecondaire && VariablesUnivers.univers.agentsAQuantico > ProvisionArreSecondaire)
                     {
-                        ProvisionArre22 = ProvisionArre21 - (item.agents_disponibles + item.agents_utilises);
+                        agentsAEnvoyer = ProvisionArreSecondaire - (item.agents_disponibles + item.agents_utilises);
                     }
                 }
             }
             // The transfer happens only for a positive amount that Quantico can cover. If no
-            // target applied, ProvisionArre22 stays 0 and the office is unchanged.
-            if (ProvisionArre22 > 0 && ProvisionArre22 <= VariablesUnivers.univers.agentsAQuantico)
+            // target applied, agentsAEnvoyer stays 0 and the office is unchanged.
+            if (agentsAEnvoyer > 0 && agentsAEnvoyer <= VariablesUnivers.univers.agentsAQuantico)
             {
-                VariablesUnivers.univers.agentsAQuantico -= ProvisionArre22;
-                item.agents_disponibles += ProvisionArre22;
+                VariablesUnivers.univers.agentsAQuantico -= agentsAEnvoyer;
+                item.agents_disponibles += agentsAEnvoyer;
             }
         }
         MapManager.mapManager.MiniMajcarte();
@@ -1032,33 +1032,33 @@ public class ConversationMacroManagement : MonoBehaviour
         {
             foreach (Organisationmanager org in item.GetComponentsInChildren<Organisationmanager>())
             {
-                bool canBreak = false;
+                bool passeFiltreMenace = false;
                 if (menaceImminente == true && org.IsMenaceImminente())
                 {
-                    canBreak = true;
+                    passeFiltreMenace = true;
                 }
                 else
                 {
                     if (menaceImminente == false)
                     {
-                        canBreak = true;
+                        passeFiltreMenace = true;
                     }
                 }
-                if (canBreak && org.taille > 0)
+                if (passeFiltreMenace && org.taille > 0)
                 {
-                    bool canBreak2 = false;
+                    bool passeFiltreType = false;
                     if (menaceImminente)
                     {
-                        canBreak2 = true;
+                        passeFiltreType = true;
                     }
                     else
                     {
                         if (org.typeOrganisation == typeorg)
                         {
-                            canBreak2 = true;
+                            passeFiltreType = true;
                         }
                     }
-                    if (canBreak2)
+                    if (passeFiltreType)
                     {
                         // Counts how many operations were started on this organisation. That
                         // count, from 0 to 6, sets the chance of making it distrustful below.

@@ -58,11 +58,11 @@ public class Filature : MonoBehaviour {
             // Random.Range with ints excludes the upper bound, so the roll is 0..11. With violence
             // 5 a roll of 8 or more makes 13+ and fails: 4 chances in 12.
             int LocalPercentageOfMafiaCatch = Random.Range(0,12);
-            int fichager_violence = FileManager.file.cible.GetComponent<Organisationmanager>().violence;
-            string fichager_id = FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation;
+            int violenceCible = FileManager.file.cible.GetComponent<Organisationmanager>().violence;
+            string typeCible = FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation;
             // Only organisations typed "mafia" can notice the tail; the agents stay assigned even
             // when it fails.
-            if((LocalPercentageOfMafiaCatch+fichager_violence)>12&&fichager_id=="mafia")
+            if((LocalPercentageOfMafiaCatch+violenceCible)>12&&typeCible=="mafia")
             {
                 FileManager.file.cible.GetComponent<Organisationmanager>().mefiance=true;
                 TxtResultatAction.text = I18n.Fields["filaturemafiaratee"];

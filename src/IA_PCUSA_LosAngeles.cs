@@ -25,12 +25,12 @@ public class IA_PCUSA_LosAngeles : MonoBehaviour
         // Looked up by object name on every call, so the scene object must be named exactly
         // PCUSA_LosAngeles.
         organisation = GameObject.Find("PCUSA_LosAngeles");
-        string newactivite = organisation.GetComponent<Organisationmanager>().activite_enCours;
+        string actionEnCours = organisation.GetComponent<Organisationmanager>().activite_enCours;
 
         organisation.GetComponent<Organisationmanager>().activite_Progression += organisation.GetComponent<Organisationmanager>().activite;
         if (organisation.GetComponent<Organisationmanager>().activite_Progression >= 100)
         {
-            FinActivite(newactivite); 
+            FinActivite(actionEnCours); 
             NouvelleActivite();
             organisation.GetComponent<Organisationmanager>().activite_Progression = 0;
         }

@@ -37,16 +37,16 @@ public class Ia_ACLU : MonoBehaviour
     /// <param name="organisation"></param>
     public void Doresolve(GameObject organisation)
     {
-        string temp = organisation.GetComponent<Organisationmanager>().activite_enCours;
+        string actionEnCours = organisation.GetComponent<Organisationmanager>().activite_enCours;
         // Progress grows by activite each call. At 100 or more it resets to 0 and the excess is
         // dropped, so 90 + 15 gives 0, not 5.
         organisation.GetComponent<Organisationmanager>().activite_Progression += organisation.GetComponent<Organisationmanager>().activite;
         if (organisation.GetComponent<Organisationmanager>().activite_Progression >= 100)
         {
             organisation.GetComponent<Organisationmanager>().activite_Progression = 0;
-            // temp holds the finished activity because NouvelleActivite overwrites
+            // actionEnCours holds the finished activity because NouvelleActivite overwrites
             // activite_enCours right after.
-            FinActivite(temp, organisation);
+            FinActivite(actionEnCours, organisation);
             NouvelleActivite(organisation);
         }
     }

@@ -20,12 +20,12 @@ public class Ia_Administrations : MonoBehaviour
     /// <param name="organisation"></param>
     public void Doresolve(GameObject organisation)
     {
-        string temp = organisation.GetComponent<Organisationmanager>().activite_enCours;
+        string actionEnCours = organisation.GetComponent<Organisationmanager>().activite_enCours;
         organisation.GetComponent<Organisationmanager>().activite_Progression += organisation.GetComponent<Organisationmanager>().activite;
         if (organisation.GetComponent<Organisationmanager>().activite_Progression >= 100)
         {
             organisation.GetComponent<Organisationmanager>().activite_Progression = 0;
-            FinActivite(temp, organisation);
+            FinActivite(actionEnCours, organisation);
             NouvelleActivite(organisation);
         }
     }

@@ -56,7 +56,7 @@ public class Ia_NewLeft : MonoBehaviour
     public void Doresolve(GameObject organisation)
     {
         // Read before completion because NouvelleActivite overwrites activite_enCours.
-        string newactivite = organisation.GetComponent<Organisationmanager>().activite_enCours;
+        string actionEnCours = organisation.GetComponent<Organisationmanager>().activite_enCours;
 
         organisation.GetComponent<Organisationmanager>().activite_Progression += organisation.GetComponent<Organisationmanager>().activite;
         if (organisation.GetComponent<Organisationmanager>().activite_Progression >= 100)
@@ -64,7 +64,7 @@ public class Ia_NewLeft : MonoBehaviour
             organisation.GetComponent<Organisationmanager>().activite_Progression = 0;
             // Must run before NouvelleActivite. The next choice reads the finished action name
             // (Medialeak, DaysOfRage) and the Underground flag set here.
-            FinActivite(newactivite, organisation);
+            FinActivite(actionEnCours, organisation);
             NouvelleActivite(organisation);
         }
     }

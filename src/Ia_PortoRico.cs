@@ -22,13 +22,13 @@ public class Ia_PortoRico : MonoBehaviour
     /// </summary>
     public void Doresolve(GameObject organisation)
     {
-        string newactivite = organisation.GetComponent<Organisationmanager>().activite_enCours;
+        string actionEnCours = organisation.GetComponent<Organisationmanager>().activite_enCours;
 
         organisation.GetComponent<Organisationmanager>().activite_Progression += organisation.GetComponent<Organisationmanager>().activite;
         if (organisation.GetComponent<Organisationmanager>().activite_Progression >= 100)
         {
             organisation.GetComponent<Organisationmanager>().activite_Progression = 0;
-            FinActivite(newactivite, organisation);
+            FinActivite(actionEnCours, organisation);
             NouvelleActivite(organisation);
         }
     }

@@ -160,25 +160,25 @@ public class PersonalSecretFilesManager : MonoBehaviour
     /// </summary>
     public void testColdCase(SecretFile secret)
     {
-        bool isCold = false;
+        bool isActive = false;
         if (secret.interlocuteur1 != null && secret.interlocuteur1 != "")
         {
-            isCold = true;
+            isActive = true;
         }
         if (secret.interlocuteur2 != null && secret.interlocuteur2 != "")
         {
-            isCold = true;
+            isActive = true;
         }
         if (secret.interlocuteur3 != null && secret.interlocuteur3 != "")
         {
-            isCold = true;
+            isActive = true;
         }
         if (secret.IsNewRapport)
         {
-            isCold = true;
+            isActive = true;
         }
 
-        if (!isCold)
+        if (!isActive)
         {
             secret.isColdCase = true;
         }

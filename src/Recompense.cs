@@ -63,8 +63,8 @@ public class Recompense : MonoBehaviour
                     // One roll 0..9 chooses at most one side effect, tested in order. A wary mafia
                     // purges on 0-2. An organisation not yet wary becomes wary on 0-4. Any other
                     // organisation gets the 8-9 outcome, which only mafia acts on.
-                    int Numeroh = Random.Range(0, 10);
-                    if (FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "mafia" && FileManager.file.cible.GetComponent<Organisationmanager>().mefiance == true && Numeroh <= 2)
+                    int tirage = Random.Range(0, 10);
+                    if (FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation == "mafia" && FileManager.file.cible.GetComponent<Organisationmanager>().mefiance == true && tirage <= 2)
                     {
                         FileManager.file.cible.GetComponent<Organisationmanager>().activite_enCours = "PurgeMafia";
                         FileManager.file.cible.GetComponent<Organisationmanager>().detailActivite_enCours = "DetailPurgeMafia";
@@ -72,12 +72,12 @@ public class Recompense : MonoBehaviour
                         FileManager.file.cible.GetComponent<Organisationmanager>().paranoia = true;
                         TxtResultatAction.text += I18n.Fields["resultatrecompensesmafiaparano"];
                     }
-                    else if (Numeroh <= 4 && FileManager.file.cible.GetComponent<Organisationmanager>().mefiance == false)
+                    else if (tirage <= 4 && FileManager.file.cible.GetComponent<Organisationmanager>().mefiance == false)
                     {
                         FileManager.file.cible.GetComponent<Organisationmanager>().mefiance = true;
                         TxtResultatAction.text += I18n.Fields["resultatrecompensesmefiance"];
                     }
-                    else if (Numeroh >= 8)
+                    else if (tirage >= 8)
                     {
                         switch (FileManager.file.cible.GetComponent<Organisationmanager>().typeOrganisation)
                         {
