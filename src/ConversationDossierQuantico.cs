@@ -96,11 +96,10 @@ public class ConversationDossierQuantico : MonoBehaviour
                 {
                     VariablesUnivers.univers.ChangeConfiance(10);
                 }
-                float newVariable = VariablesUnivers.univers.newRecrues;
                 // Halves the recruits with Mathf.Round, which rounds halves to even. For example,
                 // 5 becomes 2 and 7 becomes 4. The halved value then replaces newRecrues before it
                 // is added to the agents.
-                VariablesUnivers.univers.newRecrues = (int)Mathf.Round(newVariable * 0.5f);
+                VariablesUnivers.univers.newRecrues = (int)Mathf.Round(VariablesUnivers.univers.newRecrues * 0.5f);
                 VariablesUnivers.univers.agentsAQuantico += VariablesUnivers.univers.newRecrues;
                
                 // BOUTON

@@ -769,23 +769,17 @@ public class FileManager : MonoBehaviour
         // the activity is unknown and a prompt to put the organisation under watch is shown.
         if (scoreinfo >= 75)
         {
-            var PourInterfaceTitre = I18n.Fields["encours"] + I18n.Fields[cible.GetComponent<Organisationmanager>().activite_enCours] + " " + cible.GetComponent<Organisationmanager>().activite_Progression.ToString() + "%";
-
-            titre_progression_activite_en_cours.text = PourInterfaceTitre;
+            titre_progression_activite_en_cours.text = I18n.Fields["encours"] + I18n.Fields[cible.GetComponent<Organisationmanager>().activite_enCours] + " " + cible.GetComponent<Organisationmanager>().activite_Progression.ToString() + "%";
             description_progression_activite_en_cours.text = I18n.Fields[cible.GetComponent<Organisationmanager>().detailActivite_enCours];
         }
         else if (scoreinfo >= 20)
         {
-            var PourInterfaceTitre = I18n.Fields["encours"] + I18n.Fields[cible.GetComponent<Organisationmanager>().activite_enCours] + " ? %";
-
-            titre_progression_activite_en_cours.text = PourInterfaceTitre;
+            titre_progression_activite_en_cours.text = I18n.Fields["encours"] + I18n.Fields[cible.GetComponent<Organisationmanager>().activite_enCours] + " ? %";
             description_progression_activite_en_cours.text = I18n.Fields[cible.GetComponent<Organisationmanager>().detailActivite_enCours];
         }
         else
         {
-            var PourInterfaceTitre = I18n.Fields["encours"] + "? ? ? ? ? %";
-
-            titre_progression_activite_en_cours.text = PourInterfaceTitre;
+            titre_progression_activite_en_cours.text = I18n.Fields["encours"] + "? ? ? ? ? %";
             description_progression_activite_en_cours.text = I18n.Fields["mettresoussurveillance"];
         }
     }

@@ -78,14 +78,13 @@ public class HelpOnClickDossier : MonoBehaviour
         // are shown.
         for (int i = 1; i < nbChar;)
         {
-            string temp2 = temp;
             yield return new WaitForSeconds(speed);
             if (i >= (nbChar - 24))
             {
                 i = nbChar;
             }
 
-            Rapport.text = temp2.Substring(0, i);
+            Rapport.text = temp.Substring(0, i);
             i = i + 20;
         }
 

@@ -62,11 +62,8 @@ public class IaTrafficVoiture : MonoBehaviour
     public void NouvelleActivite(GameObject organisation)
     {
         // This group has a single action, so the cycle simply repeats.
-        var nouvelleActionEnCours = "DeveloppementActiviteTraficVoiture";
-        var newdetailActivite_enCours = "detailDeveloppementActiviteTraficVoiture";
-
-        organisation.GetComponent<Organisationmanager>().activite_enCours = nouvelleActionEnCours;
-        organisation.GetComponent<Organisationmanager>().detailActivite_enCours = newdetailActivite_enCours;
+        organisation.GetComponent<Organisationmanager>().activite_enCours = "DeveloppementActiviteTraficVoiture";
+        organisation.GetComponent<Organisationmanager>().detailActivite_enCours = "detailDeveloppementActiviteTraficVoiture";
 
     }
 

@@ -78,8 +78,7 @@ public class LoadAutoSave : MonoBehaviour, IPointerEnterHandler, IPointerExitHan
             // Unity's async loading stops at 0.9 until activation, so dividing by 0.9 makes 0.9
             // read as 100%. Example: 0.45 shows 50%.
             float progress = Mathf.Clamp01(operation.progress / .9f);
-            int pourcentage1 = Mathf.RoundToInt(progress * 100f);
-            texte_pourcentage.text = pourcentage1.ToString() + "%";
+            texte_pourcentage.text = Mathf.RoundToInt(progress * 100f).ToString() + "%";
             yield return null;
         }
     }

@@ -60,8 +60,7 @@ public class OfficeManager : MonoBehaviour
             iconeBadge.sprite = agence1000;
 
 
-        string AgentsInTextMeshPro = AgentsDispo.ToString();
-        numberOfAgents.text = AgentsInTextMeshPro;
+        numberOfAgents.text = AgentsDispo.ToString();
 
     }
 

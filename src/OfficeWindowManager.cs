@@ -130,9 +130,8 @@ public class OfficeWindowManager : MonoBehaviour
             else
                 nbChar = 500;
 
-            // Je decoupe mon texte dans une nouvelle variable
-            string handlito = ActiveOffice.GetComponent<OfficeStats>().officerapport.Substring(premierChar, nbChar);
-            texte_rapport.text = handlito;
+            // Je decoupe mon texte
+            texte_rapport.text = ActiveOffice.GetComponent<OfficeStats>().officerapport.Substring(premierChar, nbChar);
 
             // The arrows appear above 500 characters, when the report is cut.
             if (ActiveOffice.GetComponent<OfficeStats>().officerapport.Length > 500)
@@ -246,9 +245,9 @@ public class OfficeWindowManager : MonoBehaviour
 
         // on recupère le start position en celui du padding original
         dossierPadding = dossierPaddingOriginal;
-        // handleit keeps the base step. Example: with a base of -1 the files sit at -1, -2, -3
+        // pasDossier keeps the base step. Example: with a base of -1 the files sit at -1, -2, -3
         // from the prefab's position.
-        float handleit = dossierPadding;
+        float pasDossier = dossierPadding;
 
         int donneesorg_taille;
         bool afficherDossier;
@@ -292,7 +291,7 @@ public class OfficeWindowManager : MonoBehaviour
                 // on change la position Y en fonction du padding dossier
                 NouveauDossier.GetComponent<Transform>().position = new Vector3(NouveauDossier.GetComponent<Transform>().position.x, NouveauDossier.GetComponent<Transform>().position.y + dossierPadding, NouveauDossier.GetComponent<Transform>().position.z);
                 // on ajoute le padding original pour le dossier suivant
-                dossierPadding = dossierPadding + handleit;
+                dossierPadding = dossierPadding + pasDossier;
 
 
                 // On indique le nom du dossier

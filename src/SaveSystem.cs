@@ -481,10 +481,8 @@ public class SaveSystem : MonoBehaviour
         foreach (OfficeStats office in Offices.GetComponentsInChildren<OfficeStats>())
         {
             Organisationmanager[] organisations = office.GetComponentsInChildren<Organisationmanager>();
-            foreach (Organisationmanager organisation in organisations)
+            foreach (Organisationmanager orga in organisations)
             {
-                Component orga;
-                orga = organisation;
                 orga.GetComponent<Organisationmanager>().nom = data.Orga_nom[i];
                 orga.GetComponent<Organisationmanager>().activite_enCours = data.Orga_activite_enCours[i];
                 orga.GetComponent<Organisationmanager>().detailActivite_enCours = data.Orga_detailActivite_enCours[i];

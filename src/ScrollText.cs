@@ -35,7 +35,6 @@ public class ScrollText : MonoBehaviour
 	{
 		var officeCasInformations = OfficeWindowManager.Manager.ActiveOffice.GetComponent<OfficeStats>().officerapport;
 
-		string oldString = officeCasInformations;
 		string newString;
 		int length = OfficeWindowManager.Manager.ActiveOffice.GetComponent<OfficeStats>().officerapport.Length;
 
@@ -72,7 +71,7 @@ public class ScrollText : MonoBehaviour
 			charToMakeVisible = 1;
 		}
 
-		newString = oldString.Substring(OfficeWindowManager.Manager.premierChar, charToMakeVisible);
+		newString = officeCasInformations.Substring(OfficeWindowManager.Manager.premierChar, charToMakeVisible);
 
 		OfficeWindowManager.Manager.texte_rapport.text = newString;
 

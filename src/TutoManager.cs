@@ -311,16 +311,14 @@ public class TutoManager : MonoBehaviour
         yield return new WaitForSeconds(speed);
         // An empty or single-character text skips the loop, leaving zoneTexte unchanged.
         int nbChar = textTuto.Length;
-        string temp = textTuto;
         MachineAEcrire.SetActive(true);
         for (int i = 1; i < nbChar; i += 5)
         {
-            string temp2 = temp;
             yield return new WaitForSeconds(speed);
             // Near the end, i jumps to the full length so the last chunk shows the whole text and
             // ends the loop; e.g. length 12 gives 1, 6, then 12.
             if (i >= nbChar - 5) i = nbChar;
-            zoneTexte.text = temp2.Substring(0, i);
+            zoneTexte.text = textTuto.Substring(0, i);
         }
         MachineAEcrire.SetActive(false);
         // The button reappears only when typing ends, so a step cannot be skipped mid-line.

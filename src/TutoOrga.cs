@@ -123,14 +123,12 @@ public class TutoOrga : MonoBehaviour
     {
         yield return new WaitForSeconds(speed);
         int nbChar = textTuto.Length;
-        string temp = textTuto;
         for (int i = 1; i < nbChar; i += 5)
         {
-            string temp2 = temp;
             yield return new WaitForSeconds(speed);
             // The last chunk jumps to the full length, which also ends the loop.
             if (i >= nbChar - 5) i = nbChar;
-            zoneTexte.text = temp2.Substring(0, i);
+            zoneTexte.text = textTuto.Substring(0, i);
         }
     }
 
