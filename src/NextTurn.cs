@@ -517,8 +517,7 @@ public class NextTurn : MonoBehaviour
 				}
 			}
 		}
-		OfficeStats[] array = componentsInChildren;
-		foreach (OfficeStats officeStats2 in array)
+		foreach (OfficeStats officeStats2 in componentsInChildren)
 		{
 			Organisationmanager[] componentsInChildren2 = officeStats2.GetComponentsInChildren<Organisationmanager>();
 			foreach (Organisationmanager org in componentsInChildren2)
@@ -527,8 +526,7 @@ public class NextTurn : MonoBehaviour
 				resetActions(org);
 			}
 		}
-		OfficeStats[] array2 = componentsInChildren;
-		foreach (OfficeStats officeStats3 in array2)
+		foreach (OfficeStats officeStats3 in componentsInChildren)
 		{
 			Organisationmanager[] componentsInChildren3 = officeStats3.GetComponentsInChildren<Organisationmanager>();
 			foreach (Organisationmanager organisationmanager in componentsInChildren3)
@@ -666,134 +664,133 @@ public class NextTurn : MonoBehaviour
 	/// </summary>
 	private void ActionsAgents(Organisationmanager org, OfficeStats office)
 	{
-		int num = 0;
-		string text = "\n\n" + I18n.Fields[org.nom] + " : \n\n";
-		bool flag = false;
+		int jet = 0;
+		string rapport = "\n\n" + I18n.Fields[org.nom] + " : \n\n";
+		bool aRapporter = false;
 		// The lab priority is matched against the GameObject name, not nom. Random.Range(5, 10)
 		// gives 5..9.
 		if (org.name == VariablesUnivers.univers.prioriteLaboFBI)
 		{
-			int num2 = Random.Range(5, 10);
-			org.score_dossier_juridique += num2;
+			org.score_dossier_juridique += Random.Range(5, 10);
 		}
 		if (org.Underground)
 		{
 			org.score_information -= 3;
 			org.score_dossier_juridique -= 3;
 		}
-		// Two rolls. num is the informant's standing: 1..19 minus violence, plus rank and
-		// modifiers. num3 is the promotion roll. Example: roll 12, violence 4, rank 6, no flags
-		// gives num 14.
+		// Two rolls. jet is the informant's standing: 1..19 minus violence, plus rank and
+		// modifiers. jetPromotion is the promotion roll. Example: roll 12, violence 4, rank 6,
+		// no flags gives jet 14.
 		if (org.infiltration > 0)
 		{
 			org.dernierrapportInfilration = "";
-			num = Random.Range(1, 20) - org.violence;
-			num += org.rank_informant;
+			jet = Random.Range(1, 20) - org.violence;
+			jet += org.rank_informant;
 			if (org.infiltrateur_borderline)
 			{
-				num += 5;
+				jet += 5;
 			}
 			if (org.couverture_menacee)
 			{
-				num -= 10;
+				jet -= 10;
 			}
-			int num3 = Random.Range(1, 20);
+			int jetPromotion = Random.Range(1, 20);
 			if (org.mefiance)
 			{
-				num3 -= 5;
+				jetPromotion -= 5;
 			}
 			if (org.paranoia)
 			{
-				num3 -= 5;
+				jetPromotion -= 5;
 			}
 			if (org.infiltrateur_borderline)
 			{
-				num3 += 5;
+				jetPromotion += 5;
 			}
 			if (org.score_information >= 30)
 			{
-				num3 += 5;
+				jetPromotion += 5;
 			}
 			if (org.score_information >= 50)
 			{
-				num3 += 5;
+				jetPromotion += 5;
 			}
 			if (org.couverture_menacee)
 			{
-				num3 -= 10;
+				jetPromotion -= 10;
 			}
-			// A promotion needs num3 of at least 15 and a non-negative standing, and rank stays
-			// capped at 20.
-			if (num3 >= 15 && num >= 0 && org.rank_informant < 20)
+			// A promotion needs jetPromotion of at least 15 and a non-negative standing, and rank
+			// stays capped at 20.
+			if (jetPromotion >= 15 && jet >= 0 && org.rank_informant < 20)
 			{
 				org.rank_informant++;
 				if (org.rank_informant == 1)
 				{
 					// The first-rank message has three variants: an outstanding roll (except for
 					// MoorishTemple), otherwise one based on the threat level.
-					if (num3 >= 20 && org.tag != "MoorishTemple")
+					if (jetPromotion >= 20 && org.tag != "MoorishTemple")
 					{
-						text = text + I18n.Fields["infiltrateurprogressehierarchie1"] + "\n";
+						rapport = rapport + I18n.Fields["infiltrateurprogressehierarchie1"] + "\n";
 					}
 					else if (org.menace >= 2)
 					{
-						text = text + I18n.Fields["infiltrateurprogressehierarchie1bis"] + "\n";
+						rapport = rapport + I18n.Fields["infiltrateurprogressehierarchie1bis"] + "\n";
 					}
 					else
 					{
-						text = text + I18n.Fields["infiltrateurprogressehierarchie1ter"] + "\n";
+						rapport = rapport + I18n.Fields["infiltrateurprogressehierarchie1ter"] + "\n";
 					}
-					flag = true;
+					aRapporter = true;
 				}
 				else if (org.rank_informant >= 10)
 				{
-					text = text + I18n.Fields["infiltrateurprogressehierarchie3"] + "\n";
+					rapport = rapport + I18n.Fields["infiltrateurprogressehierarchie3"] + "\n";
 					org.score_information += 10;
 					org.score_dossier_juridique += 3;
-					flag = true;
+					aRapporter = true;
 				}
 				else if (org.rank_informant >= 2)
 				{
-					text = text + I18n.Fields["infiltrateurprogressehierarchie2"] + "\n";
-					flag = true;
+					rapport = rapport + I18n.Fields["infiltrateurprogressehierarchie2"] + "\n";
+					aRapporter = true;
 				}
 				org.dernierrapportInfilration = I18n.Fields["infiltrateurNewRang"] + org.rank_informant;
 			}
-			// Example: num 14 with rank 6 gives +7 information.
-			if (num >= 10)
+			// Example: jet 14 with rank 6 gives +7 information.
+			if (jet >= 10)
 			{
 				org.score_information += 1 + org.rank_informant;
 			}
 			// The legal file gains the informant's rank, cut by each risk flag. Example: rank 10
 			// with cover threatened and borderline gives 10*0.3 = 3, then 3*0.3 = 0.9, which
 			// rounds to 1. The cap keeps the result from ever exceeding the rank.
-			int num4 = org.rank_informant;
+			int gainDossier = org.rank_informant;
 			if (org.couverture_menacee)
 			{
-				num4 = Mathf.RoundToInt((float)num4 * 0.3f);
+				gainDossier = Mathf.RoundToInt(gainDossier * 0.3f);
 			}
 			if (org.infiltrateur_borderline)
 			{
-				num4 = Mathf.RoundToInt((float)num4 * 0.3f);
+				gainDossier = Mathf.RoundToInt(gainDossier * 0.3f);
 			}
 			if (org.paranoia)
 			{
-				num4 = Mathf.RoundToInt((float)num4 * 0.3f);
+				gainDossier = Mathf.RoundToInt(gainDossier * 0.3f);
 			}
 			if (org.mefiance)
 			{
-				num4 = Mathf.RoundToInt((float)num4 * 0.8f);
+				gainDossier = Mathf.RoundToInt(gainDossier * 0.8f);
 			}
-			if (num4 > org.rank_informant)
+			if (gainDossier > org.rank_informant)
 			{
-				num4 = org.rank_informant;
+				gainDossier = org.rank_informant;
 			}
-			org.score_dossier_juridique += num4;
+			org.score_dossier_juridique += gainDossier;
 			// A standing of exactly 0 is the turning point. For NationOfIslam with rank above 10
 			// the informant leaves for good: infiltration set to 0 and 33 points taken off the
 			// file. Otherwise the informant goes borderline: +5 rank capped at 20, and -25 on the
 			// file.
-			if (num == 0 && org.nom == "NationOfIslam" && org.rank_informant > 10)
+			if (jet == 0 && org.nom == "NationOfIslam" && org.rank_informant > 10)
 			{
 				org.rank_informant = 0;
 				org.infiltrateur_borderline = false;
@@ -804,9 +801,9 @@ public class NextTurn : MonoBehaviour
 				{
 					org.score_dossier_juridique = 0;
 				}
-				text = text + I18n.Fields["infiltrateurRejointNoi"] + "\n";
+				rapport = rapport + I18n.Fields["infiltrateurRejointNoi"] + "\n";
 			}
-			else if (num == 0)
+			else if (jet == 0)
 			{
 				org.rank_informant += 5;
 				if (org.rank_informant > 20)
@@ -815,11 +812,11 @@ public class NextTurn : MonoBehaviour
 				}
 				org.infiltrateur_borderline = true;
 				org.score_dossier_juridique -= 25;
-				text = text + I18n.Fields["infiltrateurcoteobscure"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["infiltrateurcoteobscure"] + "\n";
+				aRapporter = true;
 				org.dernierrapportInfilration = org.dernierrapportInfilration + I18n.Fields["infiltrateurcoteobscure"] + "\n";
 			}
-			else if (num < 0 && org.couverture_menacee && org.violence > 5)
+			else if (jet < 0 && org.couverture_menacee && org.violence > 5)
 			{
 				org.rank_informant = 0;
 				org.infiltration--;
@@ -827,11 +824,11 @@ public class NextTurn : MonoBehaviour
 				org.couverture_menacee = false;
 				org.infiltrateur_borderline = false;
 				org.mefiance = true;
-				text = text + I18n.Fields["infiltrateurliquide"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["infiltrateurliquide"] + "\n";
+				aRapporter = true;
 				org.dernierrapportInfilration = org.dernierrapportInfilration + I18n.Fields["infiltrateurliquide"] + "\n";
 			}
-			else if (num < 0 && !org.couverture_menacee)
+			else if (jet < 0 && !org.couverture_menacee)
 			{
 				if (office.SAC == "barney" && org.typeOrganisation == "mafia")
 				{
@@ -842,8 +839,8 @@ public class NextTurn : MonoBehaviour
 					}
 					org.infiltrateur_borderline = true;
 					org.score_dossier_juridique -= 25;
-					text = text + I18n.Fields["infiltrateurcoteobscure"] + "\n";
-					flag = true;
+					rapport = rapport + I18n.Fields["infiltrateurcoteobscure"] + "\n";
+					aRapporter = true;
 					org.dernierrapportInfilration = org.dernierrapportInfilration + I18n.Fields["infiltrateurcoteobscure"] + "\n";
 				}
 				else if (office.SAC == "mickey" && org.typeOrganisation == "klan")
@@ -855,16 +852,16 @@ public class NextTurn : MonoBehaviour
 					}
 					org.infiltrateur_borderline = true;
 					org.score_dossier_juridique -= 25;
-					text = text + I18n.Fields["infiltrateurcoteobscure"] + "\n";
-					flag = true;
+					rapport = rapport + I18n.Fields["infiltrateurcoteobscure"] + "\n";
+					aRapporter = true;
 					org.dernierrapportInfilration = org.dernierrapportInfilration + I18n.Fields["infiltrateurcoteobscure"] + "\n";
 				}
 				else
 				{
 					org.rank_informant -= 3;
 					org.couverture_menacee = true;
-					text = text + I18n.Fields["infiltrateurcouverturemenacee"] + "\n";
-					flag = true;
+					rapport = rapport + I18n.Fields["infiltrateurcouverturemenacee"] + "\n";
+					aRapporter = true;
 					org.dernierrapportInfilration = org.dernierrapportInfilration + I18n.Fields["infiltrateurcouverturemenacee"] + "\n";
 				}
 			}
@@ -883,18 +880,18 @@ public class NextTurn : MonoBehaviour
 		// discovery (20) and nuisance (16) likelier.
 		if (org.filature > 0)
 		{
-			num = Random.Range(1, 19) + org.filature;
-			if (num >= 20 && !org.mefiance)
+			jet = Random.Range(1, 19) + org.filature;
+			if (jet >= 20 && !org.mefiance)
 			{
 				org.mefiance = true;
-				text = text + I18n.Fields["filaturedecouverte"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["filaturedecouverte"] + "\n";
+				aRapporter = true;
 			}
-			else if (num >= 16 && org.mefiance && org.score_information >= 20)
+			else if (jet >= 16 && org.mefiance && org.score_information >= 20)
 			{
 				org.activite_Progression -= org.activite;
-				text = text + I18n.Fields["filaturegenante"] + org.activite + "%\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["filaturegenante"] + org.activite + "%\n";
+				aRapporter = true;
 			}
 			if (org.score_information <= 10)
 			{
@@ -931,13 +928,13 @@ public class NextTurn : MonoBehaviour
 				org.score_dossier_juridique++;
 			}
 			// Random.Range(1, 20) gives 1..19, so the windfall is a 1 in 19 chance.
-			num = Random.Range(1, 20);
-			if (num == 1)
+			jet = Random.Range(1, 20);
+			if (jet == 1)
 			{
 				org.score_information += 75;
 				org.score_dossier_juridique += 25;
-				text = text + I18n.Fields["ecoutesfructueuseslegales"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["ecoutesfructueuseslegales"] + "\n";
+				aRapporter = true;
 			}
 		}
 		// Illegal taps always cost one legal point; their product cannot be used in court. The
@@ -954,12 +951,12 @@ public class NextTurn : MonoBehaviour
 				org.score_information++;
 				org.score_dossier_juridique--;
 			}
-			num = Random.Range(1, 20);
-			if (num == 1)
+			jet = Random.Range(1, 20);
+			if (jet == 1)
 			{
 				org.score_information += 75;
-				text = text + I18n.Fields["ecoutesfructueuses"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["ecoutesfructueuses"] + "\n";
+				aRapporter = true;
 			}
 		}
 		if (org.fichage > 0)
@@ -996,20 +993,20 @@ public class NextTurn : MonoBehaviour
 			// Random.Range(1, 100) gives 1..99. Hollywood gossip comes half the time; for anyone
 			// else it is 2 in 99. These write confiance and selfcontrol directly, bypassing
 			// ChangeConfiance and ChangeSelfControl.
-			num = Random.Range(1, 100);
-			if (org.typeOrganisation == "hollywood" && num <= 50)
+			jet = Random.Range(1, 100);
+			if (org.typeOrganisation == "hollywood" && jet <= 50)
 			{
 				VariablesUnivers.univers.confiance++;
 				VariablesUnivers.univers.selfcontrol += 3;
-				text = text + I18n.Fields["ragotsfichagehollywood"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["ragotsfichagehollywood"] + "\n";
+				aRapporter = true;
 			}
-			else if (num <= 2)
+			else if (jet <= 2)
 			{
 				VariablesUnivers.univers.confiance++;
 				VariablesUnivers.univers.selfcontrol++;
-				text = text + I18n.Fields["ragotsfichage"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["ragotsfichage"] + "\n";
+				aRapporter = true;
 			}
 			// Both scores must be at their cap of 100 at this point; this happens before the
 			// end-of-method clamp, so a value pushed above 100 earlier this turn also qualifies.
@@ -1019,8 +1016,8 @@ public class NextTurn : MonoBehaviour
 				org.score_dossier_juridique = 0;
 				VariablesUnivers.univers.ChangeConfiance(org.menace);
 				VariablesUnivers.univers.ChangeSelfControl(org.menace);
-				text = text + I18n.Fields["ragotsfichageStDomingue"] + org.menace;
-				flag = true;
+				rapport = rapport + I18n.Fields["ragotsfichageStDomingue"] + org.menace;
+				aRapporter = true;
 			}
 		}
 		if (org.traque > 0)
@@ -1028,108 +1025,107 @@ public class NextTurn : MonoBehaviour
 			// Lower is better. Each support action takes 10 off the roll and threat takes off its
 			// own value. Example: roll 25 with reward, public enemy, informants and threat 3 gives
 			// -8, a success.
-			num = Random.Range(0, 100);
+			jet = Random.Range(0, 100);
 			if (org.recompense > 0)
 			{
-				num -= 10;
+				jet -= 10;
 			}
 			if (org.ennemipublic > 0)
 			{
-				num -= 10;
+				jet -= 10;
 			}
 			if (org.informateurs > 0)
 			{
-				num -= 10;
+				jet -= 10;
 			}
-			num -= org.menace;
+			jet -= org.menace;
 			// Locating the fugitive needs a file of 75 or more; below that a success only adds 25
 			// to the file.
-			if (num <= 0 && org.en_cavale && org.score_dossier_juridique >= 75)
+			if (jet <= 0 && org.en_cavale && org.score_dossier_juridique >= 75)
 			{
 				org.en_cavale = false;
 				org.arrestations_possibles = true;
-				text = text + I18n.Fields["ennemilocalise"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["ennemilocalise"] + "\n";
+				aRapporter = true;
 			}
-			else if (num <= 0 && org.en_cavale)
+			else if (jet <= 0 && org.en_cavale)
 			{
 				org.score_dossier_juridique += 25;
-				text = text + I18n.Fields["enqueteprogresseGrandsPas"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["enqueteprogresseGrandsPas"] + "\n";
+				aRapporter = true;
 			}
 			else
 			{
-				num = Random.Range(0, 5);
-				org.score_information += num;
-				int num5 = Random.Range(0, 2);
-				org.score_dossier_juridique += num5;
+				jet = Random.Range(0, 5);
+				org.score_information += jet;
+				org.score_dossier_juridique += Random.Range(0, 2);
 			}
 		}
 		if (org.informateurs > 0)
 		{
-			num = Random.Range(0, 5);
-			org.score_information += num;
+			jet = Random.Range(0, 5);
+			org.score_information += jet;
 			// Random.Range(0, 20) == 0 is a 1 in 20 chance, and it needs violence above 0.
 			if (Random.Range(0, 20) == 0 && org.violence > 0)
 			{
 				org.score_dossier_juridique += 25;
 				org.score_information += 25;
-				text = text + I18n.Fields["informationpremium"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["informationpremium"] + "\n";
+				aRapporter = true;
 			}
 		}
 		if (org.recompense > 0)
 		{
-			int num6 = Random.Range(0, 20);
-			num6 -= org.violence;
+			int jetRecompense = Random.Range(0, 20);
+			jetRecompense -= org.violence;
 			if (org.typeOrganisation == "mafia")
 			{
-				num6 -= 12;
+				jetRecompense -= 12;
 			}
 			if (org.typeOrganisation == "klan")
 			{
-				num6 -= 10;
+				jetRecompense -= 10;
 			}
 			if (org.police_achetee)
 			{
-				num6 -= 5;
+				jetRecompense -= 5;
 			}
 			if (org.dissensions)
 			{
-				num6 += 5;
+				jetRecompense += 5;
 			}
-			if (num6 > 0)
+			if (jetRecompense > 0)
 			{
 				// Random.Range(0, 6) gives 0..5, so the reward pays one time in six.
-				num = Random.Range(0, 6);
-				if (num >= 5)
+				jet = Random.Range(0, 6);
+				if (jet >= 5)
 				{
 					org.score_dossier_juridique += 25;
 					org.score_information += 25;
-					text = text + I18n.Fields["informationrecompense"] + "\n";
-					flag = true;
+					rapport = rapport + I18n.Fields["informationrecompense"] + "\n";
+					aRapporter = true;
 				}
 			}
 		}
 		if (org.top_informant)
 		{
-			num = Random.Range(0, 100);
-			num -= org.violence;
+			jet = Random.Range(0, 100);
+			jet -= org.violence;
 			if (org.paranoia)
 			{
-				num -= 10;
+				jet -= 10;
 			}
 			if (org.mefiance)
 			{
-				num -= 10;
+				jet -= 10;
 			}
 			// A top informant is lost only when the roll falls to 0 or below and the organisation
 			// is violent; otherwise it pays out every month.
-			if (num <= 0 && org.violence > 0)
+			if (jet <= 0 && org.violence > 0)
 			{
 				org.top_informant = false;
-				text = text + I18n.Fields["TopinformantNoNews"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["TopinformantNoNews"] + "\n";
+				aRapporter = true;
 			}
 			else
 			{
@@ -1139,23 +1135,23 @@ public class NextTurn : MonoBehaviour
 		}
 		else if (!org.top_informant && org.informateurs + org.recompense > 0 && org.Trait_top_informant_possible)
 		{
-			num = Random.Range(0, 100);
-			num -= org.violence;
+			jet = Random.Range(0, 100);
+			jet -= org.violence;
 			if (org.dissensions)
 			{
-				num += 5;
+				jet += 5;
 			}
 			if (org.informateurs > 0 && org.recompense > 0)
 			{
-				num += 5;
+				jet += 5;
 			}
-			if (num >= 100)
+			if (jet >= 100)
 			{
 				org.top_informant = true;
 				org.score_information += 25;
 				org.score_dossier_juridique += 25;
-				text = text + I18n.Fields["informationtopinformant"] + "\n";
-				flag = true;
+				rapport = rapport + I18n.Fields["informationtopinformant"] + "\n";
+				aRapporter = true;
 			}
 		}
 		// Once an arrest is possible, the police count down on their own: the counter gains 0..3 a
@@ -1167,7 +1163,7 @@ public class NextTurn : MonoBehaviour
 			if (org.arretableDepuisXmois > 10 && org.arrestation_police_possible && !org.police_achetee)
 			{
 				VariablesUnivers.univers.ChangeSelfControl(org.menace);
-				text = text + I18n.Fields["informationarreteePolice"] + org.menace + "\n";
+				rapport = rapport + I18n.Fields["informationarreteePolice"] + org.menace + "\n";
 				org.rapport = I18n.Fields["informationarreteePolice"];
 				org.nouveauRapport = true;
 				org.taille--;
@@ -1181,46 +1177,46 @@ public class NextTurn : MonoBehaviour
 			}
 			else
 			{
-				text = text + I18n.Fields["informationarretable"] + "\n";
+				rapport = rapport + I18n.Fields["informationarretable"] + "\n";
 			}
 			// Any arrestable organisation is reported, whether or not the police acted.
-			flag = true;
+			aRapporter = true;
 		}
 		// A single roll drives both effects: 8..9 for filature and 0..1 for dissensions, so they
 		// cannot fire together in one month.
-		int num7 = Random.Range(0, 10);
-		if (org.filature > 0 && num7 >= 8)
+		int jetImpact = Random.Range(0, 10);
+		if (org.filature > 0 && jetImpact >= 8)
 		{
 			org.activite_Progression--;
-			text = text + I18n.Fields["informationImpactFilature"] + "\n";
+			rapport = rapport + I18n.Fields["informationImpactFilature"] + "\n";
 		}
-		if (org.dissensions && num7 <= 1)
+		if (org.dissensions && jetImpact <= 1)
 		{
 			org.activite_Progression -= 5;
-			text = text + I18n.Fields["informationImpactDissensions"] + "\n";
+			rapport = rapport + I18n.Fields["informationImpactDissensions"] + "\n";
 		}
 		// Each piece of protection lowers the ceiling of the legal file by 5. Example: bought
 		// police and lawyers give a cap of 90.
-		int num8 = 100;
+		int plafondDossier = 100;
 		if (org.police_achetee)
 		{
-			num8 -= 5;
+			plafondDossier -= 5;
 		}
 		if (org.juge_achete)
 		{
-			num8 -= 5;
+			plafondDossier -= 5;
 		}
 		if (org.politicien_achete)
 		{
-			num8 -= 5;
+			plafondDossier -= 5;
 		}
 		if (org.Avocats)
 		{
-			num8 -= 5;
+			plafondDossier -= 5;
 		}
-		if (org.score_dossier_juridique > num8)
+		if (org.score_dossier_juridique > plafondDossier)
 		{
-			org.score_dossier_juridique = num8;
+			org.score_dossier_juridique = plafondDossier;
 		}
 		if (org.score_dossier_juridique < 0)
 		{
@@ -1234,9 +1230,9 @@ public class NextTurn : MonoBehaviour
 		{
 			org.score_information = 0;
 		}
-		if (flag)
+		if (aRapporter)
 		{
-			office.officerapport += text;
+			office.officerapport += rapport;
 			office.isOfficerapport = true;
 			office.nouveauRapport = true;
 		}
@@ -1999,38 +1995,38 @@ public class NextTurn : MonoBehaviour
 							VariablesUnivers.univers.coupsDeFils.Add("LunarcMars1965");
 						}
 						// Only the first infiltrated klavern in this fixed order is exposed.
-						bool flag = false;
+						bool klavernExpose = false;
 						if (GameObject.Find("Klavern_de_birmingham").GetComponent<Organisationmanager>().infiltration > 0)
 						{
-							flag = true;
+							klavernExpose = true;
 							GameObject.Find("Klavern_de_birmingham").GetComponent<Organisationmanager>().couverture_menacee = true;
 							GameObject.Find("Klavern_de_birmingham").GetComponent<Organisationmanager>().infiltrateur_borderline = true;
 						}
 						else if (GameObject.Find("Original_Klan_of_Confederacy").GetComponent<Organisationmanager>().infiltration > 0)
 						{
-							flag = true;
+							klavernExpose = true;
 							GameObject.Find("Original_Klan_of_Confederacy").GetComponent<Organisationmanager>().couverture_menacee = true;
 							GameObject.Find("Original_Klan_of_Confederacy").GetComponent<Organisationmanager>().infiltrateur_borderline = true;
 						}
 						else if (GameObject.Find("Klavern_de_Montgomery").GetComponent<Organisationmanager>().infiltration > 0)
 						{
-							flag = true;
+							klavernExpose = true;
 							GameObject.Find("Klavern_de_Montgomery").GetComponent<Organisationmanager>().couverture_menacee = true;
 							GameObject.Find("Klavern_de_Montgomery").GetComponent<Organisationmanager>().infiltrateur_borderline = true;
 						}
 						else if (GameObject.Find("Klavern_de_Huntsville").GetComponent<Organisationmanager>().infiltration > 0)
 						{
-							flag = true;
+							klavernExpose = true;
 							GameObject.Find("Klavern_de_Huntsville").GetComponent<Organisationmanager>().couverture_menacee = true;
 							GameObject.Find("Klavern_de_Huntsville").GetComponent<Organisationmanager>().infiltrateur_borderline = true;
 						}
 						else if (GameObject.Find("United_Klans_America_Alabama").GetComponent<Organisationmanager>().infiltration > 0)
 						{
-							flag = true;
+							klavernExpose = true;
 							GameObject.Find("United_Klans_America_Alabama").GetComponent<Organisationmanager>().couverture_menacee = true;
 							GameObject.Find("United_Klans_America_Alabama").GetComponent<Organisationmanager>().infiltrateur_borderline = true;
 						}
-						if (flag)
+						if (klavernExpose)
 						{
 							VariablesUnivers.univers.coupsDeFils.Add("MickeyAvril1965");
 						}
@@ -3269,8 +3265,7 @@ public class NextTurn : MonoBehaviour
 	{
 		if (VariablesUnivers.univers.mois == 9)
 		{
-			float value = VariablesUnivers.univers.confiance;
-			VariablesUnivers.univers.newRecrues = (int)Mathf.Round(value * 1.25f);
+			VariablesUnivers.univers.newRecrues = (int)Mathf.Round(VariablesUnivers.univers.confiance * 1.25f);
 			DossierQuantico.SetActive(value: true);
 			DossierQuantico.GetComponent<SecretFile>().conversation_1 = "KenHobie01";
 			DossierQuantico.GetComponent<SecretFile>().interlocuteur1 = "KenHobby";
@@ -3300,43 +3295,43 @@ public class NextTurn : MonoBehaviour
 	/// </summary>
 	public void NewQuote()
 	{
-		string text = "Citation" + VariablesUnivers.univers.annee + "_" + VariablesUnivers.univers.mois;
-		float num = 4f;
-		FadeOff.Fadingcitation.Citation.text = I18n.Fields[text];
+		string cleCitation = "Citation" + VariablesUnivers.univers.annee + "_" + VariablesUnivers.univers.mois;
+		float dureeCitation = 4f;
+		FadeOff.Fadingcitation.Citation.text = I18n.Fields[cleCitation];
 		if (VariablesUnivers.univers.annee == 1961 && VariablesUnivers.univers.mois == 2)
 		{
 			GetComponent<AudioSource>().PlayOneShot(ronflement);
-			num = 7f;
+			dureeCitation = 7f;
 		}
 		else if (VariablesUnivers.univers.annee == 1963 && VariablesUnivers.univers.mois >= 3 && VariablesUnivers.univers.mois <= 5)
 		{
 			GetComponent<AudioSource>().PlayOneShot(protestation2, 0.4f);
-			num = 7f;
+			dureeCitation = 7f;
 		}
 		else if (VariablesUnivers.univers.annee == 1963 && VariablesUnivers.univers.mois == 8)
 		{
 			GetComponent<AudioSource>().PlayOneShot(IhaveADream, 0.8f);
-			num = 14f;
+			dureeCitation = 14f;
 		}
 		else if (VariablesUnivers.univers.annee == 1963 && VariablesUnivers.univers.mois == 11)
 		{
 			GetComponent<AudioSource>().PlayOneShot(Dallas, 0.8f);
-			num = 7f;
+			dureeCitation = 7f;
 		}
 		else if (VariablesUnivers.univers.annee == 1965 && VariablesUnivers.univers.mois == 3)
 		{
 			GetComponent<AudioSource>().PlayOneShot(protestation2, 0.4f);
-			num = 7f;
+			dureeCitation = 7f;
 		}
 		else if (VariablesUnivers.univers.annee == 1968 && VariablesUnivers.univers.mois == 4)
 		{
 			GetComponent<AudioSource>().PlayOneShot(Gunshot, 0.8f);
-			num = 5f;
+			dureeCitation = 5f;
 		}
 		else if (VariablesUnivers.univers.annee == 1968 && VariablesUnivers.univers.mois == 6)
 		{
 			GetComponent<AudioSource>().PlayOneShot(Dallas, 0.8f);
-			num = 6f;
+			dureeCitation = 6f;
 		}
 		else if (VariablesUnivers.univers.annee == 1968 && VariablesUnivers.univers.mois == 10)
 		{
@@ -3346,7 +3341,7 @@ public class NextTurn : MonoBehaviour
 		{
 			GetComponent<AudioSource>().PlayOneShot(TypingMachine, 0.8f);
 		}
-		FadeOff.Fadingcitation.FadeCitation(num);
+		FadeOff.Fadingcitation.FadeCitation(dureeCitation);
 	}
 
 	private IEnumerator AfficheBoutonBackToOffice(float speed)
