@@ -189,11 +189,9 @@ public class Conversation_1961 : MonoBehaviour
 				if (ConversationManager.conv.codeNoeudConversation == "bobKennedyMars1961G*")
 				{
 					VariablesUnivers.univers.ChangeSelfControl(-5);
-					OfficeStats[] componentsInChildren = Offices.GetComponentsInChildren<OfficeStats>();
-					foreach (OfficeStats office in componentsInChildren)
+					foreach (OfficeStats office in Offices.GetComponentsInChildren<OfficeStats>())
 					{
-						Organisationmanager[] componentsInChildren2 = office.GetComponentsInChildren<Organisationmanager>();
-						foreach (Organisationmanager orga in componentsInChildren2)
+						foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>())
 						{
 							if (orga.tag == "communiste")
 							{
@@ -224,17 +222,15 @@ public class Conversation_1961 : MonoBehaviour
 			}
 			else if (ConversationManager.conv.codeNoeudConversation == "bobKennedyMars1961H" || ConversationManager.conv.codeNoeudConversation == "bobKennedyMars1961H*" || ConversationManager.conv.codeNoeudConversation == "bobKennedyMars1961H**")
 			{
-				OfficeStats[] componentsInChildren3 = Offices.GetComponentsInChildren<OfficeStats>();
-				foreach (OfficeStats office2 in componentsInChildren3)
+				foreach (OfficeStats office in Offices.GetComponentsInChildren<OfficeStats>())
 				{
-					Organisationmanager[] componentsInChildren4 = office2.GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager orga2 in componentsInChildren4)
+					foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>())
 					{
-						if (orga2.tag == "mafia")
+						if (orga.tag == "mafia")
 						{
 							// This increase has no upper clamp in this code. Each pass adds
 							// another 5.
-							orga2.menace += 5;
+							orga.menace += 5;
 						}
 					}
 				}
@@ -572,11 +568,9 @@ public class Conversation_1961 : MonoBehaviour
 				// only in the stat they raise: F gives +2 self-control and G gives +2 confidence.
 				// Organisations are matched by their nom field. The earlier calls match by tag
 				// instead.
-				OfficeStats[] componentsInChildren = Offices.GetComponentsInChildren<OfficeStats>();
-				foreach (OfficeStats office in componentsInChildren)
+				foreach (OfficeStats office in Offices.GetComponentsInChildren<OfficeStats>())
 				{
-					Organisationmanager[] componentsInChildren2 = office.GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager orga in componentsInChildren2)
+					foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>())
 					{
 						// Both the local and the head-office ACLU entries are affected, in every
 						// office under Offices.
@@ -601,18 +595,16 @@ public class Conversation_1961 : MonoBehaviour
 			}
 			else if (ConversationManager.conv.codeNoeudConversation == "TurnbullAvril1961G")
 			{
-				OfficeStats[] componentsInChildren3 = Offices.GetComponentsInChildren<OfficeStats>();
-				foreach (OfficeStats office2 in componentsInChildren3)
+				foreach (OfficeStats office in Offices.GetComponentsInChildren<OfficeStats>())
 				{
-					Organisationmanager[] componentsInChildren4 = office2.GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager orga2 in componentsInChildren4)
+					foreach (Organisationmanager orga in office.GetComponentsInChildren<Organisationmanager>())
 					{
-						if (orga2.nom == "aclu" || orga2.nom == "aclusiege")
+						if (orga.nom == "aclu" || orga.nom == "aclusiege")
 						{
-							orga2.menace--;
-							if (orga2.menace < 0)
+							orga.menace--;
+							if (orga.menace < 0)
 							{
-								orga2.menace = 0;
+								orga.menace = 0;
 							}
 						}
 					}

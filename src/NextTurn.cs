@@ -478,8 +478,8 @@ public class NextTurn : MonoBehaviour
 	/// </summary>
 	private void ResoudreActions()
 	{
-		OfficeStats[] componentsInChildren = Offices.GetComponentsInChildren<OfficeStats>();
-		foreach (OfficeStats officeStats in componentsInChildren)
+		OfficeStats[] bureaux = Offices.GetComponentsInChildren<OfficeStats>();
+		foreach (OfficeStats officeStats in bureaux)
 		{
 			officeStats.RapportAgenceLu = false;
 			officeStats.isOfficerapport = false;
@@ -517,30 +517,28 @@ public class NextTurn : MonoBehaviour
 				}
 			}
 		}
-		foreach (OfficeStats officeStats2 in componentsInChildren)
+		foreach (OfficeStats officeStats in bureaux)
 		{
-			Organisationmanager[] componentsInChildren2 = officeStats2.GetComponentsInChildren<Organisationmanager>();
-			foreach (Organisationmanager org in componentsInChildren2)
+			foreach (Organisationmanager org in officeStats.GetComponentsInChildren<Organisationmanager>())
 			{
-				SACeffects(officeStats2, org);
+				SACeffects(officeStats, org);
 				resetActions(org);
 			}
 		}
-		foreach (OfficeStats officeStats3 in componentsInChildren)
+		foreach (OfficeStats officeStats in bureaux)
 		{
-			Organisationmanager[] componentsInChildren3 = officeStats3.GetComponentsInChildren<Organisationmanager>();
-			foreach (Organisationmanager organisationmanager in componentsInChildren3)
+			foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 			{
 				// An organisation reduced to nothing releases its agents to the office's used pool
 				// instead of resolving actions; those agents become available next turn.
 				if (organisationmanager.taille <= 0)
 				{
-					officeStats3.agents_utilises += organisationmanager.DesaffecterTousLesAgents();
+					officeStats.agents_utilises += organisationmanager.DesaffecterTousLesAgents();
 					IaOrgas.ia.testRespawn(organisationmanager);
 				}
 				else
 				{
-					ActionsAgents(organisationmanager, officeStats3);
+					ActionsAgents(organisationmanager, officeStats);
 					IaOrgas.ia.resolve(organisationmanager);
 				}
 				// The threat check runs after the AI has resolved, so it sees the organisation's
@@ -1314,11 +1312,9 @@ public class NextTurn : MonoBehaviour
 			PhotoJournal.sprite = ImageSept58;
 			TitreJournal.text = I18n.Fields["JournalTitreSept58"];
 			TexteJournal.text = I18n.Fields["JournalTexteSept58"];
-			OfficeStats[] componentsInChildren = Offices.GetComponentsInChildren<OfficeStats>();
-			foreach (OfficeStats officeStats in componentsInChildren)
+			foreach (OfficeStats officeStats in Offices.GetComponentsInChildren<OfficeStats>())
 			{
-				Organisationmanager[] componentsInChildren2 = officeStats.GetComponentsInChildren<Organisationmanager>();
-				foreach (Organisationmanager organisationmanager in componentsInChildren2)
+				foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 				{
 					if (organisationmanager.taille > 0 && organisationmanager.typeOrganisation == "droitsciviques")
 					{
@@ -1407,11 +1403,9 @@ public class NextTurn : MonoBehaviour
 			TexteJournal.text = I18n.Fields["JournalTexteAout63"];
 			// This raises size for every civil-rights organisation, including ones at size 0,
 			// unlike September 1958 which only touches living ones.
-			OfficeStats[] componentsInChildren = Offices.GetComponentsInChildren<OfficeStats>();
-			foreach (OfficeStats officeStats in componentsInChildren)
+			foreach (OfficeStats officeStats in Offices.GetComponentsInChildren<OfficeStats>())
 			{
-				Organisationmanager[] componentsInChildren2 = officeStats.GetComponentsInChildren<Organisationmanager>();
-				foreach (Organisationmanager organisationmanager in componentsInChildren2)
+				foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 				{
 					if (organisationmanager.tag == "droitsciviques")
 					{
@@ -1441,23 +1435,21 @@ public class NextTurn : MonoBehaviour
 				PhotoJournal.sprite = ImageJuillet64;
 				TitreJournal.text = I18n.Fields["JournalTitreJuillet64"];
 				TexteJournal.text = I18n.Fields["JournalTexteJuillet64"];
-				OfficeStats[] componentsInChildren3 = Offices.GetComponentsInChildren<OfficeStats>();
-				foreach (OfficeStats officeStats2 in componentsInChildren3)
+				foreach (OfficeStats officeStats in Offices.GetComponentsInChildren<OfficeStats>())
 				{
-					Organisationmanager[] componentsInChildren4 = officeStats2.GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager organisationmanager2 in componentsInChildren4)
+					foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 					{
-						if (organisationmanager2.tag == "droitsciviques")
+						if (organisationmanager.tag == "droitsciviques")
 						{
-							organisationmanager2.menace--;
-							if (organisationmanager2.menace < 0)
+							organisationmanager.menace--;
+							if (organisationmanager.menace < 0)
 							{
-								organisationmanager2.menace = 0;
+								organisationmanager.menace = 0;
 							}
 						}
-						if (organisationmanager2.tag == "klan")
+						if (organisationmanager.tag == "klan")
 						{
-							organisationmanager2.activite++;
+							organisationmanager.activite++;
 						}
 					}
 				}
@@ -1482,15 +1474,13 @@ public class NextTurn : MonoBehaviour
 			PhotoJournal.sprite = ImageAout65;
 			TitreJournal.text = I18n.Fields["JournalTitreAout65"];
 			TexteJournal.text = I18n.Fields["JournalTexteAout65"];
-			OfficeStats[] componentsInChildren5 = Offices.GetComponentsInChildren<OfficeStats>();
-			foreach (OfficeStats officeStats3 in componentsInChildren5)
+			foreach (OfficeStats officeStats in Offices.GetComponentsInChildren<OfficeStats>())
 			{
-				Organisationmanager[] componentsInChildren6 = officeStats3.GetComponentsInChildren<Organisationmanager>();
-				foreach (Organisationmanager organisationmanager3 in componentsInChildren6)
+				foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 				{
-					if (organisationmanager3.tag == "blackNationalist")
+					if (organisationmanager.tag == "blackNationalist")
 					{
-						organisationmanager3.menace++;
+						organisationmanager.menace++;
 					}
 				}
 			}
@@ -1504,17 +1494,15 @@ public class NextTurn : MonoBehaviour
 			PhotoJournal.sprite = ImageMai67;
 			TitreJournal.text = I18n.Fields["JournalTitreMai67"];
 			TexteJournal.text = I18n.Fields["JournalTexteMai67"];
-			OfficeStats[] componentsInChildren7 = Offices.GetComponentsInChildren<OfficeStats>();
-			foreach (OfficeStats officeStats4 in componentsInChildren7)
+			foreach (OfficeStats officeStats in Offices.GetComponentsInChildren<OfficeStats>())
 			{
-				Organisationmanager[] componentsInChildren8 = officeStats4.GetComponentsInChildren<Organisationmanager>();
-				foreach (Organisationmanager organisationmanager4 in componentsInChildren8)
+				foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 				{
-					if (organisationmanager4.nom == "BPP" && organisationmanager4.taille > 0)
+					if (organisationmanager.nom == "BPP" && organisationmanager.taille > 0)
 					{
-						organisationmanager4.menace += 2;
-						organisationmanager4.activite += 2;
-						organisationmanager4.taille++;
+						organisationmanager.menace += 2;
+						organisationmanager.activite += 2;
+						organisationmanager.taille++;
 					}
 				}
 			}
@@ -1530,20 +1518,18 @@ public class NextTurn : MonoBehaviour
 				PhotoJournal.sprite = ImageFevrier68;
 				TitreJournal.text = I18n.Fields["JournalTitreFevrier68"];
 				TexteJournal.text = I18n.Fields["JournalTexteFevrier68"];
-				OfficeStats[] componentsInChildren9 = Offices.GetComponentsInChildren<OfficeStats>();
-				foreach (OfficeStats officeStats5 in componentsInChildren9)
+				foreach (OfficeStats officeStats in Offices.GetComponentsInChildren<OfficeStats>())
 				{
-					Organisationmanager[] componentsInChildren10 = officeStats5.GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager organisationmanager5 in componentsInChildren10)
+					foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 					{
 						// Progress is raised by 15 and held at 99 so this event cannot finish the
 						// march.
-						if (organisationmanager5.activite_enCours == "MarcheContrelaGuerre" && organisationmanager5.activite_Progression < 100)
+						if (organisationmanager.activite_enCours == "MarcheContrelaGuerre" && organisationmanager.activite_Progression < 100)
 						{
-							organisationmanager5.activite_Progression += 15;
-							if (organisationmanager5.activite_Progression > 99)
+							organisationmanager.activite_Progression += 15;
+							if (organisationmanager.activite_Progression > 99)
 							{
-								organisationmanager5.activite_Progression = 99;
+								organisationmanager.activite_Progression = 99;
 							}
 						}
 					}
@@ -1579,18 +1565,16 @@ public class NextTurn : MonoBehaviour
 				PhotoJournal.sprite = ImageAout68;
 				TitreJournal.text = I18n.Fields["JournalTitreAout68"];
 				TexteJournal.text = I18n.Fields["JournalTexteAout68"];
-				OfficeStats[] componentsInChildren11 = Offices.GetComponentsInChildren<OfficeStats>();
-				foreach (OfficeStats officeStats6 in componentsInChildren11)
+				foreach (OfficeStats officeStats in Offices.GetComponentsInChildren<OfficeStats>())
 				{
-					Organisationmanager[] componentsInChildren12 = officeStats6.GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager organisationmanager6 in componentsInChildren12)
+					foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 					{
-						if (organisationmanager6.nom == "pcusa")
+						if (organisationmanager.nom == "pcusa")
 						{
-							organisationmanager6.taille -= 2;
-							if (organisationmanager6.taille < 0)
+							organisationmanager.taille -= 2;
+							if (organisationmanager.taille < 0)
 							{
-								organisationmanager6.taille = 0;
+								organisationmanager.taille = 0;
 							}
 						}
 					}
@@ -1637,15 +1621,13 @@ public class NextTurn : MonoBehaviour
 		}
 		if (VariablesUnivers.univers.mois == 6)
 		{
-			OfficeStats[] componentsInChildren13 = Offices.GetComponentsInChildren<OfficeStats>();
-			foreach (OfficeStats officeStats7 in componentsInChildren13)
+			foreach (OfficeStats officeStats in Offices.GetComponentsInChildren<OfficeStats>())
 			{
-				Organisationmanager[] componentsInChildren14 = officeStats7.GetComponentsInChildren<Organisationmanager>();
-				foreach (Organisationmanager organisationmanager7 in componentsInChildren14)
+				foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 				{
-					if (organisationmanager7.typeOrganisation == "newleft")
+					if (organisationmanager.typeOrganisation == "newleft")
 					{
-						organisationmanager7.activite++;
+						organisationmanager.activite++;
 					}
 				}
 			}
@@ -2568,11 +2550,10 @@ public class NextTurn : MonoBehaviour
 			}
 			else if (VariablesUnivers.univers.mois == 5)
 			{
-				OfficeStats[] componentsInChildren = Offices.GetComponentsInChildren<OfficeStats>();
-				for (int i = 0; i < componentsInChildren.Length; i++)
+				OfficeStats[] bureaux = Offices.GetComponentsInChildren<OfficeStats>();
+				for (int i = 0; i < bureaux.Length; i++)
 				{
-					Organisationmanager[] componentsInChildren2 = componentsInChildren[i].GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager organisationmanager in componentsInChildren2)
+					foreach (Organisationmanager organisationmanager in bureaux[i].GetComponentsInChildren<Organisationmanager>())
 					{
 						if (organisationmanager.nom == "sncc")
 						{
@@ -2776,12 +2757,11 @@ public class NextTurn : MonoBehaviour
 				GameObject.Find("NewYork").GetComponent<OfficeStats>().officerapport += I18n.Fields["emeutesraciales"];
 				GameObject.Find("NewYork").GetComponent<OfficeStats>().isOfficerapport = true;
 				GameObject.Find("NewYork").GetComponent<OfficeStats>().nouveauRapport = true;
-				Organisationmanager[] componentsInChildren15 = GameObject.Find("NewYork").GetComponentsInChildren<Organisationmanager>();
-				foreach (Organisationmanager organisationmanager2 in componentsInChildren15)
+				foreach (Organisationmanager organisationmanager in GameObject.Find("NewYork").GetComponentsInChildren<Organisationmanager>())
 				{
-					if (organisationmanager2.tag == "MoorishTemple" || organisationmanager2.tag == "blackNationalist")
+					if (organisationmanager.tag == "MoorishTemple" || organisationmanager.tag == "blackNationalist")
 					{
-						organisationmanager2.menace++;
+						organisationmanager.menace++;
 					}
 				}
 			}
@@ -2790,12 +2770,11 @@ public class NextTurn : MonoBehaviour
 				GameObject.Find("Philadelphia").GetComponent<OfficeStats>().officerapport += I18n.Fields["emeutesraciales"];
 				GameObject.Find("Philadelphia").GetComponent<OfficeStats>().isOfficerapport = true;
 				GameObject.Find("Philadelphia").GetComponent<OfficeStats>().nouveauRapport = true;
-				Organisationmanager[] componentsInChildren16 = GameObject.Find("Philadelphia").GetComponentsInChildren<Organisationmanager>();
-				foreach (Organisationmanager organisationmanager3 in componentsInChildren16)
+				foreach (Organisationmanager organisationmanager in GameObject.Find("Philadelphia").GetComponentsInChildren<Organisationmanager>())
 				{
-					if (organisationmanager3.tag == "MoorishTemple" || organisationmanager3.tag == "blackNationalist")
+					if (organisationmanager.tag == "MoorishTemple" || organisationmanager.tag == "blackNationalist")
 					{
-						organisationmanager3.menace++;
+						organisationmanager.menace++;
 					}
 				}
 			}
@@ -2843,12 +2822,11 @@ public class NextTurn : MonoBehaviour
 				GameObject.Find("Cleveland").GetComponent<OfficeStats>().officerapport += I18n.Fields["emeutesraciales"];
 				GameObject.Find("Cleveland").GetComponent<OfficeStats>().isOfficerapport = true;
 				GameObject.Find("Cleveland").GetComponent<OfficeStats>().nouveauRapport = true;
-				Organisationmanager[] componentsInChildren17 = GameObject.Find("Cleveland").GetComponentsInChildren<Organisationmanager>();
-				foreach (Organisationmanager organisationmanager4 in componentsInChildren17)
+				foreach (Organisationmanager organisationmanager in GameObject.Find("Cleveland").GetComponentsInChildren<Organisationmanager>())
 				{
-					if (organisationmanager4.tag == "MoorishTemple" || organisationmanager4.tag == "blackNationalist")
+					if (organisationmanager.tag == "MoorishTemple" || organisationmanager.tag == "blackNationalist")
 					{
-						organisationmanager4.menace++;
+						organisationmanager.menace++;
 					}
 				}
 				GameObject.Find("HogFarm_LosAngeles").GetComponent<Organisationmanager>().spawn("");
@@ -2859,12 +2837,11 @@ public class NextTurn : MonoBehaviour
 				GameObject.Find("Detroit").GetComponent<OfficeStats>().officerapport += I18n.Fields["emeutesraciales"];
 				GameObject.Find("Detroit").GetComponent<OfficeStats>().isOfficerapport = true;
 				GameObject.Find("Detroit").GetComponent<OfficeStats>().nouveauRapport = true;
-				Organisationmanager[] componentsInChildren18 = GameObject.Find("Detroit").GetComponentsInChildren<Organisationmanager>();
-				foreach (Organisationmanager organisationmanager5 in componentsInChildren18)
+				foreach (Organisationmanager organisationmanager in GameObject.Find("Detroit").GetComponentsInChildren<Organisationmanager>())
 				{
-					if (organisationmanager5.tag == "MoorishTemple" || organisationmanager5.tag == "blackNationalist")
+					if (organisationmanager.tag == "MoorishTemple" || organisationmanager.tag == "blackNationalist")
 					{
-						organisationmanager5.menace++;
+						organisationmanager.menace++;
 					}
 				}
 			}
@@ -2890,12 +2867,11 @@ public class NextTurn : MonoBehaviour
 					GameObject.Find("Houston").GetComponent<OfficeStats>().officerapport += I18n.Fields["emeutesraciales"];
 					GameObject.Find("Houston").GetComponent<OfficeStats>().isOfficerapport = true;
 					GameObject.Find("Houston").GetComponent<OfficeStats>().nouveauRapport = true;
-					Organisationmanager[] componentsInChildren19 = GameObject.Find("Houston").GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager organisationmanager6 in componentsInChildren19)
+					foreach (Organisationmanager organisationmanager in GameObject.Find("Houston").GetComponentsInChildren<Organisationmanager>())
 					{
-						if (organisationmanager6.tag == "MoorishTemple" || organisationmanager6.tag == "blackNationalist")
+						if (organisationmanager.tag == "MoorishTemple" || organisationmanager.tag == "blackNationalist")
 						{
-							organisationmanager6.menace++;
+							organisationmanager.menace++;
 						}
 					}
 				}
@@ -2905,23 +2881,21 @@ public class NextTurn : MonoBehaviour
 					GameObject.Find("NewYork").GetComponent<OfficeStats>().officerapport += I18n.Fields["emeutesraciales"];
 					GameObject.Find("NewYork").GetComponent<OfficeStats>().isOfficerapport = true;
 					GameObject.Find("NewYork").GetComponent<OfficeStats>().nouveauRapport = true;
-					Organisationmanager[] componentsInChildren20 = GameObject.Find("NewYork").GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager organisationmanager7 in componentsInChildren20)
+					foreach (Organisationmanager organisationmanager in GameObject.Find("NewYork").GetComponentsInChildren<Organisationmanager>())
 					{
-						if (organisationmanager7.tag == "MoorishTemple" || organisationmanager7.tag == "blackNationalist")
+						if (organisationmanager.tag == "MoorishTemple" || organisationmanager.tag == "blackNationalist")
 						{
-							organisationmanager7.menace++;
+							organisationmanager.menace++;
 						}
 					}
 					GameObject.Find("Detroit").GetComponent<OfficeStats>().officerapport += I18n.Fields["emeutesraciales"];
 					GameObject.Find("Detroit").GetComponent<OfficeStats>().isOfficerapport = true;
 					GameObject.Find("Detroit").GetComponent<OfficeStats>().nouveauRapport = true;
-					Organisationmanager[] componentsInChildren21 = GameObject.Find("Detroit").GetComponentsInChildren<Organisationmanager>();
-					foreach (Organisationmanager organisationmanager8 in componentsInChildren21)
+					foreach (Organisationmanager organisationmanager in GameObject.Find("Detroit").GetComponentsInChildren<Organisationmanager>())
 					{
-						if (organisationmanager8.tag == "MoorishTemple" || organisationmanager8.tag == "blackNationalist")
+						if (organisationmanager.tag == "MoorishTemple" || organisationmanager.tag == "blackNationalist")
 						{
-							organisationmanager8.menace++;
+							organisationmanager.menace++;
 						}
 					}
 				}
@@ -2963,31 +2937,30 @@ public class NextTurn : MonoBehaviour
 				else if (VariablesUnivers.univers.mois == 4)
 				{
 					DossierMLK.SetActive(value: false);
-					OfficeStats[] componentsInChildren22 = Offices.GetComponentsInChildren<OfficeStats>();
-					for (int i = 0; i < componentsInChildren22.Length; i++)
+					OfficeStats[] bureaux = Offices.GetComponentsInChildren<OfficeStats>();
+					for (int i = 0; i < bureaux.Length; i++)
 					{
-						componentsInChildren22[i].officerapport += I18n.Fields["emeutesracialesMortMLK"];
-						componentsInChildren22[i].isOfficerapport = true;
-						componentsInChildren22[i].nouveauRapport = true;
-						Organisationmanager[] componentsInChildren23 = componentsInChildren22[i].GetComponentsInChildren<Organisationmanager>();
-						foreach (Organisationmanager organisationmanager9 in componentsInChildren23)
+						bureaux[i].officerapport += I18n.Fields["emeutesracialesMortMLK"];
+						bureaux[i].isOfficerapport = true;
+						bureaux[i].nouveauRapport = true;
+						foreach (Organisationmanager organisationmanager in bureaux[i].GetComponentsInChildren<Organisationmanager>())
 						{
-							if (organisationmanager9.tag == "MoorishTemple" || organisationmanager9.tag == "blackNationalist")
+							if (organisationmanager.tag == "MoorishTemple" || organisationmanager.tag == "blackNationalist")
 							{
-								organisationmanager9.menace += 2;
-								organisationmanager9.activite += 2;
+								organisationmanager.menace += 2;
+								organisationmanager.activite += 2;
 							}
-							else if (organisationmanager9.tag == "droitsciviques")
+							else if (organisationmanager.tag == "droitsciviques")
 							{
-								organisationmanager9.menace -= 3;
-								organisationmanager9.activite -= 5;
-								if (organisationmanager9.menace < 0)
+								organisationmanager.menace -= 3;
+								organisationmanager.activite -= 5;
+								if (organisationmanager.menace < 0)
 								{
-									organisationmanager9.menace = 0;
+									organisationmanager.menace = 0;
 								}
-								if (organisationmanager9.activite < 0)
+								if (organisationmanager.activite < 0)
 								{
-									organisationmanager9.activite = 0;
+									organisationmanager.activite = 0;
 								}
 							}
 						}
@@ -3016,22 +2989,20 @@ public class NextTurn : MonoBehaviour
 					GameObject.Find("NewYork").GetComponent<OfficeStats>().officerapport += I18n.Fields["blackpanthersNY21"];
 					GameObject.Find("NewYork").GetComponent<OfficeStats>().isOfficerapport = true;
 					GameObject.Find("NewYork").GetComponent<OfficeStats>().nouveauRapport = true;
-					OfficeStats[] componentsInChildren24 = Offices.GetComponentsInChildren<OfficeStats>();
-					foreach (OfficeStats officeStats in componentsInChildren24)
+					foreach (OfficeStats officeStats in Offices.GetComponentsInChildren<OfficeStats>())
 					{
-						Organisationmanager[] componentsInChildren25 = officeStats.GetComponentsInChildren<Organisationmanager>();
-						foreach (Organisationmanager organisationmanager10 in componentsInChildren25)
+						foreach (Organisationmanager organisationmanager in officeStats.GetComponentsInChildren<Organisationmanager>())
 						{
-							if (organisationmanager10.nom == "BPP")
+							if (organisationmanager.nom == "BPP")
 							{
-								organisationmanager10.activite_enCours = "Libererles21";
-								organisationmanager10.detailActivite_enCours = "DetailsLibererles21";
+								organisationmanager.activite_enCours = "Libererles21";
+								organisationmanager.detailActivite_enCours = "DetailsLibererles21";
 								if (officeStats.officename == "officeNewYork")
 								{
-									organisationmanager10.activite--;
-									if (organisationmanager10.activite < 0)
+									organisationmanager.activite--;
+									if (organisationmanager.activite < 0)
 									{
-										organisationmanager10.activite = 0;
+										organisationmanager.activite = 0;
 									}
 								}
 							}
@@ -3063,15 +3034,14 @@ public class NextTurn : MonoBehaviour
 					GameObject.Find("Chicago").GetComponent<OfficeStats>().officerapport += I18n.Fields["blackpanthersNY21"];
 					GameObject.Find("Chicago").GetComponent<OfficeStats>().isOfficerapport = true;
 					GameObject.Find("Chicago").GetComponent<OfficeStats>().nouveauRapport = true;
-					OfficeStats[] componentsInChildren26 = Offices.GetComponentsInChildren<OfficeStats>();
-					for (int i = 0; i < componentsInChildren26.Length; i++)
+					OfficeStats[] bureaux = Offices.GetComponentsInChildren<OfficeStats>();
+					for (int i = 0; i < bureaux.Length; i++)
 					{
-						Organisationmanager[] componentsInChildren27 = componentsInChildren26[i].GetComponentsInChildren<Organisationmanager>();
-						foreach (Organisationmanager organisationmanager11 in componentsInChildren27)
+						foreach (Organisationmanager organisationmanager in bureaux[i].GetComponentsInChildren<Organisationmanager>())
 						{
-							if (organisationmanager11.nom == "Weatherman")
+							if (organisationmanager.nom == "Weatherman")
 							{
-								organisationmanager11.menace += 2;
+								organisationmanager.menace += 2;
 							}
 						}
 					}
