@@ -260,143 +260,143 @@ public class NextTurn : MonoBehaviour
 	/// </summary>
 	private void SetLocalisation()
 	{
-		string text = "";
+		string nomDuMois = "";
 		// Restores the scale of the location banner so it shows again each turn.
 		Localisation.transform.localScale = new Vector3(1f, 1f, 1f);
-		text = VariablesUnivers.univers.GetMonthName();
+		nomDuMois = VariablesUnivers.univers.GetMonthName();
 		if (VariablesUnivers.univers.annee == 1957 && VariablesUnivers.univers.mois == 12)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1958 && VariablesUnivers.univers.mois == 3)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1959 && VariablesUnivers.univers.mois == 9)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1961 && VariablesUnivers.univers.mois == 3)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1961 && VariablesUnivers.univers.mois == 9)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1962 && VariablesUnivers.univers.mois == 5)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1962 && VariablesUnivers.univers.mois == 10)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1962 && VariablesUnivers.univers.mois == 12)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1963 && VariablesUnivers.univers.mois == 1)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			chapeauxfeteOn();
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1963 && VariablesUnivers.univers.mois == 4)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1964 && VariablesUnivers.univers.mois == 10)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1964 && VariablesUnivers.univers.mois == 11)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			chapeauxfeteOn();
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1965 && VariablesUnivers.univers.mois == 2)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1965 && VariablesUnivers.univers.mois == 8)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1966 && VariablesUnivers.univers.mois == 7)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1966 && VariablesUnivers.univers.mois == 9)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1966 && VariablesUnivers.univers.mois == 12)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1968 && VariablesUnivers.univers.mois == 2)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1968 && VariablesUnivers.univers.mois == 3)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1968 && VariablesUnivers.univers.mois == 6)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			chapeauxfeteOn(sound: false);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1968 && VariablesUnivers.univers.mois == 10)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			StorklonelyHoover();
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1968 && VariablesUnivers.univers.mois == 12)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			StorklonelyHoover();
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.annee == 1958 && VariablesUnivers.univers.mois > 3 && VariablesUnivers.univers.tuyauGiancanaMcClellan)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else if (VariablesUnivers.univers.tuyauGiancanaMcClellanTwo)
 		{
-			localiserAuStorkClub(text);
+			localiserAuStorkClub(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "Club";
 		}
 		else
 		{
-			localiserAuBureau(text);
+			localiserAuBureau(nomDuMois);
 			VariablesUnivers.univers.SceneActive = "OfficeHoover";
 		}
 		// The month name alone is kept for the date label, without the place suffix added to the
 		// banner.
-		texte_date.text = text + " " + VariablesUnivers.univers.annee;
+		texte_date.text = nomDuMois + " " + VariablesUnivers.univers.annee;
 	}
 
 	/// <summary>
