@@ -17,8 +17,8 @@ public class Oppenrapport : MonoBehaviour
         {
         rapport.SetActive(true);
         bouton.SetActive(false);
-        // Sets RapportAgenceLu to false, so on the next load the report panel is shown open again.
-        OfficeWindowManager.Manager.ActiveOffice.GetComponent<OfficeStats>().RapportAgenceLu = false;
+        // The opened report counts as read, so the next load does not open it again by itself.
+        OfficeWindowManager.Manager.ActiveOffice.GetComponent<OfficeStats>().RapportAgenceLu = true;
 
     }
 

@@ -45,7 +45,7 @@ public class BureauJobsTests : SceneTest
         Assert.True(Chicago.RapportAgenceLu);
         Clic("IconeRapportBureau");
         Assert.True(Actif("RapportManager"));
-        Assert.False(Chicago.RapportAgenceLu);
+        Assert.True(Chicago.RapportAgenceLu);
 
         Clic("closeOfficePanel");
         Assert.Equal("Carte", VariablesUnivers.univers.SceneActive);
